@@ -8,7 +8,6 @@ using System.ServiceModel.Channels;
 using System.Runtime;
 using System.Web.Configuration;
 using System.Net.Mail;
-using System.Web.Administration;
 using System.Net.WebSockets;
 using System.Web.UI;
 using System.Web.SessionState;
@@ -16,7 +15,6 @@ using System.Security.Cryptography;
 using System.Security.AccessControl;
 using System.Web.Services;
 using System.Data.SqlTypes;
-using PushSharp.Apple;
 using System.Security.Cryptography.X509Certificates;
 
 namespace CyroVik

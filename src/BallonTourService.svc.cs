@@ -4,7 +4,6 @@ using System.Data.SqlClient;
 using System.Security.Cryptography;
 using System.Web;
 using Newtonsoft.Json;
-using PushSharp.Apple;
 using SqlHelper;
 
 

@@ -8,10 +8,7 @@ using System.Web.UI.WebControls;
 using System.Net.Mail;
 using SqlHelper;
 using System.Runtime.Serialization;
-using PaytmKit;
 using Newtonsoft.Json;
-using PushSharp.Apple;
-using PushSharp.Core;
 
 namespace CyroVik
 {

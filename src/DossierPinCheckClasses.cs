@@ -2,13 +2,9 @@ using System.Collections.Generic;
 using System.Web;
 using System.Runtime.Serialization;
 using System.Data.SqlClient;
-using PaytmRelated;
-using PayPalRelated;
 using System.ServiceModel;
 using System.ServiceModel.Web;
 using System.ServiceModel.Activation;
-using PushSharp.Apple;
-using PushSharp.Core;
 
 namespace CyroVik
 {

@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using System.Runtime.Serialization;
 using System.Web;
-using PushSharp.Core;
 using Newtonsoft.Json.Linq;
 using System.Data.SqlTypes;
 

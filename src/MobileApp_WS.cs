@@ -10,11 +10,8 @@ using System.Data.SqlTypes;
 using System.Security.Cryptography;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
-using PushSharp.Core;
-using PushSharp.Apple;
 
 using System.Net.Http;
-using paytm;
 using System.Web.Configuration;
 
 

@@ -6,9 +6,7 @@ using System.ServiceModel.Web;
 using System.Data.SqlTypes;
 using System.Web;
 using System.Net.Mail;
-using Paytm;
 using Newtonsoft.Json;
-using PushSharp.Apple;
 
 namespace CyroVik
 {

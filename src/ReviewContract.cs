@@ -9,7 +9,6 @@ using System.ServiceModel.Channels;
 using System.Runtime;
 using System.Web.Configuration;
 using System.Net.Mail;
-using System.Web.Administration;
 using System.Net.WebSockets;
 using System.Web.UI;
 using System.Web.SessionState;
@@ -18,7 +17,6 @@ using System.Security.AccessControl;
 using System.Web.Services;
 using System.ComponentModel;
 using System.Data.SqlTypes;
-using PushSharp.Apple;
 using System.Security.Cryptography.X509Certificates;
 
 namespace CyroVik

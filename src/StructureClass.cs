@@ -4,8 +4,6 @@ using System.ServiceModel;
 using System.Web.Configuration;
 using System.Web.Script.Serialization;
 using System.Data.SqlClient;
-using PushSharp;
-using PushSharp.Core;
 using Newtonsoft.Json.Linq;
 using Newtonsoft.Json;
 namespace CyroVik

@@ -1,0 +1,55 @@
+#!/bin/bash
+# Starts CyroVik on this machine: MariaDB with db/ loaded, the stand-ins of stubs/, and the web host
+# (fastcgi-mono-server4 behind nginx on 127.0.0.1:8080). Stays up until stopped; on stop it ends what it started.
+set -e
+cd "$(dirname "$0")"
+ROOT=$PWD
+RUN=$ROOT/.run
+mkdir -p "$RUN"
+export MONO_IOMAP=all
+
+need=""
+command -v mono >/dev/null || need="$need mono-complete"
+command -v fastcgi-mono-server4 >/dev/null || need="$need mono-fastcgi-server4"
+command -v nginx >/dev/null || need="$need nginx-light"
+command -v mariadbd >/dev/null || need="$need mariadb-server"
+if [ -n "$need" ]; then
+    apt-get update -qq && DEBIAN_FRONTEND=noninteractive apt-get install -y -qq $need >"$RUN/apt.log"
+fi
+
+PIDS=()
+stop() {
+    trap - EXIT INT TERM
+    for p in "${PIDS[@]}"; do kill "$p" 2>/dev/null || true; done
+    wait 2>/dev/null || true
+}
+trap stop EXIT
+trap 'exit 0' INT TERM
+
+# MariaDB, in a data folder of its own
+DB=$RUN/db
+if [ ! -d "$DB/mysql" ]; then
+    mariadb-install-db --no-defaults --datadir="$DB" --user=root --auth-root-authentication-method=normal --skip-test-db >"$RUN/db-install.log"
+fi
+mariadbd --no-defaults --datadir="$DB" --socket="$DB/sock" --port=3306 --bind-address=127.0.0.1 --user=root --pid-file="$DB/pid" >"$RUN/mariadb.log" 2>&1 &
+PIDS+=($!)
+for i in $(seq 60); do mariadb-admin --socket="$DB/sock" -uroot ping >/dev/null 2>&1 && break; sleep 1; done
+SQL="mariadb --socket=$DB/sock -uroot"
+$SQL -e "CREATE DATABASE IF NOT EXISTS cyrovik CHARACTER SET utf8mb4;
+CREATE USER IF NOT EXISTS 'cyrovik'@'127.0.0.1' IDENTIFIED BY 'cyrovik';
+GRANT ALL ON cyrovik.* TO 'cyrovik'@'127.0.0.1';"
+for f in db/*.sql db/procedures/*.sql; do
+    [ -f "$f" ] && $SQL cyrovik <"$f"
+done
+
+# the program
+dotnet build src/CyroVik.csproj -nologo -v q >"$RUN/build.log" || { cat "$RUN/build.log"; exit 1; }
+fastcgi-mono-server4 /applications=/:"$ROOT/src" /socket=tcp:127.0.0.1:9000 >"$RUN/fastcgi.log" 2>&1 &
+PIDS+=($!)
+nginx -c "$ROOT/nginx.conf" -p "$ROOT" &
+PIDS+=($!)
+for i in $(seq 120); do curl -s -o /dev/null http://127.0.0.1:8080/Service1.svc && break; sleep 1; done
+
+echo "CyroVik is up:"
+for s in Service1; do echo "  http://127.0.0.1:8080/$s.svc"; done
+wait
