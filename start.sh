@@ -13,6 +13,7 @@ command -v mono >/dev/null || need="$need mono-complete"
 command -v fastcgi-mono-server4 >/dev/null || need="$need mono-fastcgi-server4"
 command -v nginx >/dev/null || need="$need nginx-light"
 command -v mariadbd >/dev/null || need="$need mariadb-server"
+/usr/bin/python3 -c "import aiosmtpd" 2>/dev/null || need="$need python3-aiosmtpd"
 if [ -n "$need" ]; then
     apt-get update -qq && DEBIAN_FRONTEND=noninteractive apt-get install -y -qq $need >"$RUN/apt.log"
 fi
@@ -38,11 +39,18 @@ SQL="mariadb --socket=$DB/sock -uroot"
 $SQL -e "CREATE DATABASE IF NOT EXISTS cyrovik CHARACTER SET utf8mb4;
 CREATE USER IF NOT EXISTS 'cyrovik'@'127.0.0.1' IDENTIFIED BY 'cyrovik';
 GRANT ALL ON cyrovik.* TO 'cyrovik'@'127.0.0.1';"
-for f in db/*.sql db/procedures/*.sql; do
+for f in db/tables.sql db/data.sql db/procedures/*.sql; do
     [ -f "$f" ] && $SQL cyrovik <"$f"
 done
 
-# the program
+# the stand-ins of stubs/: SMS and push gateway on :9090 (.run/sms.jsonl, .run/push.jsonl), SMTP on :2525 (mail in .run/mail/new)
+/usr/bin/python3 stubs/gateway.py "$RUN" cyrovik-key >"$RUN/gateway.log" 2>&1 &
+PIDS+=($!)
+/usr/bin/python3 -m aiosmtpd -n -l 127.0.0.1:2525 -c aiosmtpd.handlers.Mailbox "$RUN/mail" >"$RUN/smtp.log" 2>&1 &
+PIDS+=($!)
+
+# the program; uploads are saved under src/Uploads/<folder>/
+mkdir -p src/Uploads/{ProfileImage,Inbox,DocumentUpload,carType,facilitytype,waytoreach,attractiontype,tourtypes,Tourcategory,DocumentCategory,Banners,RoomType,Destination,Package,hotelphoto,FlightBooking,TrainBooking,CarBooking,GeneralBooking}
 dotnet build src/CyroVik.csproj -nologo -v q >"$RUN/build.log" || { cat "$RUN/build.log"; exit 1; }
 fastcgi-mono-server4 /applications=/:"$ROOT/src" /socket=tcp:127.0.0.1:9000 >"$RUN/fastcgi.log" 2>&1 &
 PIDS+=($!)
@@ -51,5 +59,5 @@ PIDS+=($!)
 for i in $(seq 120); do curl -s -o /dev/null http://127.0.0.1:8080/Service1.svc && break; sleep 1; done
 
 echo "CyroVik is up:"
-for s in Service1; do echo "  http://127.0.0.1:8080/$s.svc"; done
+for s in App AdminPanel Service1; do echo "  http://127.0.0.1:8080/$s.svc"; done
 wait

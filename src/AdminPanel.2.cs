@@ -12,7 +12,6 @@ using System.Drawing.Imaging;
 using SqlHelper;
 using Newtonsoft.Json;
 using System.Security.Cryptography;
-using CyroVik.AdminPanelClasses;
 namespace CyroVik
 {
     public partial class AdminPanel : IAdminPanel
@@ -22,12 +21,12 @@ namespace CyroVik
         /// <summary>
         /// Handles one multipart image upload for a car type. It writes the picture under
         /// Uploads\carType, then passes the new file name to sp_Admin_CarType. If the body cannot
-        /// be parsed, nothing is written and an ImageContract with default fields is returned.
+        /// be parsed, nothing is written and an ImageAppContract with default fields is returned.
         /// </summary>
-        public ImageContract CarTypeImageUpload(Stream data, string ID, string OpertionType)
+        public ImageAppContract CarTypeImageUpload(Stream data, string ID, string OpertionType)
         {
 
-            ImageContract result = new ImageContract();
+            ImageAppContract result = new ImageAppContract();
 
 
             // The whole request stream is parsed here. Only the first file part's name, content
@@ -54,7 +53,7 @@ namespace CyroVik
                 // keeps the ".jpg" name accurate. MapPath("") resolves against the current
                 // request's virtual directory. The file is written before the procedure runs, so
                 // it stays on disk whatever the procedure returns.
-                bi.Save(HttpContext.Current.Server.MapPath("") + "\\Uploads\\carType\\" + imageName, System.Drawing.Imaging.ImageFormat.Jpeg);
+                bi.Save(HttpContext.Current.Server.MapPath("") + "/Uploads/carType/" + imageName, System.Drawing.Imaging.ImageFormat.Jpeg);
                 NResult ds = new NResult();
                 try
                 {
@@ -128,10 +127,10 @@ namespace CyroVik
         /// Same flow as the car type upload, using the FacilitytypeImageURL key, the
         /// Uploads\facilitytype folder and sp_Admin_Facility.
         /// </summary>
-        public ImageContract FacilityTypeImageUpload(Stream data, string ID, string OpertionType)
+        public ImageAppContract FacilityTypeImageUpload(Stream data, string ID, string OpertionType)
         {
 
-            ImageContract result = new ImageContract();
+            ImageAppContract result = new ImageAppContract();
 
 
             MultipartParser parser = new MultipartParser(data);
@@ -148,7 +147,7 @@ namespace CyroVik
                 System.Drawing.Image bi = SaveFile(parser.Filename, parser.ContentType, parser.FileContents);
                 // The picture is re-encoded as JPEG to match the ".jpg" name. The file exists
                 // before the procedure runs.
-                bi.Save(HttpContext.Current.Server.MapPath("") + "\\Uploads\\facilitytype\\" + imageName, System.Drawing.Imaging.ImageFormat.Jpeg);
+                bi.Save(HttpContext.Current.Server.MapPath("") + "/Uploads/facilitytype/" + imageName, System.Drawing.Imaging.ImageFormat.Jpeg);
                 NResult ds = new NResult();
                 try
                 {
@@ -214,10 +213,10 @@ namespace CyroVik
         /// Same flow as the car type upload, using the WayToReachImageURL key, the
         /// Uploads\waytoreach folder and sp_Admin_WayToReach.
         /// </summary>
-        public ImageContract WayToReachImageUpload(Stream data, string ID, string OpertionType)
+        public ImageAppContract WayToReachImageUpload(Stream data, string ID, string OpertionType)
         {
 
-            ImageContract result = new ImageContract();
+            ImageAppContract result = new ImageAppContract();
 
 
             MultipartParser parser = new MultipartParser(data);
@@ -232,7 +231,7 @@ namespace CyroVik
                 System.Drawing.Image bi = SaveFile(parser.Filename, parser.ContentType, parser.FileContents);
                 // Re-encoded as JPEG. Saving happens outside the try block, so an I/O error here
                 // is not turned into a 201 response.
-                bi.Save(HttpContext.Current.Server.MapPath("") + "\\Uploads\\waytoreach\\" + imageName, System.Drawing.Imaging.ImageFormat.Jpeg);
+                bi.Save(HttpContext.Current.Server.MapPath("") + "/Uploads/waytoreach/" + imageName, System.Drawing.Imaging.ImageFormat.Jpeg);
                 NResult ds = new NResult();
                 try
                 {
@@ -297,10 +296,10 @@ namespace CyroVik
         /// Same flow as the car type upload, using the AttractionTypeImageURL key, the
         /// Uploads\attractiontype folder and sp_Admin_AttractionType.
         /// </summary>
-        public ImageContract AttractionTypeImageUpload(Stream data, string ID, string OpertionType)
+        public ImageAppContract AttractionTypeImageUpload(Stream data, string ID, string OpertionType)
         {
 
-            ImageContract result = new ImageContract();
+            ImageAppContract result = new ImageAppContract();
 
 
             MultipartParser parser = new MultipartParser(data);
@@ -313,7 +312,7 @@ namespace CyroVik
                 System.Drawing.Image bi = SaveFile(parser.Filename, parser.ContentType, parser.FileContents);
                 // The picture is written as JPEG under Uploads\attractiontype before the database
                 // call.
-                bi.Save(HttpContext.Current.Server.MapPath("") + "\\Uploads\\attractiontype\\" + imageName, System.Drawing.Imaging.ImageFormat.Jpeg);
+                bi.Save(HttpContext.Current.Server.MapPath("") + "/Uploads/attractiontype/" + imageName, System.Drawing.Imaging.ImageFormat.Jpeg);
                 NResult ds = new NResult();
                 try
                 {
@@ -378,10 +377,10 @@ namespace CyroVik
         /// Same flow as the car type upload, using the TourTypeImageURL key, the Uploads\tourtypes
         /// folder and sp_Admin_TourType.
         /// </summary>
-        public ImageContract TourTypeImageUpload(Stream data, string ID, string OpertionType)
+        public ImageAppContract TourTypeImageUpload(Stream data, string ID, string OpertionType)
         {
 
-            ImageContract result = new ImageContract();
+            ImageAppContract result = new ImageAppContract();
 
 
             MultipartParser parser = new MultipartParser(data);
@@ -396,7 +395,7 @@ namespace CyroVik
                 System.Drawing.Image bi = SaveFile(parser.Filename, parser.ContentType, parser.FileContents);
                 // The folder name here is plural, tourtypes, unlike the other upload folders. The
                 // configured URL has to point at the same folder.
-                bi.Save(HttpContext.Current.Server.MapPath("") + "\\Uploads\\tourtypes\\" + imageName, System.Drawing.Imaging.ImageFormat.Jpeg);
+                bi.Save(HttpContext.Current.Server.MapPath("") + "/Uploads/tourtypes/" + imageName, System.Drawing.Imaging.ImageFormat.Jpeg);
                 NResult ds = new NResult();
                 try
                 {
@@ -460,10 +459,10 @@ namespace CyroVik
         /// Same flow as the car type upload, using the TourcategoryImageURL key, the
         /// Uploads\Tourcategory folder and sp_Admin_TourCategory.
         /// </summary>
-        public ImageContract TourCategoryImageUpload(Stream data, string ID, string OpertionType)
+        public ImageAppContract TourCategoryImageUpload(Stream data, string ID, string OpertionType)
         {
 
-            ImageContract result = new ImageContract();
+            ImageAppContract result = new ImageAppContract();
 
 
             MultipartParser parser = new MultipartParser(data);
@@ -478,7 +477,7 @@ namespace CyroVik
                 System.Drawing.Image bi = SaveFile(parser.Filename, parser.ContentType, parser.FileContents);
                 // The picture is written as JPEG under Uploads\Tourcategory before the procedure
                 // runs.
-                bi.Save(HttpContext.Current.Server.MapPath("") + "\\Uploads\\Tourcategory\\" + imageName, System.Drawing.Imaging.ImageFormat.Jpeg);
+                bi.Save(HttpContext.Current.Server.MapPath("") + "/Uploads/Tourcategory/" + imageName, System.Drawing.Imaging.ImageFormat.Jpeg);
                 NResult ds = new NResult();
                 try
                 {
@@ -542,10 +541,10 @@ namespace CyroVik
         /// Same flow as the car type upload, using the DocumentCategoryImageURL key, the
         /// Uploads\DocumentCategory folder and sp_Admin_DocumentCategory.
         /// </summary>
-        public ImageContract DocumentCategoryImageUpload(Stream data, string ID, string OpertionType)
+        public ImageAppContract DocumentCategoryImageUpload(Stream data, string ID, string OpertionType)
         {
 
-            ImageContract result = new ImageContract();
+            ImageAppContract result = new ImageAppContract();
 
 
             MultipartParser parser = new MultipartParser(data);
@@ -558,7 +557,7 @@ namespace CyroVik
                 System.Drawing.Image bi = SaveFile(parser.Filename, parser.ContentType, parser.FileContents);
                 // The picture is written as JPEG under Uploads\DocumentCategory before the
                 // database call.
-                bi.Save(HttpContext.Current.Server.MapPath("") + "\\Uploads\\DocumentCategory\\" + imageName, System.Drawing.Imaging.ImageFormat.Jpeg);
+                bi.Save(HttpContext.Current.Server.MapPath("") + "/Uploads/DocumentCategory/" + imageName, System.Drawing.Imaging.ImageFormat.Jpeg);
                 NResult ds = new NResult();
                 try
                 {
@@ -620,10 +619,10 @@ namespace CyroVik
 
 
 
-        public ImageContract BannersImageUpload(Stream data, string ID, string OpertionType)
+        public ImageAppContract BannersImageUpload(Stream data, string ID, string OpertionType)
         {
 
-            ImageContract result = new ImageContract();
+            ImageAppContract result = new ImageAppContract();
 
 
             MultipartParser parser = new MultipartParser(data);
@@ -637,7 +636,7 @@ namespace CyroVik
 
                 System.Drawing.Image bi = SaveFile(parser.Filename, parser.ContentType, parser.FileContents);
                 // The picture is written as JPEG under Uploads\Banners before the procedure runs.
-                bi.Save(HttpContext.Current.Server.MapPath("") + "\\Uploads\\Banners\\" + imageName, System.Drawing.Imaging.ImageFormat.Jpeg);
+                bi.Save(HttpContext.Current.Server.MapPath("") + "/Uploads/Banners/" + imageName, System.Drawing.Imaging.ImageFormat.Jpeg);
                 NResult ds = new NResult();
                 try
                 {
@@ -706,11 +705,11 @@ namespace CyroVik
         /// Same flow as the car type upload for a staff profile picture. It uses the
         /// ProfileImageURL key, the Uploads\ProfileImage folder and sp_Admin_EmployeeMaster.
         /// </summary>
-        public ImageContract AdminProfileImageUpload(Stream data, string ID, string OpertionType)
+        public ImageAppContract AdminProfileImageUpload(Stream data, string ID, string OpertionType)
         {
 
 
-            ImageContract result = new ImageContract();
+            ImageAppContract result = new ImageAppContract();
 
 
             MultipartParser parser = new MultipartParser(data);
@@ -724,7 +723,7 @@ namespace CyroVik
                 System.Drawing.Image bi = SaveFile(parser.Filename, parser.ContentType, parser.FileContents);
                 // The picture is written as JPEG under Uploads\ProfileImage before the employee
                 // procedure runs.
-                bi.Save(HttpContext.Current.Server.MapPath("") + "\\Uploads\\ProfileImage\\" + imageName, System.Drawing.Imaging.ImageFormat.Jpeg);
+                bi.Save(HttpContext.Current.Server.MapPath("") + "/Uploads/ProfileImage/" + imageName, System.Drawing.Imaging.ImageFormat.Jpeg);
                 NResult ds = new NResult();
                 try
                 {

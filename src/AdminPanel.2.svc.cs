@@ -638,9 +638,9 @@ namespace CyroVik
         }
 
 
-        public ImageContract RoomTypeImageUpload(Stream data, string ID,string OpertionType)
+        public ImageAppContract RoomTypeImageUpload(Stream data, string ID,string OpertionType)
         {
-            ImageContract result = new ImageContract();
+            ImageAppContract result = new ImageAppContract();
             MultipartParser httpFile = new MultipartParser(data);
             if (httpFile.Success)
             {
@@ -649,7 +649,7 @@ namespace CyroVik
 
                 Image im = SaveFile(httpFile.Filename, httpFile.ContentType, httpFile.FileContents);
                 String path = HttpContext.Current.Server.MapPath("");
-                im.Save(path + "\\Uploads\\RoomType\\" + filename, System.Drawing.Imaging.ImageFormat.Jpeg);
+                im.Save(path + "/Uploads/RoomType/" + filename, System.Drawing.Imaging.ImageFormat.Jpeg);
 
 
                 NResult res = new NResult();

@@ -1,4 +1,3 @@
-using CyroVik.App_Code;
 using SqlHelper;
 using System;
 using System.Data;

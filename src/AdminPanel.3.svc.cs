@@ -119,7 +119,7 @@ namespace CyroVik
                 string imageName = DateTime.Now.Ticks.ToString() + ".jpg";
                 Image img = SaveFile(mp.Filename, mp.ContentType, mp.FileContents);
                 string hpath = HttpContext.Current.Server.MapPath("");
-                img.Save(hpath + @"\Uploads\Destination\" + imageName, System.Drawing.Imaging.ImageFormat.Jpeg);
+                img.Save(hpath + "/Uploads/Destination/" + imageName, System.Drawing.Imaging.ImageFormat.Jpeg);
                 NResult nr = new NResult();
                 try
                 {
@@ -319,7 +319,7 @@ namespace CyroVik
                     MemoryStream ms = new MemoryStream(mp.FileContents);
 
                     string hpath = HttpContext.Current.Server.MapPath("");
-                    string savefilePath = hpath + @"\Uploads\Package\";
+                    string savefilePath = hpath + "/Uploads/Package/";
                     FileStream fs = new FileStream(savefilePath + imageName, FileMode.Create, FileAccess.Write);
                     ms.WriteTo(fs);
                     fs.Close();
@@ -395,7 +395,7 @@ namespace CyroVik
                 string imageName = DateTime.Now.Ticks.ToString() + ".jpg";
                 Image img = SaveFile(mp.Filename, mp.ContentType,mp.FileContents);
                 string hpath = HttpContext.Current.Server.MapPath("");
-                img.Save(hpath + @"\Uploads\hotelphoto\" + imageName, System.Drawing.Imaging.ImageFormat.Jpeg);
+                img.Save(hpath + "/Uploads/hotelphoto/" + imageName, System.Drawing.Imaging.ImageFormat.Jpeg);
                 NResult nr = new NResult();
                 try
                 {

@@ -15,21 +15,14 @@ using System.ServiceModel.Dispatcher;
 using System.ServiceModel.Web;
 using System.Web;
 using System.Web.Hosting;
-using System.Web.Http;
 using System.Web.UI;
 using System.WebControls;
 using System.Web.Security;
 using SqlHelper;
-using DataAccess;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
-using PushSharp.Apple;
-using PushSharp.Core;
 using System.ServiceModel.Description;
-using paytm;
-using Route = CyroVik.Route;
 using System.Data.SqlTypes;
-using System.Web.Http;
 
 namespace CyroVik
 {

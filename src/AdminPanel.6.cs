@@ -15,8 +15,6 @@ using System.Web;
 using System.IO.Compression;
 using System.Drawing;
 using System.Threading;
-using PushSharp.Core;
-using PushSharp.Apple;
 using System.Drawing.Printing;
 
 namespace CyroVik
@@ -461,11 +459,11 @@ namespace CyroVik
                     string images = DateTime.Now.Ticks.ToString() + ".jpg";
                     Image t_img = SaveFile(parser.Filename, parser.ContentType, parser.FileContents);
                     string root = HttpContext.Current.Server.MapPath("");
-                    if (BookingType.ToLower() == "flight") t_img.Save(root + "\\Uploads\\FlightBooking\\" + images, System.Drawing.Imaging.ImageFormat.Jpeg);
-                    else if (BookingType.ToLower() == "hotel") t_img.Save(root + "\\Uploads\\hotelphoto\\" + images, System.Drawing.Imaging.ImageFormat.Jpeg);
-                    else if (BookingType.ToLower() == "train") t_img.Save(root + "\\Uploads\\TrainBooking\\" + images, System.Drawing.Imaging.ImageFormat.Jpeg);
-                    else if (BookingType.ToLower() == "car") t_img.Save(root + "\\Uploads\\CarBooking\\" + images, System.Drawing.Imaging.ImageFormat.Jpeg);
-                    else if (BookingType.ToLower() == "general") t_img.Save(root + "\\Uploads\\GeneralBooking\\" + images, System.Drawing.Imaging.ImageFormat.Jpeg);
+                    if (BookingType.ToLower() == "flight") t_img.Save(root + "/Uploads/FlightBooking/" + images, System.Drawing.Imaging.ImageFormat.Jpeg);
+                    else if (BookingType.ToLower() == "hotel") t_img.Save(root + "/Uploads/hotelphoto/" + images, System.Drawing.Imaging.ImageFormat.Jpeg);
+                    else if (BookingType.ToLower() == "train") t_img.Save(root + "/Uploads/TrainBooking/" + images, System.Drawing.Imaging.ImageFormat.Jpeg);
+                    else if (BookingType.ToLower() == "car") t_img.Save(root + "/Uploads/CarBooking/" + images, System.Drawing.Imaging.ImageFormat.Jpeg);
+                    else if (BookingType.ToLower() == "general") t_img.Save(root + "/Uploads/GeneralBooking/" + images, System.Drawing.Imaging.ImageFormat.Jpeg);
                     NResult nresult = new NResult();
                     try
                     {
@@ -615,7 +613,7 @@ namespace CyroVik
 
         public void send(string MobileNo, string SMS)
         {
-            string url = "http://smsindia.itworldindia.com/api/sendhttp.php?authkey=YOUR_AUTH_KEY&mobiles=" + HttpUtility.UrlEncode(MobileNo) + "&message=" + HttpUtility.UrlEncode(SMS) + "&sender=YOUR_SENDER_ID&route=4&country=0";
+            string url = ConfigurationManager.AppSettings["SMSGatewayURL"] + "?authkey=" + ConfigurationManager.AppSettings["SMSAuthKey"] + "&mobiles=" + HttpUtility.UrlEncode(MobileNo) + "&message=" + HttpUtility.UrlEncode(SMS) + "&sender=" + ConfigurationManager.AppSettings["SMSSender"] + "&route=4&country=0";
             HttpWebRequest req = (HttpWebRequest)WebRequest.Create(url);
             HttpWebResponse res = (HttpWebResponse)req.GetResponse();
             StreamReader sr = new StreamReader(res.GetResponseStream());

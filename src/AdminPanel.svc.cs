@@ -11,10 +11,7 @@ using System.Web;
 using System.Security.Cryptography;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
-using PushSharp.Apple;
-using PushSharp.Core;
 using System.Drawing;
-using paytm;
 using System.Web.Configuration;
 
 

@@ -132,7 +132,7 @@ namespace CyroVik
 
         public void send(string MobileNo, string SMS)
         {
-            string url = "http://smsindia.itworldindia.com/api/sendhttp.php?authkey=YOUR_AUTH_KEY&mobiles=" + MobileNo + "&message=" + HttpUtility.UrlEncode(SMS) + "&sender=TRVAPP&route=4&country=0";
+            string url = ConfigurationManager.AppSettings["SMSGatewayURL"] + "?authkey=" + ConfigurationManager.AppSettings["SMSAuthKey"] + "&mobiles=" + MobileNo + "&message=" + HttpUtility.UrlEncode(SMS) + "&sender=" + ConfigurationManager.AppSettings["SMSSender"] + "&route=4&country=0";
             HttpWebRequest request = (HttpWebRequest)WebRequest.Create(url);
             HttpWebResponse response = (HttpWebResponse)request.GetResponse();
             StreamReader reader = new StreamReader(response.GetResponseStream());

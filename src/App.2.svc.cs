@@ -13,7 +13,6 @@ using System.ServiceModel.Web;
 using System.Web.Script.Serialization;
 using System.WebControls;
 using System.Data.SqlClient;
-using PushSharp.Apple;
 using System.Web;
 
 namespace CyroVik

@@ -5,11 +5,8 @@ using System.Data.SqlClient;
 using System.Data;
 using System.Configuration;
 using System.WebControls;
-using CyroVik.WebCommon;
 using System.Net.Mail;
 using System.Net.Mime;
-using CyroVik.Class;
-using PaytmKit.lib;
 using System.Data.OleDb;
 
 

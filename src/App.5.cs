@@ -1,5 +1,3 @@
-using PushSharp.Apple;
-using PushSharp.Core;
 using System;
 using System.Collections.Generic;
 using System.Configuration;
@@ -685,7 +683,7 @@ namespace CyroVik
                             // string.
                             for (int i = 0; i < result.ds.Tables[0].Rows.Count; i++)
                             {
-                                waytoReach outer = new waytoReach();
+                                WayToReach outer = new WayToReach();
                                 outer.ID = Convert.ToString(result.ds.Tables[0].Rows[i]["ID"]);
                                 outer.WaytoReachID = Convert.ToString(result.ds.Tables[0].Rows[i]["WaytoReachID"]);
                                 outer.Stations = Convert.ToString(result.ds.Tables[0].Rows[i]["Stations"]);

@@ -382,7 +382,7 @@ namespace CyroVik
                 string FileName = System.DateTime.Now.Ticks.ToString() + ".jpg";
                 System.Drawing.Image image = SaveFile(parser.Filename, parser.ContentType, parser.FileContents);
                 string path = System.Web.HttpContext.Current.Server.MapPath("");
-                image.Save(path + "\\Uploads\\ProfileImage\\" + FileName, System.Drawing.Imaging.ImageFormat.Jpeg);
+                image.Save(path + "/Uploads/ProfileImage/" + FileName, System.Drawing.Imaging.ImageFormat.Jpeg);
 
                 NResult result = new NResult();
                 try
@@ -454,7 +454,7 @@ namespace CyroVik
                 string FileName = System.DateTime.Now.Ticks.ToString() + ".jpg";
                 System.Drawing.Image image = SaveFile(parser.Filename, parser.ContentType, parser.FileContents);
                 string path = System.Web.HttpContext.Current.Server.MapPath("");
-                image.Save(path + "\\Uploads\\Inbox\\" + FileName, System.Drawing.Imaging.ImageFormat.Jpeg);
+                image.Save(path + "/Uploads/Inbox/" + FileName, System.Drawing.Imaging.ImageFormat.Jpeg);
 
                 NResult result = new NResult();
                 try
@@ -528,7 +528,7 @@ namespace CyroVik
                 string FileName = System.DateTime.Now.Ticks.ToString() + ".jpg";
                 System.Drawing.Image image = SaveFile(parser.Filename, parser.ContentType, parser.FileContents);
                 string path = System.Web.HttpContext.Current.Server.MapPath("");
-                image.Save(path + "\\Uploads\\DocumentUpload\\" + FileName, System.Drawing.Imaging.ImageFormat.Jpeg);
+                image.Save(path + "/Uploads/DocumentUpload/" + FileName, System.Drawing.Imaging.ImageFormat.Jpeg);
 
                 NResult result = new NResult();
                 try

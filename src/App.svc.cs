@@ -8,9 +8,7 @@ using System.Web;
 using System.Data;
 using System.Configuration;
 using SqlHelper;
-using PushSharp.Apple;
 using System.Security.Cryptography;
-using paytm;
 using Newtonsoft.Json;
 using System.WebControls;
 
