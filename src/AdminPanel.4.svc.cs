@@ -21,7 +21,7 @@ namespace CyroVik
             //Declaration and Intialization
             var result = new HotelBookingEntryContract();
             var objNARS = new NResult();
-            if (request.OperationType.ToLower() == "insert" || request.OperationType.ToLower() == "updte")
+            if (request.OperationType.ToLower() == "insert" || request.OperationType.ToLower() == "update")
             {
                 if (request.HotelBookingNo == string.Empty)
                 {
@@ -152,7 +152,7 @@ namespace CyroVik
             //Declaration and Intialization
             var result = new FlightBookingEntryContract();
             var objNARS = new NResult();
-            if (request.OperationType.ToLower() == "insert" || request.OperationType.ToLower() == "updte")
+            if (request.OperationType.ToLower() == "insert" || request.OperationType.ToLower() == "update")
             {
                 if (request.Airline == string.Empty)
                 {
@@ -373,7 +373,7 @@ namespace CyroVik
             //Declaration and Intialization
             var result = new TrainBookingEntryContract();
             var objNARS = new NResult();
-            if (request.OperationType.ToLower() == "insert" || request.OperationType.ToLower() == "updte")
+            if (request.OperationType.ToLower() == "insert" || request.OperationType.ToLower() == "update")
             {
                 if (request.TrainName == string.Empty)
                 {

@@ -552,6 +552,7 @@ namespace CyroVik
                 {
                     if (result1.ds.Tables[0].Rows[0]["Result"].ToString().ToLower() == "success")
                     {
+                        result.status = 200;
                         for (int i = 0; i < result1.ds.Tables[0].Rows.Count; i++)
                         {
                             string t_Notification_type = Convert.ToString(result1.ds.Tables[0].Rows[i]["Notification_type"]);

@@ -175,7 +175,7 @@ namespace CyroVik
         [WebInvoke(Method = "POST", RequestFormat = WebMessageFormat.Json, ResponseFormat = WebMessageFormat.Json, BodyStyle = WebMessageBodyStyle.Bare, UriTemplate = "BookingImageUpload/{BookingID}/{OperationType}/{BookingType}")]
         BookingImageContract BookingImageUpload(Stream data, string BookingID, string OperationType, string BookingType);
 
-        [OperationContract]
+        [OperationContract(IsOneWay = true)]
         [WebInvoke(Method = "POST", RequestFormat = WebMessageFormat.Json, ResponseFormat = WebMessageFormat.Json, BodyStyle = WebMessageBodyStyle.Bare)]
         void SendUpdate(int Id);
 

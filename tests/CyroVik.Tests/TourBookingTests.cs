@@ -1,0 +1,128 @@
+using System;
+using System.Linq;
+using System.Threading;
+using Newtonsoft.Json.Linq;
+using Xunit;
+
+namespace CyroVik.Tests
+{
+    // Users and packages are entered by other operations (issues 5-7): the tests put them in with their own SQL.
+    static class Seed
+    {
+        public static int Id(string sql, params object[] values)
+        {
+            return Convert.ToInt32(Api.Sql(sql + "; SELECT LAST_INSERT_ID()", values).Rows[0][0]);
+        }
+
+        public static int User(string name)
+        {
+            return Id("INSERT INTO Users (UserName, Email, MobileNo) VALUES (@p0, @p1, '9876543210')", name, Api.Unique("u") + "@cyrovik.test");
+        }
+
+        public static int Package(string name)
+        {
+            int destination = Id("INSERT INTO Destination (DestinationName) VALUES (@p0)", name + " coast");
+            Api.Sql("INSERT INTO DestinationImage (DestinationID, Image, IsMain) VALUES (@p0, 'coast.jpg', 1)", destination);
+            return Id("INSERT INTO Package (DestinationID, PackageName, Day, Night) VALUES (@p0, @p1, 4, 3)", destination, name);
+        }
+
+        public static JToken Book(int user, int package, string from, string to, string operation = "Insert", string bookingId = "0")
+        {
+            return Api.Post("App", "WebTourBooking", new
+            {
+                OprationType = operation, TourBookingID = bookingId, UserID = user.ToString(), PackageID = package.ToString(),
+                FromLocation = "Pune", PickupLocation = "Station", DepartureDate = from, EndDate = to, EmailID = "guest@cyrovik.test",
+                MobileNo = "9876543210", NoOfAdults = "2", NoOfChild = "1", NoOfInfants = "0", AdultsAmount = "20000", ChildAmount = "5000",
+                InfantAmount = "0", TotalAmount = "25000", NoofChildrenwithBed = "0", ChildWithBedRate = "0", NoofThreeSharing = "0",
+                NoofFourSharing = "0", ThreeSharingRate = "0", FourSharingRate = "0"
+            });
+        }
+
+        public static string Upcoming { get { return DateTime.Today.AddDays(30).ToString("yyyy-MM-dd"); } }
+        public static string Past { get { return DateTime.Today.AddDays(-30).ToString("yyyy-MM-dd"); } }
+    }
+
+    public class TourBookingTests
+    {
+        [Fact]
+        public void WebTourBookingSavesTheBookingAndTellsTheAdmin()
+        {
+            string name = Api.Unique("Asha ");
+            int user = Seed.User(name);
+            string package = Api.Unique("Goa Beach ");
+            var reply = Seed.Book(user, Seed.Package(package), Seed.Upcoming, Seed.Upcoming);
+            Assert.Equal(200, (int)reply["status"]);
+            var booking = reply["data"].Single();
+            Assert.Equal(package, (string)booking["PackageName"]);
+            Assert.Equal(name, (string)booking["UserName"]);
+            Assert.Equal("TB" + ((int)booking["ID"]).ToString("D6"), (string)booking["BookingRefNo"]);
+            Assert.Equal(Seed.Upcoming + " 00:00", (string)booking["DepartureDatetime"]);
+            Assert.Contains(Api.Sms(), s => (string)s["mobile"] == "9000000002" && ((string)s["message"]).Contains(name));
+            for (int i = 0; i < 50 && !Api.Mails().Any(m => m.Contains(package)); i++) Thread.Sleep(100);
+            Assert.Contains(Api.Mails(), m => m.Contains(package) && m.Contains("admin@cyrovik.test"));
+        }
+
+        [Fact]
+        public void BookingHistoryShowsUpcomingAndPastBookings()
+        {
+            int user = Seed.User("Ravi");
+            int package = Seed.Package(Api.Unique("Kerala "));
+            string upcoming = (string)Seed.Book(user, package, Seed.Upcoming, Seed.Upcoming)["data"][0]["ID"];
+            string past = (string)Seed.Book(user, package, Seed.Past, Seed.Past)["data"][0]["ID"];
+            Api.Sql("INSERT INTO QuoteRequest (UserID, IsPackage, PackageID, NoOfAdults, NoOfChildWithBed) VALUES (@p0, 1, @p1, 3, 1)", user, package);
+            var reply = Api.Post("App", "BookingHistory", new { UserID = user.ToString() });
+            Assert.Equal(200, (int)reply["status"]);
+            var booking = reply["data"][0]["Bookings"].Single();
+            Assert.Equal(upcoming, (string)booking["BookingID"]);
+            Assert.Equal(Seed.Upcoming, (string)booking["TourDate"]);
+            Assert.Equal("Upcoming", (string)booking["TourStatus"]);
+            Assert.Equal("25000.00", (string)booking["TotalAmount"]);
+            Assert.Equal("http://127.0.0.1:8080/Uploads/Destination/coast.jpg", (string)booking["Image"]);
+            Assert.Equal(past, (string)reply["data"][0]["PastBookings"].Single()["BookingID"]);
+            var request = reply["data"][0]["Request"].Single();
+            Assert.Equal("3", (string)request["Adultcount"]);
+            Assert.Equal("1", (string)request["NoofChildWithBed"]);
+        }
+
+        [Fact]
+        public void PastBookingHistoryShowsOnlyToursThatAreOver()
+        {
+            int user = Seed.User("Meera");
+            string package = Api.Unique("Ladakh ");
+            int packageId = Seed.Package(package);
+            Seed.Book(user, packageId, Seed.Upcoming, Seed.Upcoming);
+            string past = (string)Seed.Book(user, packageId, Seed.Past, Seed.Past)["data"][0]["ID"];
+            var reply = Api.Post("App", "PastBookingHistory", new { UserID = user.ToString() });
+            Assert.Equal(200, (int)reply["status"]);
+            var booking = reply["data"].Single();
+            Assert.Equal(past, (string)booking["BookingID"]);
+            Assert.Equal(package, (string)booking["PackageName"]);
+            Assert.Equal(Seed.Past, (string)booking["TourDate"]);
+            Assert.Equal(404, (int)Api.Post("App", "PastBookingHistory", new { UserID = Seed.User("Nobody").ToString() })["status"]);
+        }
+
+        [Fact]
+        public void WebTourBookingViewsUpdatesDeletesAndRefusesWhatIsMissing()
+        {
+            int user = Seed.User("Kiran");
+            int package = Seed.Package(Api.Unique("Sikkim "));
+            string id = (string)Seed.Book(user, package, Seed.Upcoming, Seed.Upcoming)["data"][0]["ID"];
+            string end = DateTime.Today.AddDays(35).ToString("yyyy-MM-dd");
+            Assert.Equal("Tour booking updated.", (string)Seed.Book(user, package, Seed.Upcoming, end, "Update", id)["message"]);
+            var view = Api.Post("App", "WebTourBooking", new { OprationType = "View", TourBookingID = id });
+            Assert.Equal(end, (string)view["data"].Single()["EndDate"]);
+            Assert.Equal(200, (int)Api.Post("App", "WebTourBooking", new { OprationType = "Delete", TourBookingID = id })["status"]);
+            var gone = Api.Post("App", "WebTourBooking", new { OprationType = "View", TourBookingID = id });
+            Assert.Equal(201, (int)gone["status"]);
+            Assert.Equal("Tour booking not found.", (string)gone["message"]);
+
+            var noType = Api.Post("App", "WebTourBooking", new { OprationType = "" });
+            Assert.Equal("Opration Type is required.", (string)noType["message"]);
+            var noDate = Seed.Book(user, package, "", Seed.Upcoming);
+            Assert.Equal(400, (int)noDate["status"]);
+            Assert.Equal("Departure Date is required.", (string)noDate["message"]);
+            var noId = Api.Post("App", "WebTourBooking", new { OprationType = "View", TourBookingID = "" });
+            Assert.Equal("Tour Booking ID is required.", (string)noId["message"]);
+        }
+    }
+}
