@@ -211,7 +211,7 @@ namespace CyroVik
         [WebInvoke(Method = "POST", RequestFormat = WebMessageFormat.Json, ResponseFormat = WebMessageFormat.Json, BodyStyle = WebMessageBodyStyle.Bare)]
         BannersContract Banners(BannersRequest request);
 
-        [OperationContract]
+        [OperationContract(IsOneWay = true)]
         [WebInvoke(Method = "POST", RequestFormat = WebMessageFormat.Json, ResponseFormat = WebMessageFormat.Json, BodyStyle = WebMessageBodyStyle.Bare)]
         void DoWork();
 

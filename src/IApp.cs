@@ -139,7 +139,7 @@ namespace CyroVik
         [WebInvoke(Method = "POST", RequestFormat = WebMessageFormat.Json, ResponseFormat = WebMessageFormat.Json, BodyStyle = WebMessageBodyStyle.Bare)]
         CMSPageContract CMSPage(CMSPageRequest input);
 
-        [OperationContract]
+        [OperationContract(IsOneWay = true)]
         [WebInvoke(Method = "POST", RequestFormat = WebMessageFormat.Json, ResponseFormat = WebMessageFormat.Json, BodyStyle = WebMessageBodyStyle.Bare)]
         void DoWork();
 
