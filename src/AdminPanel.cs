@@ -119,7 +119,7 @@ namespace CyroVik
             }
             try
             {
-                string urlTour = ConfigurationManager.AppSettings["TourTypeImageURL"].ToString();
+                string urlTour = ConfigurationManager.AppSettings["TourcategoryImageURL"].ToString();
                 SqlParameter[] sqlParams = new SqlParameter[7];
                 sqlParams[0] = new SqlParameter("@ID", System.Data.SqlDbType.Int);
                 sqlParams[0].Value = request.ID;
@@ -213,7 +213,7 @@ namespace CyroVik
             }
             try
             {
-                string urlTour = ConfigurationManager.AppSettings["TourTypeImageURL"].ToString();
+                string urlTour = ConfigurationManager.AppSettings["DocumentCategoryImageURL"].ToString();
                 SqlParameter[] sqlParams = new SqlParameter[8];
                 sqlParams[0] = new SqlParameter("@ID", System.Data.SqlDbType.Int);
                 sqlParams[0].Value = request.ID;

@@ -121,6 +121,7 @@ namespace CyroVik
                 }
                 else
                 {
+                    _order.status = "201";
                     _order.message = Convert.ToString(_objNResult.ds.Tables[0].Rows[0]["Message"]);
                 }
 
