@@ -257,7 +257,7 @@ namespace CyroVik
                                     HotelImageList objalarm = new HotelImageList();
                                     objalarm.ID = Convert.ToInt32(select[j]["ID"]);
                                     objalarm.IsMain = Convert.ToInt32(select[j]["IsMain"]);
-                                    objalarm.ImageTitle = Convert.ToString(select[j]["Image"]);
+                                    objalarm.ImageTitle = Convert.ToString(select[j]["Title"]);
                                     objalarm.HotelID = Convert.ToInt32(select[j]["HotelID"]);
                                     objalarm.AltTag = Convert.ToString(select[j]["AltTag"]);
                                     objalarm.TitleTag = Convert.ToString(select[j]["TitleTag"]);

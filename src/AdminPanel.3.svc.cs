@@ -70,7 +70,7 @@ namespace CyroVik
                             {
                                 pc.status = (Int32)ResponseStatus.Success;
                                 pc.message = Convert.ToString(ds.ds.Tables[1].Rows[0]["Message"]);
-                                pc.ID = Convert.ToInt16(ds.ds.Tables[0].Rows[0]["PackageID"]);
+                                pc.ID = Convert.ToInt16(ds.ds.Tables[1].Rows[0]["PackageID"]);
                                 for (int i = 0; i < ds.ds.Tables[1].Rows.Count; i++)
                                 {
                                     PackageExclusionList p = new PackageExclusionList();

@@ -46,6 +46,12 @@ namespace CyroVik.Tests
             return Send(service + ".svc/" + operationPath, content);
         }
 
+        // A raw text body, as the Stream operations that read the body themselves take it (AdminItineraryImage, AdminPackageItinerary).
+        public static JToken PostRaw(string service, string operationPath, string body)
+        {
+            return Send(service + ".svc/" + operationPath, new StringContent(body, Encoding.UTF8, "text/plain"));
+        }
+
         public static byte[] Download(string url)
         {
             return client.GetByteArrayAsync(url).Result;
