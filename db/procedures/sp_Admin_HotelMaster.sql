@@ -27,7 +27,9 @@ proc: BEGIN
         SET msg = 'Hotel deleted.';
     END IF;
     IF OperationType = 'insert' OR OperationType = 'update' THEN
-        DELETE FROM HotelFacility WHERE HotelFacility.HotelID = rid;
+        IF OperationType = 'update' THEN
+            DELETE FROM HotelFacility WHERE HotelFacility.HotelID = rid;
+        END IF;
         INSERT INTO HotelFacility (HotelID, FacilityID)
         SELECT rid, f.ID FROM Facility f WHERE FIND_IN_SET(f.ID, REPLACE(COALESCE(FacilityID, ''), ' ', '')) > 0;
     END IF;

@@ -34,7 +34,9 @@ proc: BEGIN
         SET msg = 'Package deleted.';
     END IF;
     IF OperationType = 'insert' OR OperationType = 'update' THEN
-        DELETE FROM PackageFacility WHERE PackageFacility.PackageID = rid;
+        IF OperationType = 'update' THEN
+            DELETE FROM PackageFacility WHERE PackageFacility.PackageID = rid;
+        END IF;
         INSERT INTO PackageFacility (PackageID, FacilityID)
         SELECT rid, f.ID FROM Facility f WHERE FIND_IN_SET(f.ID, REPLACE(COALESCE(FacilityID, ''), ' ', '')) > 0;
     END IF;
