@@ -147,7 +147,7 @@ namespace CyroVik
                 }
             }
 
-            if (input.OprationType.ToLower() == "View" || input.OprationType.ToLower() == "Listing")
+            if (input.OprationType.ToLower() == "view" || input.OprationType.ToLower() == "listing")
             {
                 if (input.ReviewID == "")
                 {
