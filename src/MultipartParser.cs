@@ -25,7 +25,7 @@ namespace CyroVik
             int lineEnd = text.IndexOf("\r\n", StringComparison.Ordinal);
             if (lineEnd <= 0) return;
             string boundary = text.Substring(0, lineEnd);
-            Match header = Regex.Match(text, "filename=\"?(?<name>[^\";\r]*)\"?[^\r]*\r\n(Content-Type: *(?<type>[^\r]*)\r\n)?", RegexOptions.IgnoreCase);
+            Match header = Regex.Match(text, "filename=(\"(?<name>[^\"]*)\"|(?<name>[^;\r\n]*))[^\r]*\r\n(Content-Type: *(?<type>[^\r]*)\r\n)?", RegexOptions.IgnoreCase);
             if (!header.Success) return;
             Filename = header.Groups["name"].Value;
             ContentType = header.Groups["type"].Value.Trim();
