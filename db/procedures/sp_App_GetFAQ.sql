@@ -1,10 +1,14 @@
 DELIMITER //
 CREATE OR REPLACE PROCEDURE sp_App_GetFAQ(IN Opretion VARCHAR(100), IN PackageID VARCHAR(100))
 BEGIN
+    -- 'GetFAQData': the questions linked to a package (PackageFAQ -> DestinationFAQ, as sp_App_PackageDetails T8);
+    -- 'FAQDataList': the general questions (DestinationFAQ entered with DestinationID 0, kept as NULL), then the FAQ page's meta rows and banner;
+    -- 'CancellationChange': the general cancellation policy (CancellationPolicy rows without a package).
+    DECLARE pid INT DEFAULT IF(PackageID REGEXP '^[0-9]+$', CAST(PackageID AS INT), 0);
     IF Opretion = 'GetFAQData' THEN
         SELECT 'Success' AS Result, 'FAQ list.' AS Reason, f.ID, f.Question, f.Answer
         FROM PackageFAQ pf JOIN DestinationFAQ f ON f.ID = pf.FAQID
-        WHERE pf.PackageID = PackageID AND pf.IsActive = 1 AND f.IsActive = 1 ORDER BY f.OrderNo, f.ID;
+        WHERE pf.PackageID = pid AND pf.IsActive = 1 AND f.IsActive = 1 ORDER BY f.OrderNo, f.ID;
     ELSEIF Opretion = 'FAQDataList' THEN
         SELECT 'Success' AS Result, 'FAQ list.' AS Reason, f.ID, f.Question, f.Answer
         FROM DestinationFAQ f WHERE f.DestinationID IS NULL AND f.IsActive = 1 ORDER BY f.OrderNo, f.ID;
