@@ -321,6 +321,26 @@ CREATE TABLE IF NOT EXISTS CancellationPolicy (
     IsActive INT NOT NULL DEFAULT 1
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4 COLLATE=utf8mb4_general_ci;
 
+-- The "from" price each active package shows in the lists (sp_App_GetAllInternational, sp_App_GetAllTheme, sp_App_GetDestinationDetails, sp_App_GetPackageList), as sp_Web_PackageDetails shows it:
+-- per rate type and person type the rate valid today, else the next to start; the lowest of them. DestRank 1 = the cheapest priced package of its destination.
+CREATE OR REPLACE VIEW PackagePrice AS
+SELECT q.*, ROW_NUMBER() OVER (PARTITION BY q.DestinationID ORDER BY q.OriginalRate = 0, q.Rate, q.PackageID) AS DestRank
+FROM (SELECT p.ID AS PackageID, p.DestinationID,
+        CAST(ROUND(COALESCE(r.Rate, 0) - COALESCE(LEAST(r.Rate, IF(p.IsDiscount = 1, IF(p.IsRupees = 1, p.Discount, r.Rate * p.Discount / 100), 0)), 0)) AS SIGNED) AS Rate,
+        CAST(ROUND(COALESCE(r.Rate, 0)) AS SIGNED) AS OriginalRate, CAST(ROUND(COALESCE(r.Childrate_bed, 0)) AS SIGNED) AS Childrate_bed,
+        CAST(ROUND(COALESCE(r.ChildRate, 0)) AS SIGNED) AS ChildRate, CAST(ROUND(COALESCE(r.Infant, 0)) AS SIGNED) AS Infant,
+        CAST(ROUND(COALESCE(LEAST(r.Rate, IF(p.IsDiscount = 1, IF(p.IsRupees = 1, p.Discount, r.Rate * p.Discount / 100), 0)), 0)) AS SIGNED) AS DiscountedAmount,
+        p.IsRupees, COALESCE(r.PersonType, 0) AS PersonType, COALESCE(c.CurrencyImage, '') AS CurrencyImage
+    FROM Package p
+    LEFT JOIN (SELECT b.ID, b.PackageID, ROW_NUMBER() OVER (PARTITION BY b.PackageID ORDER BY b.Rate, b.ID) AS k
+               FROM (SELECT r1.ID, r1.PackageID, r1.Rate, ROW_NUMBER() OVER (PARTITION BY r1.PackageID, r1.PackageRateTypeID, r1.PersonType
+                         ORDER BY (COALESCE(r1.FromDate, CURDATE()) <= CURDATE()) DESC, r1.FromDate, r1.Rate) AS rn
+                     FROM PackageRate r1 WHERE r1.IsActive = 1 AND (r1.ToDate IS NULL OR r1.ToDate >= CURDATE())) b
+               WHERE b.rn = 1) best ON best.PackageID = p.ID AND best.k = 1
+    LEFT JOIN PackageRate r ON r.ID = best.ID
+    LEFT JOIN Currency c ON c.ID = r.CurrencyID
+    WHERE p.IsActive = 1) q;
+
 -- Attractions: sp_App_GetAttraction, sp_App_GetDestinationDetails, sp_App_PackageDetails, sp_Web_PackageDetails
 CREATE TABLE IF NOT EXISTS Attraction (
     ID INT AUTO_INCREMENT PRIMARY KEY,

@@ -36,9 +36,7 @@ namespace CyroVik
                 string DestinationPhotoURL = ConfigurationManager.AppSettings["DestinationPhotoURL"].ToString();
                 string HotelImage = ConfigurationManager.AppSettings["HotelImageURL"].ToString();
                 string AttractionImage = ConfigurationManager.AppSettings["AttractionImageURL"].ToString();
-                // ProfilePic reads the WaytoreachImageURL setting, the same key as Wayreach below.
-                // Review profile pictures therefore get the same base URL as way-to-reach images.
-                string ProfilePic = ConfigurationManager.AppSettings["WaytoreachImageURL"].ToString();
+                string ProfilePic = ConfigurationManager.AppSettings["ProfileImageURL"].ToString();
                 string Wayreach = ConfigurationManager.AppSettings["WaytoreachImageURL"].ToString();
 
                 try

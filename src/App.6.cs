@@ -89,7 +89,6 @@ namespace CyroVik
                             FromDatepackagesCountry fromdate = new FromDatepackagesCountry();
 
                             var CountryId = Convert.ToString(result.ds.Tables[4].Rows[i]["items"]);
-                            var CountryName = Convert.ToString(result.ds.Tables[6].Rows[i]["ID"]);
                             string contryfilter = "ID ='" + CountryId + "'";
                             // The country name comes from the first row of set 5 whose ID equals
                             // the country ID. Set 5 must have a match for every country in set 4.
@@ -99,10 +98,9 @@ namespace CyroVik
                             fromdate.CountryID = Convert.ToString(result.ds.Tables[4].Rows[i]["items"]);
 
                            
-                            // LIKE '%id%' matches a substring. For country 1, CountryID values
-                            // "1", "12" and "3,1" all match. Rows that list several countries
-                            // therefore appear under each of them.
-                            string lowrfilter = "CountryID Like '%" + CountryId + "%'";
+                            // Each row of sets 0 and 1 carries one country ID, matched exactly: a
+                            // substring match would give country 1 the rows of country 12.
+                            string lowrfilter = "CountryID ='" + CountryId + "'";
 
                             // The month rows for a country come from set 0, the same table that
                             // holds the status row. Each matching row becomes one month.
@@ -117,10 +115,9 @@ namespace CyroVik
                                 // FromDate is the key that joins a month to its packages and rate
                                 // types. YearMonth is only the label that is shown.
                                 Date1 = Convert.ToString(lowrrows[n]["FromDate"]);
-                                // A package must match both the month's FromDate and the country
-                                // substring. A package with several departures appears once under
-                                // each month.
-                                Country = "FromDate ='" + Date1 + "' and CountryID Like '%"+CountryId+"%'";
+                                // A package must match both the month's FromDate and the country.
+                                // A package with several departures appears once under each month.
+                                Country = "FromDate ='" + Date1 + "' and CountryID ='" + CountryId + "'";
                                 var packrows = result.ds.Tables[1].Select(Country);
 
                                 for (int j = 0; j < packrows.Count(); j++)
@@ -266,9 +263,7 @@ namespace CyroVik
             catch (Exception ex)
             {
                 result.ErrorMessage = ex.Message;
-                // Any non-SQL exception, such as a missing result set or column, ends with status
-                // OK and whatever data was added before the failure.
-                obj.status = (int)Enum.HttpStatusCode.OK;
+                obj.status = (int)Enum.HttpStatusCode.Created;
             }
             return obj;
         }
