@@ -56,7 +56,13 @@ fastcgi-mono-server4 /applications=/:"$ROOT/src" /socket=tcp:127.0.0.1:9000 >"$R
 PIDS+=($!)
 nginx -c "$ROOT/nginx.conf" -p "$ROOT" &
 PIDS+=($!)
-for i in $(seq 120); do curl -s -o /dev/null http://127.0.0.1:8080/Service1.svc && break; sleep 1; done
+# the first call of each service compiles and opens it: make them one at a time, before any client comes
+for call in App.svc/DoWork AdminPanel.svc/DoWork Service1.svc/GetData; do
+    for i in $(seq 120); do
+        curl -sf -o /dev/null -X POST -H "Content-Type: application/json" -d 1 http://127.0.0.1:8080/$call && break
+        sleep 1
+    done
+done
 
 echo "CyroVik is up:"
 for s in App AdminPanel Service1; do echo "  http://127.0.0.1:8080/$s.svc"; done
