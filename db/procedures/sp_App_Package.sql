@@ -10,10 +10,7 @@ proc: BEGIN
         SELECT 'Fail' AS Result, 'User not found.' AS Reason;
         LEAVE proc;
     END IF;
-    SET best = (SELECT q.ID FROM (SELECT r.ID, r.Rate, ROW_NUMBER() OVER (PARTITION BY r.PackageRateTypeID, r.PersonType
-                    ORDER BY (COALESCE(r.FromDate, CURDATE()) <= CURDATE()) DESC, r.FromDate, r.Rate) AS rn
-                FROM PackageRate r WHERE r.PackageID = pid AND r.IsActive = 1 AND (r.ToDate IS NULL OR r.ToDate >= CURDATE())) q
-                WHERE q.rn = 1 ORDER BY q.Rate, q.ID LIMIT 1);
+    CALL sp_PackagePage_Prepare(pid, best);
     SELECT 'Success' AS Result, 'Package rate.' AS Reason,
         CAST(ROUND(COALESCE(r.Rate, 0) - COALESCE(x.disc, 0)) AS SIGNED) AS Rate, CAST(ROUND(COALESCE(r.Rate, 0)) AS SIGNED) AS OriginalRate,
         CAST(ROUND(COALESCE(r.Childrate_bed, 0)) AS SIGNED) AS Childrate_bed, CAST(ROUND(COALESCE(r.ChildRate, 0)) AS SIGNED) AS ChildRate,

@@ -9,22 +9,13 @@ BEGIN
     DECLARE uid INT DEFAULT IF(UserID REGEXP '^[0-9]+$', CAST(UserID AS INT), 0);
     DECLARE did INT DEFAULT (SELECT p.DestinationID FROM Package p WHERE p.ID = pid);
     DECLARE best INT;
-    DROP TEMPORARY TABLE IF EXISTS tmp_rate, tmp_date, tmp_hotel;
-    CREATE TEMPORARY TABLE tmp_rate AS
-    SELECT r.ID, ROW_NUMBER() OVER (PARTITION BY r.PackageRateTypeID, r.PersonType
-        ORDER BY (COALESCE(r.FromDate, CURDATE()) <= CURDATE()) DESC, r.FromDate, r.Rate) AS rn
-    FROM PackageRate r WHERE r.PackageID = pid AND r.IsActive = 1 AND (r.ToDate IS NULL OR r.ToDate >= CURDATE());
-    DELETE FROM tmp_rate WHERE rn > 1;
-    SET best = (SELECT r.ID FROM tmp_rate t JOIN PackageRate r ON r.ID = t.ID ORDER BY r.Rate, r.ID LIMIT 1);
+    CALL sp_PackagePage_Prepare(pid, best);
+    DROP TEMPORARY TABLE IF EXISTS tmp_date;
     CREATE TEMPORARY TABLE tmp_date AS
     SELECT DISTINCT CAST(TRIM(j.d) AS DATE) AS d
     FROM Package p, JSON_TABLE(CONCAT('["', REPLACE(REPLACE(REPLACE(COALESCE(p.FixedDate, ''), '"', ''), '\\', ''), ',', '","'), '"]'), '$[*]' COLUMNS (d VARCHAR(100) PATH '$')) j
     WHERE p.ID = pid AND p.IsFixedDate = 1 AND TRIM(j.d) REGEXP '^[0-9]{4}-[0-9]{2}-[0-9]{2}$';
     DELETE FROM tmp_date WHERE d IS NULL OR d < CURDATE();
-    CREATE TEMPORARY TABLE tmp_hotel AS
-    SELECT pi.Day, pi.HotelID FROM PackageItinerary pi WHERE pi.PackageID = pid AND pi.IsActive = 1 AND pi.HotelID IS NOT NULL
-    UNION ALL
-    SELECT NULL, h.ID FROM Hotel h WHERE h.PackageID = pid AND NOT EXISTS (SELECT 1 FROM PackageItinerary x WHERE x.PackageID = pid AND x.HotelID = h.ID);
 
     -- T0 the package
     SELECT 'Success' AS Result, 'Package details.' AS Reason, p.ID, p.PackageName, p.Day, p.Night, p.Description,
@@ -56,35 +47,10 @@ BEGIN
     SELECT t.Day, h.ID, h.Name, h.Star AS star, h.Address, h.Website, h.Description,
         (SELECT hi.Image FROM HotelImage hi WHERE hi.HotelID = h.ID AND hi.IsActive = 1 ORDER BY hi.IsMain DESC, hi.ID LIMIT 1) AS Image
     FROM tmp_hotel t JOIN Hotel h ON h.ID = t.HotelID WHERE h.IsActive = 1 ORDER BY t.Day IS NULL, t.Day, h.Name;
-    -- T4 itinerary summary
-    SELECT pi.Day, pi.ID, pi.Title, pi.CityID, c.CityName,
-        (SELECT di.Image FROM ItineraryImage ii JOIN DestinationImage di ON di.ID = ii.ImageID WHERE ii.ItineraryID = pi.ID AND ii.IsActive = 1 ORDER BY ii.ID LIMIT 1) AS Image
-    FROM PackageItinerary pi LEFT JOIN City c ON c.ID = pi.CityID WHERE pi.PackageID = pid AND pi.IsActive = 1 ORDER BY pi.Day, pi.ID;
-    -- T5 attractions of the destination
-    SELECT a.Image, a.ID, a.DestinationID, a.AttractionTypeID, t.Name AS TypeName, a.Name, c.CityName
-    FROM Attraction a LEFT JOIN AttractionType t ON t.ID = a.AttractionTypeID LEFT JOIN City c ON c.ID = a.CityID
-    WHERE a.DestinationID = did AND a.IsActive = 1 ORDER BY a.Name;
-    -- T6 inclusions, T7 exclusions
-    SELECT i.Name FROM PackageInclusion pi JOIN DestinationInclusion i ON i.ID = pi.InclusionID
-    WHERE pi.PackageID = pid AND pi.IsActive = 1 AND i.IsActive = 1 AND i.Type = 1 ORDER BY i.Name;
-    SELECT i.Name FROM PackageInclusion pi JOIN DestinationInclusion i ON i.ID = pi.InclusionID
-    WHERE pi.PackageID = pid AND pi.IsActive = 1 AND i.IsActive = 1 AND i.Type <> 1 ORDER BY i.Name;
-    -- T8 FAQ
-    SELECT f.ID, f.Question, f.Answer FROM PackageFAQ pf JOIN DestinationFAQ f ON f.ID = pf.FAQID
-    WHERE pf.PackageID = pid AND pf.IsActive = 1 AND f.IsActive = 1 ORDER BY f.OrderNo, f.ID;
+    CALL sp_PackagePage_Content(pid, did);
     -- T9 availability (not read by this caller)
     SELECT IF(EXISTS (SELECT 1 FROM tmp_date), 'Success', 'Fail') AS Result;
-    -- T10 support contacts of the package, else of its destination
-    SELECT s.ID, s.DestinationID, d.DestinationName, s.PackageID, p.PackageName, s.CityID, c.CityName, st.ID AS StateID, st.StateName,
-        co.ID AS CountryID, co.CountryName, s.SupportName, s.MobileNo, s.Email, s.Remarks
-    FROM DestinationSupport s
-    LEFT JOIN Destination d ON d.ID = s.DestinationID LEFT JOIN Package p ON p.ID = s.PackageID
-    LEFT JOIN City c ON c.ID = s.CityID LEFT JOIN State st ON st.ID = c.StateID LEFT JOIN Country co ON co.ID = st.CountryID
-    WHERE s.IsActive = 1 AND (s.PackageID = pid OR (s.PackageID IS NULL AND s.DestinationID = did)) ORDER BY s.PackageID IS NULL, s.SupportName;
-    -- T11 cancellation policy of the package, else the general one
-    SELECT cp.ID, cp.OrderNo, cp.CancellationPer, cp.Description FROM CancellationPolicy cp
-    WHERE cp.IsActive = 1 AND (cp.PackageID = pid OR (cp.PackageID IS NULL AND NOT EXISTS (SELECT 1 FROM CancellationPolicy x WHERE x.PackageID = pid AND x.IsActive = 1)))
-    ORDER BY cp.OrderNo, cp.ID;
+    CALL sp_PackagePage_Support(pid, did);
     -- T12 facilities of the hotels of T3
     SELECT DISTINCT f.ID AS FacilityID, f.Name AS FacilityName, hf.HotelID, f.Image AS FacilityImage
     FROM HotelFacility hf JOIN Facility f ON f.ID = hf.FacilityID
