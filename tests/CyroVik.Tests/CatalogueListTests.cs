@@ -104,7 +104,7 @@ namespace CyroVik.Tests
         {
             string category = NewCategory();
             int destination = NewDestination(category: "999998," + category);
-            NewDestination(category: category + "0");
+            NewDestination(category: "99999" + category);
             NewPackage(destination, 5000);
             var row = Ok(App("GetAllTheme", new { UserID = 0, CategoryID = int.Parse(category) }))["data"].Single();
             Assert.Equal(destination + "/4500/0", row["ID"] + "/" + row["Rate"] + "/" + row["wishlist"]);
