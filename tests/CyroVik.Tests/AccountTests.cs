@@ -42,11 +42,6 @@ namespace CyroVik.Tests
                 email, cipher, mobile).Rows[0][0].ToString();
         }
 
-        static string NewPackage()
-        {
-            return Api.Sql("INSERT INTO Destination (DestinationName) VALUES (@p0); INSERT INTO Package (DestinationID, PackageName) VALUES (LAST_INSERT_ID(), @p1); SELECT LAST_INSERT_ID()",
-                Api.Unique("Goa"), Api.Unique("Goa Trip")).Rows[0][0].ToString();
-        }
 
         static JToken Inbox(object body) { return Api.Post("App", "AdminInbox", body); }
 
@@ -157,7 +152,7 @@ namespace CyroVik.Tests
         public void DossierPinCheckOpensTheCurrentTour()
         {
             var u = Register();
-            string pin = (string)Api.Post("App", "DossierPinRequest", new { UserID = u.ID })["pin"], package = NewPackage();
+            string pin = (string)Api.Post("App", "DossierPinRequest", new { UserID = u.ID })["pin"], package = Seed.Package(Api.Unique("Goa Trip")).ToString();
             Api.Sql("INSERT INTO TourBooking (UserID, PackageID, DepartureDatetime, EndDate) VALUES (@p0, @p1, '2030-05-01 08:00', '2030-05-06 18:30')", u.ID, package);
             var reply = Api.Post("App", "DossierPinCheck", new { UserID = int.Parse(u.ID), Pin = pin });
             Assert.Equal(200, (int)reply["status"]);
@@ -240,7 +235,7 @@ namespace CyroVik.Tests
         public void WishlistInsertDeleteTogglesTheItem()
         {
             var u = Register();
-            string package = NewPackage();
+            string package = Seed.Package(Api.Unique("Goa Trip")).ToString();
             Func<object> count = () => Api.Sql("SELECT COUNT(*) FROM Wishlist WHERE UserID = @p0 AND PackageID = @p1 AND IsPackage = 1", u.ID, package).Rows[0][0];
             var body = new { UserID = u.ID, PackageID = package, IsPackage = "1" };
             Assert.Equal("Added to wishlist.", (string)Api.Post("App", "WishlistInsertDelete", body)["message"]);

@@ -36,6 +36,17 @@ namespace CyroVik.Tests
             return Send(service + ".svc/" + operation, new StringContent(json, Encoding.UTF8, "application/json"));
         }
 
+        public static JToken Admin(string operation, object body) { return Post("AdminPanel", operation, body); }
+
+        public static JToken App(string operation, object body) { return Post("App", operation, body); }
+
+        // The reply of an operation that must succeed.
+        public static JToken Ok(JToken reply)
+        {
+            Xunit.Assert.True((int)reply["status"] == 200, reply.ToString());
+            return reply;
+        }
+
         // A multipart body with one file part, as the upload operations take it; the arguments go in the path.
         public static JToken Upload(string service, string operationPath, byte[] file, string fileName = "photo.png", string contentType = "image/png")
         {
@@ -76,6 +87,12 @@ namespace CyroVik.Tests
                 new MySqlDataAdapter(command).Fill(table);
                 return table;
             }
+        }
+
+        // The test's own INSERT, answering the new row's ID.
+        public static int SqlId(string sql, params object[] values)
+        {
+            return Convert.ToInt32(Sql(sql + "; SELECT LAST_INSERT_ID()", values).Rows[0][0]);
         }
 
         public static List<JObject> Sms() { return Records("sms"); }

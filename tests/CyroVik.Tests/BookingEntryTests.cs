@@ -10,12 +10,12 @@ namespace CyroVik.Tests
         static int TourBooking(out int user)
         {
             user = Seed.User("Entry guest");
-            return Seed.Id("INSERT INTO TourBooking (UserID, BookingRefNo) VALUES (@p0, 'TB-E')", user);
+            return Api.SqlId("INSERT INTO TourBooking (UserID, BookingRefNo) VALUES (@p0, 'TB-E')", user);
         }
 
         static JToken Hotel(int user, int booking, string number, string operation = "Insert", int id = 0)
         {
-            int hotel = Seed.Id("INSERT INTO Hotel (Name, Star) VALUES (@p0, 4)", "Sea View " + number);
+            int hotel = Api.SqlId("INSERT INTO Hotel (Name, Star) VALUES (@p0, 4)", "Sea View " + number);
             return Api.Post("AdminPanel", "HotelBooking", new
             {
                 ID = id, UserID = user, BookingID = booking, HotelID = hotel, CheckInDate = "2030-05-10 14:00", CheckOutDate = "2030-05-13 11:00",
@@ -25,7 +25,7 @@ namespace CyroVik.Tests
 
         static JToken Flight(int user, int booking)
         {
-            int cls = Seed.Id("INSERT INTO FlightClass (Name) VALUES ('Economy')");
+            int cls = Api.SqlId("INSERT INTO FlightClass (Name) VALUES ('Economy')");
             return Api.Post("AdminPanel", "FlightBooking", new
             {
                 UserID = user, BookingID = booking, ClassID = cls, Airline = "IndiGo", PNR = Api.Unique("P"), FlightNo = "6E-101",
@@ -47,7 +47,7 @@ namespace CyroVik.Tests
 
         static JToken Car(int user, int booking, string carNumber = "GA-01-1234")
         {
-            int type = Seed.Id("INSERT INTO CarType (Name) VALUES ('Sedan')");
+            int type = Api.SqlId("INSERT INTO CarType (Name) VALUES ('Sedan')");
             return Api.Post("AdminPanel", "AdminCarBooking", new
             {
                 UserID = user, BookingID = booking, CarCompanyName = "Zoom Cars", CarBookingRefNo = Api.Unique("C"), DriverName = "Ramesh",

@@ -3,24 +3,13 @@ using System.Globalization;
 using System.Linq;
 using Newtonsoft.Json.Linq;
 using Xunit;
+using static CyroVik.Tests.Api;
 
 namespace CyroVik.Tests
 {
     // Issue 8 (App catalogue): home lists, the destination page, attractions and the site pages, over data the admin panel and the app enter.
     public class CatalogueListTests
     {
-        static JToken App(string operation, object body) { return Api.Post("App", operation, body); }
-
-        static JToken Admin(string operation, object body) { return Api.Post("AdminPanel", operation, body); }
-
-        static JToken Ok(JToken reply)
-        {
-            Assert.True((int)reply["status"] == 200, reply.ToString());
-            return reply;
-        }
-
-        static int SqlId(string sql, params object[] values) { return Convert.ToInt32(Api.Sql(sql + "; SELECT LAST_INSERT_ID()", values).Rows[0][0]); }
-
         // A master row entered by the admin panel (TourType, TourCategory, Country, WayToReach, AttractionType), found by its unique name.
         static string Master(string operation, object body, string name)
         {

@@ -3,22 +3,13 @@ using System.Linq;
 using System.Text;
 using Newtonsoft.Json.Linq;
 using Xunit;
+using static CyroVik.Tests.Api;
 
 namespace CyroVik.Tests
 {
     // Issue 8: the catalogue the app shows (package page, hotels, FAQ, cancellation policy), from what the admin panel enters.
     public class CatalogueTests
     {
-        static JToken Admin(string operation, object body) { return Api.Post("AdminPanel", operation, body); }
-
-        static JToken App(string operation, object body) { return Api.Post("App", operation, body); }
-
-        static JToken Ok(JToken reply)
-        {
-            Assert.True((int)reply["status"] == 200, reply.ToString());
-            return reply;
-        }
-
         static int NewDestination()
         {
             return (int)Ok(Admin("Destination", new { ID = "0", TourTypeID = "0", TourCategory = "3", CountryID = "1", DestinationName = Api.Unique("Dest"), BestTimeToVisit = "Winter", Description = "", HotelID = "0", Document = "", IsCustomize = "0", IsActive = "1", OperationType = "insert" }))["AutoID"];

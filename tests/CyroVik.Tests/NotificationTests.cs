@@ -11,7 +11,7 @@ namespace CyroVik.Tests
     {
         static int Queue(string type, string to, string subject, string message, int? device = null)
         {
-            return Seed.Id("INSERT INTO NotificationQueue (Notification_type, notify_To, Subject, message, DeviceTypeID, MessageType, BookingID) VALUES (@p0, @p1, @p2, @p3, @p4, 'Booking', 42)",
+            return Api.SqlId("INSERT INTO NotificationQueue (Notification_type, notify_To, Subject, message, DeviceTypeID, MessageType, BookingID) VALUES (@p0, @p1, @p2, @p3, @p4, 'Booking', 42)",
                 type, to, subject, message, device);
         }
 

@@ -3,25 +3,13 @@ using System.Linq;
 using System.Text;
 using Newtonsoft.Json.Linq;
 using Xunit;
+using static CyroVik.Tests.Api;
 
 namespace CyroVik.Tests
 {
     // Issue 6: destinations, packages and hotels as the admin panel enters them, and the website's package page.
     public class PackageContentTests
     {
-        static JToken Admin(string operation, object body) { return Api.Post("AdminPanel", operation, body); }
-
-        static JToken Ok(JToken reply)
-        {
-            Assert.True((int)reply["status"] == 200, reply.ToString());
-            return reply;
-        }
-
-        static int SqlId(string sql, params object[] values)
-        {
-            return Convert.ToInt32(Api.Sql(sql + "; SELECT LAST_INSERT_ID()", values).Rows[0][0]);
-        }
-
         static object DestinationBody(string id, string name, string op, string tourType = "0")
         {
             return new { ID = id, TourTypeID = tourType, TourCategory = "3", CountryID = "1", DestinationName = name, BestTimeToVisit = "Winter", Description = "Sea and sand", HotelID = "0", Document = "", IsCustomize = "0", IsActive = "1", OperationType = op };

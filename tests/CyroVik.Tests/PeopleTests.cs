@@ -1,17 +1,13 @@
 using System.Linq;
 using Newtonsoft.Json.Linq;
 using Xunit;
+using static CyroVik.Tests.Api;
 
 namespace CyroVik.Tests
 {
     // The admin panel's people: registered users, employees and their pictures, cashback offers, wishlists.
     public class PeopleTests
     {
-        static JToken Admin(string operation, object body)
-        {
-            return Api.Post("AdminPanel", operation, body);
-        }
-
         static object User(string email, string op, string id = "0", string city = "Pune")
         {
             return new { ID = id, FirstName = "Asha", LastName = "Rao", EmailID = email, Password = "pw1", MobileNo = "9876500000", CityName = city,

@@ -3,27 +3,33 @@ using System.Linq;
 using System.Threading;
 using Newtonsoft.Json.Linq;
 using Xunit;
+using static CyroVik.Tests.Api;
 
 namespace CyroVik.Tests
 {
-    // Users and packages are entered by other operations (issues 5-7): the tests put them in with their own SQL.
+    // Users and packages as the app and the admin panel enter them.
     static class Seed
     {
-        public static int Id(string sql, params object[] values)
-        {
-            return Convert.ToInt32(Api.Sql(sql + "; SELECT LAST_INSERT_ID()", values).Rows[0][0]);
-        }
+        static readonly Random random = new Random();
 
+        // A user signed up with RegisterUser and verified with the code the SMS carried.
         public static int User(string name)
         {
-            return Id("INSERT INTO Users (UserName, Email, MobileNo) VALUES (@p0, @p1, '9876543210')", name, Api.Unique("u") + "@cyrovik.test");
+            string mobile;
+            lock (random) mobile = "9" + random.Next(100000000, 999999999);
+            var reply = Ok(App("RegisterUser", new { UserName = name, Email = Api.Unique("u") + "@test.com", Password = "secret", MobileNo = mobile, DeviceToken = "tok", DeviceType = 1 }));
+            string id = (string)reply["data"][0]["ID"];
+            string sms = (string)Api.Sms().Last(m => (string)m["mobile"] == "91" + mobile)["message"];
+            Ok(App("VerificationCode", new { UserID = id, VerificationCode = System.Text.RegularExpressions.Regex.Match(sms, @"\d{4,6}").Value }));
+            return int.Parse(id);
         }
 
+        // A package of a destination with a main picture, entered through Destination, DestinationImage and Package.
         public static int Package(string name)
         {
-            int destination = Id("INSERT INTO Destination (DestinationName) VALUES (@p0)", name + " coast");
-            Api.Sql("INSERT INTO DestinationImage (DestinationID, Image, IsMain) VALUES (@p0, 'coast.jpg', 1)", destination);
-            return Id("INSERT INTO Package (DestinationID, PackageName, Day, Night) VALUES (@p0, @p1, 4, 3)", destination, name);
+            int destination = (int)Ok(Admin("Destination", new { ID = "0", TourTypeID = "0", TourCategory = "", CountryID = "0", DestinationName = name + " coast", BestTimeToVisit = "Winter", Description = "", HotelID = "0", Document = "", IsCustomize = "0", IsActive = "1", OperationType = "insert" }))["AutoID"];
+            Ok(Api.Upload("AdminPanel", "DestinationImage/0/" + destination + "/coast/1/Insert", Api.Png));
+            return (int)Ok(Admin("Package", new { ID = "0", DestinationID = destination, PackageName = name, Day = 4, Night = 3, Description = "", Notes = "", IsDiscount = "0", Discount = "0", IsRupees = 0, FacilityID = "", UserID = 0, IsCustomize = 0, IsFixedDate = 0, IsGroupPackage = 0, MinAmountPaid = 0, FixedDate = "", OperationType = "insert", IsActive = 1 }))["AutoID"];
         }
 
         public static JToken Book(int user, int package, string from, string to, string operation = "Insert", string bookingId = "0")
@@ -77,7 +83,8 @@ namespace CyroVik.Tests
             Assert.Equal(Seed.Upcoming, (string)booking["TourDate"]);
             Assert.Equal("Upcoming", (string)booking["TourStatus"]);
             Assert.Equal("25000.00", (string)booking["TotalAmount"]);
-            Assert.Equal("http://127.0.0.1:8080/Uploads/Destination/coast.jpg", (string)booking["Image"]);
+            string image = (string)Api.Sql("SELECT di.Image FROM DestinationImage di JOIN Package p ON p.DestinationID = di.DestinationID WHERE p.ID = @p0", package).Rows[0][0];
+            Assert.Equal("http://127.0.0.1:8080/Uploads/Destination/" + image, (string)booking["Image"]);
             Assert.Equal(past, (string)reply["data"][0]["PastBookings"].Single()["BookingID"]);
             var request = reply["data"][0]["Request"].Single();
             Assert.Equal("3", (string)request["Adultcount"]);

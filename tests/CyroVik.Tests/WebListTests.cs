@@ -13,7 +13,7 @@ namespace CyroVik.Tests
             int user = Seed.User("Payer");
             string booking = (string)Seed.Book(user, Seed.Package(Api.Unique("Andaman ")), Seed.Upcoming, Seed.Upcoming)["data"][0]["ID"];
             Api.Sql("INSERT INTO Payment (TourBookingID, PaymentID, Amount, Mode, PaymentStatus) VALUES (@p0, 'pay_ok', 10000, 'Card', 1), (@p0, 'pay_fail', 5000, 'Card', 0)", booking);
-            int due = Seed.Id("INSERT INTO Installment (TourBookingID, DueDate, DueAmount) VALUES (@p0, '2030-04-01', 15000)", booking);
+            int due = Api.SqlId("INSERT INTO Installment (TourBookingID, DueDate, DueAmount) VALUES (@p0, '2030-04-01', 15000)", booking);
             var reply = Api.Post("AdminPanel", "WebPaymentList", new { UserID = user.ToString() });
             Assert.Equal(200, (int)reply["status"]);
             var entry = reply["data"].Single();
@@ -28,7 +28,7 @@ namespace CyroVik.Tests
         public void WebBlogListShowsEachBlogWithItsImages()
         {
             string title = Api.Unique("Monsoon in Goa ");
-            int blog = Seed.Id("INSERT INTO Blog (Title, BlogDate, ShortDescription, ViewCount, UserImage) VALUES (@p0, '2030-01-02', 'Rain', 7, 'me.jpg')", title);
+            int blog = Api.SqlId("INSERT INTO Blog (Title, BlogDate, ShortDescription, ViewCount, UserImage) VALUES (@p0, '2030-01-02', 'Rain', 7, 'me.jpg')", title);
             Api.Sql("INSERT INTO BlogImage (BlogID, AltTag, Image) VALUES (@p0, 'beach', 'beach.jpg')", blog);
             var reply = Api.Post("AdminPanel", "WebBlogList", "{}");
             Assert.Equal(200, (int)reply["status"]);
