@@ -36,13 +36,6 @@ namespace CyroVik.Tests
 
         static JToken Login(User u, string password) { return Api.Post("App", "UserLogin", new { EmailID = u.Email, Password = password, DeviceToken = "tok2", DeviceType = "2" }); }
 
-        static string NewEmployee(string email, string mobile, string cipher)
-        {
-            return Api.Sql("INSERT INTO Employee (FirstName, LastName, EmailID, Password, MobileNo) VALUES ('Ada', 'Admin', @p0, @p1, @p2); SELECT LAST_INSERT_ID()",
-                email, cipher, mobile).Rows[0][0].ToString();
-        }
-
-
         static JToken Inbox(object body) { return Api.Post("App", "AdminInbox", body); }
 
         [Fact]
@@ -99,7 +92,7 @@ namespace CyroVik.Tests
             var u = Register();
             var user = Login(u, u.Password)["data"][0];
             Assert.Equal(new[] { u.ID, "2", "0" }, new[] { (string)user["ID"], (string)user["DeviceType"], (string)user["Tour_Ongoing"] });
-            Api.Sql("INSERT INTO TourBooking (UserID, DepartureDatetime, EndDate) VALUES (@p0, NOW() - INTERVAL 1 DAY, NOW() + INTERVAL 1 DAY)", u.ID);
+            Api.Ok(Seed.Book(int.Parse(u.ID), Seed.Package(Api.Unique("Goa Trip")), Seed.Past, Seed.Upcoming));
             Assert.Equal("1", (string)Login(u, u.Password)["data"][0]["Tour_Ongoing"]);
         }
 
@@ -118,7 +111,7 @@ namespace CyroVik.Tests
             var u = Register();
             string cipher = (string)Api.Sql("SELECT Password FROM Users WHERE ID = @p0", u.ID).Rows[0][0];
             string email = Api.Unique("agent") + "@test.com", mobile = NewMobile();
-            NewEmployee(email, mobile, cipher);
+            Seed.Employee(email, mobile, password: cipher);
             Assert.Equal(200, (int)Api.Post("App", "AgentForgotPassword", new { Email = email })["status"]);
             Assert.Contains(u.Password, Sms(mobile));
             Assert.True(Mailed(email, u.Password));
@@ -153,7 +146,7 @@ namespace CyroVik.Tests
         {
             var u = Register();
             string pin = (string)Api.Post("App", "DossierPinRequest", new { UserID = u.ID })["pin"], package = Seed.Package(Api.Unique("Goa Trip")).ToString();
-            Api.Sql("INSERT INTO TourBooking (UserID, PackageID, DepartureDatetime, EndDate) VALUES (@p0, @p1, '2030-05-01 08:00', '2030-05-06 18:30')", u.ID, package);
+            Api.Ok(Seed.Book(int.Parse(u.ID), int.Parse(package), "2030-05-01 08:00", "2030-05-06 18:30"));
             var reply = Api.Post("App", "DossierPinCheck", new { UserID = int.Parse(u.ID), Pin = pin });
             Assert.Equal(200, (int)reply["status"]);
             var tour = reply["data"][0];
@@ -175,7 +168,7 @@ namespace CyroVik.Tests
         public void InboxImageUploadAttachesThePictureToTheMessage()
         {
             var u = Register();
-            string admin = NewEmployee(Api.Unique("admin") + "@test.com", NewMobile(), "");
+            string admin = Seed.Employee(Api.Unique("admin") + "@test.com", NewMobile());
             var sent = Inbox(new { OprationType = "Insert", AdminID = admin, UserID = u.ID, SubjectName = "Visa", Message = "Your visa", InboxKey = "", InboxID = "0", IsKey = "0" })["data"][0];
             var reply = Api.Upload("App", "InboxImageUpload/" + (string)sent["ID"], Api.Png);
             Assert.Equal(200, (int)reply["status"]);
@@ -202,9 +195,9 @@ namespace CyroVik.Tests
         public void AdminInboxSendsRepliesUpdatesAndDeletes()
         {
             var u = Register();
-            string admin = NewEmployee(Api.Unique("admin") + "@test.com", NewMobile(), "");
+            string admin = Seed.Employee(Api.Unique("admin") + "@test.com", NewMobile());
             var first = Inbox(new { OprationType = "Insert", AdminID = admin, UserID = u.ID, SubjectName = "Trip", Message = "Confirmed", InboxKey = "", InboxID = "0", IsKey = "0" })["data"][0];
-            Assert.Equal(new[] { u.Name, "Ada Admin", "Confirmed" }, new[] { (string)first["ToUserName"], (string)first["FromUserName"], (string)first["MailText"] });
+            Assert.Equal(new[] { u.Name, "Ravi Kumar", "Confirmed" }, new[] { (string)first["ToUserName"], (string)first["FromUserName"], (string)first["MailText"] });
             string key = (string)first["UniqueKey"];
             var thread = Inbox(new { OprationType = "insert", AdminID = admin, UserID = u.ID, SubjectName = "Re: Trip", Message = "Bring your passport", InboxKey = key, InboxID = "0", IsKey = "1" })["data"];
             Assert.Equal(2, thread.Count());

@@ -10,12 +10,12 @@ namespace CyroVik.Tests
         static int TourBooking(out int user)
         {
             user = Seed.User("Entry guest");
-            return Api.SqlId("INSERT INTO TourBooking (UserID, BookingRefNo) VALUES (@p0, 'TB-E')", user);
+            return (int)Api.Ok(Seed.Book(user, Seed.Package(Api.Unique("Entry tour ")), Seed.Upcoming, Seed.Upcoming))["data"][0]["ID"];
         }
 
         static JToken Hotel(int user, int booking, string number, string operation = "Insert", int id = 0)
         {
-            int hotel = Api.SqlId("INSERT INTO Hotel (Name, Star) VALUES (@p0, 4)", "Sea View " + number);
+            int hotel = (int)Api.Ok(Api.Admin("Hotel", Seed.HotelBody("Sea View " + number, star: "4")))["data"].Single()["ID"];
             return Api.Post("AdminPanel", "HotelBooking", new
             {
                 ID = id, UserID = user, BookingID = booking, HotelID = hotel, CheckInDate = "2030-05-10 14:00", CheckOutDate = "2030-05-13 11:00",
@@ -23,9 +23,10 @@ namespace CyroVik.Tests
             });
         }
 
-        static JToken Flight(int user, int booking)
+        static JToken Flight(int user, int booking, string className = null)
         {
-            int cls = Api.SqlId("INSERT INTO FlightClass (Name) VALUES ('Economy')");
+            className = className ?? Api.Unique("Economy");
+            int cls = int.Parse(Seed.Master("FlightClass", new { ID = "0", Name = className, IsActive = 1, OperationType = "insert" }, className));
             return Api.Post("AdminPanel", "FlightBooking", new
             {
                 UserID = user, BookingID = booking, ClassID = cls, Airline = "IndiGo", PNR = Api.Unique("P"), FlightNo = "6E-101",
@@ -45,14 +46,15 @@ namespace CyroVik.Tests
             });
         }
 
-        static JToken Car(int user, int booking, string carNumber = "GA-01-1234")
+        static JToken Car(int user, int booking, string carNumber = "GA-01-1234", string typeName = null)
         {
-            int type = Api.SqlId("INSERT INTO CarType (Name) VALUES ('Sedan')");
+            typeName = typeName ?? Api.Unique("Sedan");
+            string type = Seed.Master("CarType", new { ID = "0", Name = typeName, IsActive = 1, OperationType = "insert" }, typeName);
             return Api.Post("AdminPanel", "AdminCarBooking", new
             {
                 UserID = user, BookingID = booking, CarCompanyName = "Zoom Cars", CarBookingRefNo = Api.Unique("C"), DriverName = "Ramesh",
                 DriverMobileNo = "9000000003", BookDatetime = "2030-05-01 10:00", CarNumber = carNumber, FromLocation = "Airport", ToLocation = "Hotel",
-                CarTypeID = type.ToString(), PickupTime = "07:30", DropTime = "08:45", PickupDate = "2030-05-10", DropDate = "2030-05-10",
+                CarTypeID = type, PickupTime = "07:30", DropTime = "08:45", PickupDate = "2030-05-10", DropDate = "2030-05-10",
                 IsActive = 1, OperationType = "Insert"
             });
         }
@@ -83,8 +85,9 @@ namespace CyroVik.Tests
         public void FlightBookingSplitsDepartureAndArrival()
         {
             int user, booking = TourBooking(out user);
-            var entry = Flight(user, booking)["data"].Single();
-            Assert.Equal("Economy", (string)entry["ClassName"]);
+            string economy = Api.Unique("Economy");
+            var entry = Flight(user, booking, economy)["data"].Single();
+            Assert.Equal(economy, (string)entry["ClassName"]);
             Assert.Equal("2030-05-10", (string)entry["FlightDeptDate"]);
             Assert.Equal("06:05", (string)entry["FlightDeptTime"]);
             Assert.Equal("07:15", (string)entry["FlightArrvTime"]);
@@ -107,8 +110,9 @@ namespace CyroVik.Tests
         public void AdminCarBookingShowsTheCarType()
         {
             int user, booking = TourBooking(out user);
-            var entry = Car(user, booking)["data"].Single();
-            Assert.Equal("Sedan", (string)entry["CarTypeName"]);
+            string sedan = Api.Unique("Sedan");
+            var entry = Car(user, booking, typeName: sedan)["data"].Single();
+            Assert.Equal(sedan, (string)entry["CarTypeName"]);
             Assert.Equal("07:30", (string)entry["PickupTime"]);
             Assert.Equal("2030-05-10", (string)entry["DropDate"]);
             Assert.Equal("2030-05-01 10:00", (string)entry["BookDatetime"]);

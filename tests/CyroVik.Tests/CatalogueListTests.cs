@@ -10,19 +10,13 @@ namespace CyroVik.Tests
     // Issue 8 (App catalogue): home lists, the destination page, attractions and the site pages, over data the admin panel and the app enter.
     public class CatalogueListTests
     {
-        // A master row entered by the admin panel (TourType, TourCategory, Country, WayToReach, AttractionType), found by its unique name.
-        static string Master(string operation, object body, string name)
-        {
-            return (string)Ok(Admin(operation, body))["data"].Single(r => (string)r["Name"] == name)["ID"];
-        }
+        static string NewTourType() { string n = Api.Unique("Type"); return Seed.Master("TourType", new { ID = "0", Name = n, Description = "", IsActive = 1, OperationType = "insert" }, n); }
 
-        static string NewTourType() { string n = Api.Unique("Type"); return Master("TourType", new { ID = "0", Name = n, Description = "", IsActive = 1, OperationType = "insert" }, n); }
+        static string NewCategory() { string n = Api.Unique("Cat"); return Seed.Master("TourCategory", new { ID = "0", TourTypeID = "1", Name = n, Description = "", IsActive = 1, OperationType = "insert" }, n); }
 
-        static string NewCategory() { string n = Api.Unique("Cat"); return Master("TourCategory", new { ID = "0", TourTypeID = "1", Name = n, Description = "", IsActive = 1, OperationType = "insert" }, n); }
+        static string NewAttractionType(string prefix) { string n = Api.Unique(prefix); return Seed.Master("AttractionType", new { ID = "0", Name = n, Description = "", IsActive = 1, OperationType = "insert" }, n); }
 
-        static string NewAttractionType(string prefix) { string n = Api.Unique(prefix); return Master("AttractionType", new { ID = "0", Name = n, Description = "", IsActive = 1, OperationType = "insert" }, n); }
-
-        static string NewCountry() { string n = Api.Unique("Land"); return Master("Country", new { ID = "0", Name = n, ShortName = "L", IsActive = 1, OperationType = "insert" }, n); }
+        static string NewCountry() { string n = Api.Unique("Land"); return Seed.Master("Country", new { ID = "0", Name = n, ShortName = "L", IsActive = 1, OperationType = "insert" }, n); }
 
         static int NewDestination(string tourType = "0", string category = "", string countries = "0")
         {
@@ -60,8 +54,6 @@ namespace CyroVik.Tests
             Api.Sql("INSERT INTO Review (UserID, DestinationID, PackageID, ReviewTitle, Description, Rating) VALUES (@p0, @p1, @p2, @p3, 'Lovely', @p4)", user, destination, package, title, rating);
         }
 
-        static void Wish(string user, int id, string isPackage) { Ok(App("WishlistInsertDelete", new { UserID = user, PackageID = id.ToString(), IsPackage = isPackage })); }
-
         [Fact]
         public void GetAllCategoryListsTheCategoryWithItsPicture()
         {
@@ -80,7 +72,7 @@ namespace CyroVik.Tests
             NewPackage(destination, 30000);
             NewPackage(destination, 20000);
             NewPackage(NewDestination(NewTourType()), 1000);
-            Wish(user, destination, "0");
+            Seed.Wish(user, destination, "0");
             var reply = Ok(App("GetAllInternational", new { UserID = int.Parse(user), TourTypeID = int.Parse(type) }));
             var row = reply["data"].Single();
             Assert.Equal(destination + "/2/18000/20000/2000/1/" + photo, row["ID"] + "/" + row["Count"] + "/" + row["Rate"] + "/" + row["OriginalRate"] + "/" + row["DiscountedAmount"] + "/" + row["wishlist"] + "/" + row["image"]);
@@ -106,7 +98,7 @@ namespace CyroVik.Tests
             int destination = NewDestination();
             int dear = NewPackage(destination, 40000), cheap = NewPackage(destination, 30000);
             AddRate(cheap, 10000);
-            Wish(user, cheap, "1");
+            Seed.Wish(user, cheap, "1");
             NewReview(user, null, cheap, 4, "Good");
             var rows = Ok(App("GetPackageList", new { DestinationID = destination.ToString() }))["data"];
             Assert.Equal(cheap + "," + dear, string.Join(",", rows.Select(r => (string)r["ID"])));
@@ -120,7 +112,7 @@ namespace CyroVik.Tests
             int destination = NewDestination();
             string photo = NewPhoto(destination, "Bay");
             int package = NewPackage(destination, 20000);
-            Wish(user, package, "1");
+            Seed.Wish(user, package, "1");
             string hotel = Api.Unique("Hotel");
             Ok(Admin("Hotel", new { ID = "0", Name = hotel, PackageID = "0", DestinationID = destination.ToString(), Description = "", Address = "Beach Road", Landmark = "", CountryID = "0", CityID = "0", Zipcode = "", MobileNo = "", Website = "h.test", Landline = "", Email = "", Rating = "4", Star = "5", FacilityType = "", IsActive = "1", OperationType = "insert" }));
             SqlId("INSERT INTO Attraction (DestinationID, AttractionTypeID, Name) VALUES (@p0, @p1, 'Aguada')", destination, type);
@@ -145,7 +137,7 @@ namespace CyroVik.Tests
         static string NewWayToReach(int destination)
         {
             string name = Api.Unique("Air");
-            string way = Master("WayToReach", new { ID = "0", Name = name, IsActive = 1, OperationType = "insert" }, name);
+            string way = Seed.Master("WayToReach", new { ID = "0", Name = name, IsActive = 1, OperationType = "insert" }, name);
             Ok(Admin("DestinationWayToReach", new { ID = "0", DestinationID = destination, WayToReachID = int.Parse(way), Stations = "Dabolim", Kilometer = "29", Details = "", Distance = 29, OperationType = "insert", IsActive = 1 }));
             return name;
         }
@@ -231,7 +223,7 @@ namespace CyroVik.Tests
             string lookalike = Api.Sql("INSERT INTO Country (ID, CountryName) VALUES (@p0 * 10 + 7, @p1); SELECT @p0 * 10 + 7", int.Parse(country), Api.Unique("Land")).Rows[0][0].ToString();
             int destination = NewDestination(countries: country);
             int individual = NewPackage(destination, 20000);
-            Wish(user, individual, "1");
+            Seed.Wish(user, individual, "1");
             DateTime departure = DateTime.Today.AddMonths(2);
             int group = NewPackage(destination, 0, 1, departure.ToString("yyyy-MM-dd"));
             NewPackage(NewDestination(countries: lookalike), 9000);

@@ -30,11 +30,6 @@ namespace CyroVik.Tests
             return (int)Ok(Api.Upload("AdminPanel", "DestinationImage/0/" + destination + "/" + title + "/1/Insert", Api.Png))["data"][0]["ID"];
         }
 
-        static int NewFacility(string name)
-        {
-            return Convert.ToInt32(Api.Sql("INSERT INTO Facility (Name, Image) VALUES (@p0, 'f.png'); SELECT LAST_INSERT_ID()", name).Rows[0][0]);
-        }
-
         static int NewFAQ(int destination, string question)
         {
             return (int)Ok(Admin("DestinationFAQ", new { ID = "0", DestinationID = destination, OrderNo = 1, Question = question, Answer = "Yes.", OperationType = "insert", IsActive = 1 }))["data"][0]["ID"];
@@ -42,7 +37,7 @@ namespace CyroVik.Tests
 
         static int NewHotel(string name, int destination, string facilities, params string[] pictures)
         {
-            int id = (int)Ok(Admin("Hotel", new { ID = "0", Name = name, PackageID = "0", DestinationID = destination.ToString(), Description = "By the sea", Address = "Beach Road", Landmark = "", CountryID = "0", CityID = "0", Zipcode = "403001", MobileNo = "9000", Website = "hotel.test", Landline = "", Email = "h@hotel.test", Rating = "4", Star = "5", FacilityType = facilities, IsActive = "1", OperationType = "insert" }))["data"].Single()["ID"];
+            int id = (int)Ok(Admin("Hotel", Seed.HotelBody(name, destination: destination, facilities: facilities)))["data"].Single()["ID"];
             for (int i = 0; i < pictures.Length; i++) Ok(Api.Upload("AdminPanel", "HotelImage/0/" + id + "/" + pictures[i] + "/" + (i == 0 ? 1 : 0) + "/Insert", Api.Png));
             return id;
         }
@@ -55,12 +50,12 @@ namespace CyroVik.Tests
 
         // A package as the admin panel builds it: a discounted rate, a picture, a facility, inclusions, a FAQ, support, a fixed date,
         // and itinerary days 1 (with a hotel, a facility and a picture) and 3 (the admin may leave a day out).
-        class Built { public int Destination, Package, Hotel; public string HotelName; }
+        class Built { public int Destination, Package, Hotel; public string HotelName, WiFi; }
 
         static Built BuildPackage()
         {
-            var b = new Built { Destination = NewDestination(), HotelName = Api.Unique("Hotel") };
-            int wifi = NewFacility("WiFi"), spa = NewFacility("Spa");
+            var b = new Built { Destination = NewDestination(), HotelName = Api.Unique("Hotel"), WiFi = Api.Unique("WiFi") };
+            int wifi = Seed.Facility(b.WiFi), spa = Seed.Facility(Api.Unique("Spa"));
             int image = NewDestinationImage(b.Destination, "Bay");
             b.Package = NewPackage(b.Destination, wifi.ToString(), DateTime.Today.AddMonths(2).ToString("yyyy-MM-dd"));
             NewRate(b.Package, 20000, DateTime.Today, DateTime.Today.AddMonths(3));
@@ -94,7 +89,7 @@ namespace CyroVik.Tests
             Assert.Equal("18000/20000/2000/1", details["Rate"] + "/" + details["OriginalRate"] + "/" + details["DiscountedAmount"] + "/" + details["wishlist"]);
             Assert.NotEmpty(Api.Download((string)details["Image"]));
             Assert.Equal(Encoding.ASCII.GetBytes("plan"), Api.Download((string)details["ItineraryDocument"]));
-            Assert.Equal("Bay/WiFi", page["PackagePhotos"].Single()["Title"] + "/" + page["FacilityList"].Single()["FacilityName"]);
+            Assert.Equal("Bay/" + b.WiFi, page["PackagePhotos"].Single()["Title"] + "/" + page["FacilityList"].Single()["FacilityName"]);
             var hotel = page["HotelList"].Single();
             Assert.Equal("1/" + b.HotelName + "/5", hotel["Day"] + "/" + hotel["Name"] + "/" + hotel["star"]);
             Assert.Equal("Arrival/Beaches", string.Join("/", page["ItineraryList"].Select(d => (string)d["Title"])));
@@ -132,7 +127,7 @@ namespace CyroVik.Tests
             var b = BuildPackage();
             var days = Ok(App("GetItineraryList", new { PackageID = b.Package.ToString() }))["ItineraryListing"];
             Assert.Equal("1 Arrival Panaji Check in/3 Beaches  ", string.Join("/", days.Select(d => d["Day"] + " " + d["Title"] + " " + d["Location"] + " " + d["Description"])));
-            Assert.Equal("WiFi", (string)days[0]["facility"].Single()["FacilityName"]);
+            Assert.Equal(b.WiFi, (string)days[0]["facility"].Single()["FacilityName"]);
             Assert.Equal("Bay", (string)days[0]["Photo"].Single()["Title"]);
             Assert.NotEmpty(Api.Download((string)days[0]["Photo"].Single()["Image"]));
             Assert.Empty(days[1]["facility"]);
@@ -184,13 +179,14 @@ namespace CyroVik.Tests
         [Fact]
         public void HotelDetailsShowsTheHotelWithItsFacilitiesAndPictures()
         {
-            int spa = NewFacility("Spa"), gym = NewFacility("Gym");
+            string spaName = Api.Unique("Spa"), gymName = Api.Unique("Gym");
+            int spa = Seed.Facility(spaName), gym = Seed.Facility(gymName);
             string name = Api.Unique("Hotel");
             int hotel = NewHotel(name, 0, spa + "," + gym, "Lobby", "Pool");
             var data = Ok(App("HotelDetails", new { HotelID = hotel.ToString() }))["data"].Single();
             var details = data["HotelDetails"].Single();
             Assert.Equal(name + "/Beach Road/5/By the sea/" + Math.Min(spa, gym) + "," + Math.Max(spa, gym), details["Name"] + "/" + details["Address"] + "/" + details["Star"] + "/" + details["Description"] + "/" + details["FacilityID"]);
-            Assert.Equal("Gym/Spa", string.Join("/", data["FacilityList"].Select(f => (string)f["FacilityName"])));
+            Assert.Equal(gymName + "/" + spaName, string.Join("/", data["FacilityList"].Select(f => (string)f["FacilityName"])));
             Assert.Equal("Lobby/Pool", string.Join("/", data["HotelPhotos"].Select(p => (string)p["Title"])));
             Assert.NotEmpty(Api.Download((string)details["Image"]));
         }

@@ -43,46 +43,42 @@ namespace CyroVik.Tests
             return (int)Ok(Admin("DestinationFAQ", new { ID = "0", DestinationID = destinationId, OrderNo = 1, Question = question, Answer = "Yes.", OperationType = "insert", IsActive = 1 }))["data"][0]["ID"];
         }
 
-        static object HotelBody(string name, int packageId, string facilities)
-        {
-            return new { ID = "0", Name = name, PackageID = packageId.ToString(), DestinationID = "0", Description = "By the sea", Address = "Beach Road", Landmark = "", CountryID = "0", CityID = "0", Zipcode = "403001", MobileNo = "9000", Website = "hotel.test", Landline = "", Email = "h@hotel.test", Rating = "4", Star = "5", FacilityType = facilities, IsActive = "1", OperationType = "insert" };
-        }
-
-        static int NewFacility(string name) { return SqlId("INSERT INTO Facility (Name, Image) VALUES (@p0, 'f.png')", name); }
-
         [Fact]
         public void DestinationSavedIsListedWithItsTourType()
         {
-            int tourType = SqlId("INSERT INTO TourType (Name) VALUES (@p0)", "Beach");
+            string beach = Api.Unique("Beach");
+            string tourType = Seed.Master("TourType", new { ID = "0", Name = beach, Description = "", IsActive = 1, OperationType = "insert" }, beach);
             string name = Api.Unique("Dest");
-            int id = (int)Ok(Admin("Destination", DestinationBody("0", name, "Insert", tourType.ToString())))["AutoID"];
+            int id = (int)Ok(Admin("Destination", DestinationBody("0", name, "Insert", tourType)))["AutoID"];
             var row = Ok(Admin("Destination", new { ID = id.ToString(), OperationType = "view" }))["data"].Single();
             Assert.Equal(name, (string)row["DestinationName"]);
-            Assert.Equal("Beach", (string)row["TourType"]);
+            Assert.Equal(beach, (string)row["TourType"]);
             Assert.Equal("3", (string)row["TourCategory"]);
         }
 
         [Fact]
         public void DestinationSupportShowsItsCityStateAndCountry()
         {
-            int country = SqlId("INSERT INTO Country (CountryName) VALUES ('India')");
-            int state = SqlId("INSERT INTO State (CountryID, StateName) VALUES (@p0, 'Goa')", country);
-            int city = SqlId("INSERT INTO City (StateID, CityName) VALUES (@p0, 'Panaji')", state);
+            string india = Api.Unique("India"), goa = Api.Unique("Goa"), panaji = Api.Unique("Panaji");
+            string country = Seed.Master("Country", new { ID = "0", Name = india, ShortName = "IN", IsActive = 1, OperationType = "insert" }, india);
+            string state = Seed.Master("State", new { ID = "0", CountryID = country, Name = goa, IsActive = "1", OperationType = "insert" }, goa);
+            int city = int.Parse(Seed.Master("City", new { ID = "0", StateID = state, Name = panaji, IsActive = "1", OperationType = "insert" }, panaji));
             int destination = NewDestination();
             var saved = Ok(Admin("DestinationSupport", new { ID = "0", DestinationID = destination, SupportName = "Ravi", MobileNo = "9876", EmailID = "ravi@x.test", CityID = city, PackageID = 0, Remakrs = "24x7", OperationType = "insert", IsActive = 1 }));
             var row = Ok(Admin("DestinationSupport", new { ID = "0", DestinationID = destination, OperationType = "list" }))["data"].Single();
             Assert.Equal((int)saved["AutoID"], (int)row["ID"]);
-            Assert.Equal("Panaji/Goa/India/24x7/ravi@x.test", row["CityName"] + "/" + row["StateName"] + "/" + row["CountryName"] + "/" + row["Remarks"] + "/" + row["EmailID"]);
+            Assert.Equal(panaji + "/" + goa + "/" + india + "/24x7/ravi@x.test", row["CityName"] + "/" + row["StateName"] + "/" + row["CountryName"] + "/" + row["Remarks"] + "/" + row["EmailID"]);
         }
 
         [Fact]
         public void DestinationWayToReachShowsTheWayName()
         {
-            int way = SqlId("INSERT INTO WayToReach (Name) VALUES ('Air')");
+            string air = Api.Unique("Air");
+            int way = int.Parse(Seed.Master("WayToReach", new { ID = "0", Name = air, IsActive = 1, OperationType = "insert" }, air));
             int destination = NewDestination();
             Ok(Admin("DestinationWayToReach", new { ID = "0", DestinationID = destination, WayToReachID = way, Stations = "Dabolim", Kilometer = "29", Details = "Taxi", Distance = 29, OperationType = "insert", IsActive = 1 }));
             var row = Ok(Admin("DestinationWayToReach", new { ID = "0", DestinationID = destination, OperationType = "list" }))["data"].Single();
-            Assert.Equal("Air/Dabolim/29 km", row["WayToReachName"] + "/" + row["Stations"] + "/" + row["DistanceName"]);
+            Assert.Equal(air + "/Dabolim/29 km", row["WayToReachName"] + "/" + row["Stations"] + "/" + row["DistanceName"]);
         }
 
         [Fact]
@@ -125,7 +121,7 @@ namespace CyroVik.Tests
         [Fact]
         public void PackageKeepsItsFacilities()
         {
-            int a = NewFacility("WiFi"), b = NewFacility("Pool");
+            int a = Seed.Facility(Api.Unique("WiFi")), b = Seed.Facility(Api.Unique("Pool"));
             int destination = NewDestination();
             int id = NewPackage(destination, a + ", " + b);
             var row = Ok(Admin("Package", new { ID = id.ToString(), OperationType = "view" }))["data"].Single();
@@ -191,7 +187,7 @@ namespace CyroVik.Tests
         [Fact]
         public void PackageItineraryIsSavedFromTheRawBody()
         {
-            int facility = NewFacility("Dinner");
+            int facility = Seed.Facility(Api.Unique("Dinner"));
             int package = NewPackage(NewDestination());
             var saved = Ok(Api.PostRaw("App", "AdminPackageItinerary/" + package + "/Save",
                 "data=[{\"Day\":1,\"Title\":\"Arrival\",\"Location\":\"Panaji\",\"FacilityID\":\"" + facility + "\",\"Description\":\"Check in\"},{\"Day\":\"2\",\"Title\":\"Beaches\"}]"));
@@ -217,9 +213,9 @@ namespace CyroVik.Tests
         [Fact]
         public void HotelListsItsFacilitiesAndPictures()
         {
-            int facility = NewFacility("Spa");
+            int facility = Seed.Facility(Api.Unique("Spa"));
             string name = Api.Unique("Hotel");
-            int hotel = (int)Ok(Admin("Hotel", HotelBody(name, 0, facility.ToString())))["data"].Single()["ID"];
+            int hotel = (int)Ok(Admin("Hotel", Seed.HotelBody(name, facilities: facility.ToString())))["data"].Single()["ID"];
             Ok(Api.Upload("AdminPanel", "HotelImage/0/" + hotel + "/Lobby/1/Insert", Api.Png));
             var row = Ok(Admin("Hotel", new { ID = hotel.ToString(), OperationType = "list" }))["data"].Single();
             Assert.Equal(name + "/" + facility + "/5", row["Name"] + "/" + row["FacilityId"] + "/" + row["Star"]);
@@ -229,7 +225,7 @@ namespace CyroVik.Tests
         [Fact]
         public void HotelImageIsSavedAndServed()
         {
-            int hotel = (int)Ok(Admin("Hotel", HotelBody(Api.Unique("Hotel"), 0, "")))["data"].Single()["ID"];
+            int hotel = (int)Ok(Admin("Hotel", Seed.HotelBody(Api.Unique("Hotel"))))["data"].Single()["ID"];
             var row = Ok(Api.Upload("AdminPanel", "HotelImage/0/" + hotel + "/Pool/0/Insert", Api.Png))["data"].Single();
             Assert.Equal(hotel + "/Pool", row["HotelID"] + "/" + row["ImageTitle"]);
             Assert.NotEmpty(Api.Download((string)row["ImageName"]));
@@ -238,7 +234,8 @@ namespace CyroVik.Tests
         [Fact]
         public void WebPackageDetailsShowsThePackageEnteredByTheAdmin()
         {
-            int wifi = NewFacility("WiFi"), spa = NewFacility("Spa");
+            string wifiName = Api.Unique("WiFi"), spaName = Api.Unique("Spa");
+            int wifi = Seed.Facility(wifiName), spa = Seed.Facility(spaName);
             int destination = NewDestination();
             int image = NewDestinationImage(destination, "Bay");
             DateTime first = DateTime.Today.AddMonths(2), second = first.AddMonths(1);
@@ -249,7 +246,7 @@ namespace CyroVik.Tests
             Ok(Admin("PackageInclusion", new { ID = "0", PackageID = package.ToString(), Inclusion = inclusion.ToString(), Exclusion = exclusion.ToString(), OperationType = "insert", IsActive = 1 }));
             Ok(Admin("PackageFAQ", new { ID = "0", PackageID = package.ToString(), FAQID = NewFAQ(destination, "Meals?").ToString(), OperationType = "insert", IsActive = 1 }));
             Ok(Admin("DestinationSupport", new { ID = "0", DestinationID = destination, SupportName = "Asha", MobileNo = "9876", EmailID = "asha@x.test", CityID = 0, PackageID = package, Remakrs = "", OperationType = "insert", IsActive = 1 }));
-            int hotel = (int)Ok(Admin("Hotel", HotelBody(Api.Unique("Hotel"), 0, spa.ToString())))["data"].Single()["ID"];
+            int hotel = (int)Ok(Admin("Hotel", Seed.HotelBody(Api.Unique("Hotel"), facilities: spa.ToString())))["data"].Single()["ID"];
             string day = (string)Ok(Api.PostRaw("App", "AdminPackageItinerary/" + package + "/Save", "data=[{\"Day\":1,\"Title\":\"Arrival\",\"HotelID\":" + hotel + ",\"FacilityID\":\"" + wifi + "\"}]"))["data"][0]["ID"];
             Ok(Api.PostRaw("AdminPanel", "AdminItineraryImage/" + package + "/Save", "data=[{\"ItineraryID\":" + day + ",\"ImageID\":" + image + "}]"));
             Ok(Api.Upload("AdminPanel", "PackageDocument/" + package + "/Upload", Encoding.ASCII.GetBytes("plan"), "plan.pdf", "application/pdf"));
@@ -261,15 +258,15 @@ namespace CyroVik.Tests
             Assert.NotEmpty(Api.Download((string)details["Image"]));
             Assert.EndsWith(".pdf", (string)details["ItineraryDocument"]);
             Assert.Equal("Bay", (string)page["PackagePhotos"].Single()["Title"]);
-            Assert.Equal("WiFi", (string)page["FacilityList"].Single()["FacilityName"]);
-            Assert.Equal("Spa", (string)page["HotelList"].Single()["HotelFacility"].Single()["FacilityName"]);
+            Assert.Equal(wifiName, (string)page["FacilityList"].Single()["FacilityName"]);
+            Assert.Equal(spaName, (string)page["HotelList"].Single()["HotelFacility"].Single()["FacilityName"]);
             Assert.Equal("Breakfast/Visa/Meals?/Asha", page["InclusionList"].Single()["Name"] + "/" + page["ExclusionList"].Single()["Name"] + "/" + page["FAQList"].Single()["Question"] + "/" + page["Support"].Single()["Title"]);
             var months = page["AvailableDateList"];
             Assert.Equal(2, months.Count());
             var firstDay = months[0]["DayMonth"].Single();
             Assert.Equal(first.Day + "/18000", firstDay["Day"] + "/" + firstDay["Price"].Single()["Rate"]);
             var itinerary = page["ItineraryDetails"].Single();
-            Assert.Equal("Arrival/WiFi/Bay", itinerary["Title"] + "/" + itinerary["facility"].Single()["FacilityName"] + "/" + itinerary["Photo"].Single()["Title"]);
+            Assert.Equal("Arrival/" + wifiName + "/Bay", itinerary["Title"] + "/" + itinerary["facility"].Single()["FacilityName"] + "/" + itinerary["Photo"].Single()["Title"]);
             Assert.Equal("Standard", (string)page["PackageRateType"].Single()["RateTypeName"]);
         }
 
@@ -285,7 +282,7 @@ namespace CyroVik.Tests
                 ("DestinationDocument", new { ID = "1", Document = "", OperationType = "Update" }, "Document is required."),
                 ("DestinationFAQ", new { ID = "0", Question = "Why?", Answer = "", OperationType = "insert" }, "Question and Answer are required."),
                 ("Package", PackageBody("0", 0, "", "insert"), "Package Name is required."),
-                ("Hotel", HotelBody("", 0, ""), "Hotel Name is required."),
+                ("Hotel", Seed.HotelBody(""), "Hotel Name is required."),
                 ("Package", new { ID = "", OperationType = "list" }, "ID is required."),
                 ("WebPackageDetails", new { UserID = "", PackageID = "" }, "Package ID is required."),
             };

@@ -14,12 +14,6 @@ namespace CyroVik.Tests
                 DOB = "1990-05-17", IsActive = "1", OperationType = op };
         }
 
-        static object Employee(string email, string op, string id = "0", string mobile = "9800000001", string cityId = "")
-        {
-            return new { ID = id, FirstName = "Ravi", LastName = "Kumar", EmailID = email, Password = "pw", MobileNo = mobile, CityID = cityId, Pincode = "411001",
-                RoleID = "1", DepartmetID = "1", DesignationID = "2", JoiningDate = "2024-04-01", IsActive = "1", OperationType = op };
-        }
-
         static object Cashback(string name, string op, string id = "0", string value = "10")
         {
             return new { ID = id, Name = name, CashbackValueType = "1", CashbackValue = value, MaxCashbackValue = "500", RedimDays = "30",
@@ -31,11 +25,6 @@ namespace CyroVik.Tests
         static string AddUser(string email)
         {
             return (string)Admin("UsersRegistrations", User(email, "insert"))["data"].Single(u => (string)u["Email"] == email)["ID"];
-        }
-
-        static string AddEmployee(string email, string cityId = "")
-        {
-            return (string)Admin("Employee", Employee(email, "insert", cityId: cityId))["data"].Single(e => (string)e["EmailID"] == email)["ID"];
         }
 
         [Fact]
@@ -61,14 +50,14 @@ namespace CyroVik.Tests
             string cityId = (string)Admin("City", new { ID = "0", StateID = "1", Name = city, IsActive = "1", OperationType = "insert" })["data"]
                 .Single(c => (string)c["Name"] == city)["ID"];
             string email = NewEmail();
-            string id = AddEmployee(email, cityId);
+            string id = Seed.Employee(email, cityId: cityId);
 
             var employee = Admin("Employee", new { ID = id, OperationType = "view" })["data"].Single();
             Assert.Equal(city, (string)employee["City"]);
             Assert.Equal("2024-04-01", (string)employee["JoiningDate"]);
             Assert.Equal("411001", (string)employee["Pincode"]);
 
-            Assert.Equal(200, (int)Admin("Employee", Employee(email, "update", id, "9811111111"))["status"]);
+            Assert.Equal(200, (int)Admin("Employee", Seed.EmployeeBody(email, "update", id, "9811111111"))["status"]);
             Assert.Equal("9811111111", (string)Admin("Employee", new { ID = id, OperationType = "view" })["data"].Single()["MobileNo"]);
 
             Assert.Equal(200, (int)Admin("Employee", new { ID = id, OperationType = "delete" })["status"]);
@@ -78,7 +67,7 @@ namespace CyroVik.Tests
         [Fact]
         public void AdminProfileImageUploadSetsTheEmployeesPictureWhichIsServed()
         {
-            string id = AddEmployee(NewEmail());
+            string id = Seed.Employee(NewEmail());
             var reply = Api.Upload("AdminPanel", "AdminProfileImageUpload/" + id + "/Upload", Api.Png);
             Assert.Equal(200, (int)reply["status"]);
             string url = (string)reply["imagePath"];
@@ -109,10 +98,8 @@ namespace CyroVik.Tests
         {
             string email = NewEmail(), package = Api.Unique("Package"), destination = Api.Unique("Destination");
             string userId = AddUser(email);
-            // no admin operation enters packages, destinations or wishlist entries
-            var packageId = Api.Sql("INSERT INTO Package (PackageName) VALUES (@p0); SELECT LAST_INSERT_ID()", package).Rows[0][0];
-            var destinationId = Api.Sql("INSERT INTO Destination (DestinationName) VALUES (@p0); SELECT LAST_INSERT_ID()", destination).Rows[0][0];
-            Api.Sql("INSERT INTO Wishlist (UserID, PackageID, IsPackage) VALUES (@p0, @p1, 1), (@p0, @p2, 0)", userId, packageId, destinationId);
+            Seed.Wish(userId, Seed.Package(package), "1");
+            Seed.Wish(userId, Seed.Destination(destination), "0");
 
             var list = Admin("WishlistView", new { ID = "0", UserID = userId, OperationType = "view" })["data"];
             Assert.Equal(2, list.Count());
@@ -131,10 +118,10 @@ namespace CyroVik.Tests
             var user = Admin("UsersRegistrations", User("", "insert"));
             Assert.Equal("400", (string)user["status"]);
             Assert.Equal("Email is required.", (string)user["message"]);
-            var employee = Admin("Employee", Employee(NewEmail(), "insert", mobile: ""));
+            var employee = Admin("Employee", Seed.EmployeeBody(NewEmail(), "insert", mobile: ""));
             Assert.Equal(400, (int)employee["status"]);
             Assert.Equal("Mobile is required.", (string)employee["message"]);
-            Assert.Equal("OperationType is required.", (string)Admin("Employee", Employee(NewEmail(), ""))["message"]);
+            Assert.Equal("OperationType is required.", (string)Admin("Employee", Seed.EmployeeBody(NewEmail(), ""))["message"]);
             var cashback = Admin("CashbackManagement", Cashback("", "insert"));
             Assert.Equal(400, (int)cashback["status"]);
             Assert.Equal("Cashback Title is required.", (string)cashback["message"]);
@@ -163,8 +150,8 @@ namespace CyroVik.Tests
             Assert.Equal("201", (string)user["status"]);
             Assert.Equal("Email already exists.", (string)user["message"]);
 
-            AddEmployee(email);
-            var employee = Admin("Employee", Employee(email, "insert"));
+            Seed.Employee(email);
+            var employee = Admin("Employee", Seed.EmployeeBody(email, "insert"));
             Assert.Equal(201, (int)employee["status"]);
             Assert.Equal("Employee already exists.", (string)employee["message"]);
 

@@ -7,7 +7,7 @@ using static CyroVik.Tests.Api;
 
 namespace CyroVik.Tests
 {
-    // Users and packages as the app and the admin panel enter them.
+    // Users, packages, bookings, wishlist entries, employees, hotels and master rows as the app and the admin panel enter them.
     static class Seed
     {
         static readonly Random random = new Random();
@@ -24,13 +24,51 @@ namespace CyroVik.Tests
             return int.Parse(id);
         }
 
+        // A destination as the admin panel's Destination operation enters it.
+        public static int Destination(string name)
+        {
+            return (int)Ok(Admin("Destination", new { ID = "0", TourTypeID = "0", TourCategory = "", CountryID = "0", DestinationName = name, BestTimeToVisit = "Winter", Description = "", HotelID = "0", Document = "", IsCustomize = "0", IsActive = "1", OperationType = "insert" }))["AutoID"];
+        }
+
         // A package of a destination with a main picture, entered through Destination, DestinationImage and Package.
         public static int Package(string name)
         {
-            int destination = (int)Ok(Admin("Destination", new { ID = "0", TourTypeID = "0", TourCategory = "", CountryID = "0", DestinationName = name + " coast", BestTimeToVisit = "Winter", Description = "", HotelID = "0", Document = "", IsCustomize = "0", IsActive = "1", OperationType = "insert" }))["AutoID"];
+            int destination = Destination(name + " coast");
             Ok(Api.Upload("AdminPanel", "DestinationImage/0/" + destination + "/coast/1/Insert", Api.Png));
             return (int)Ok(Admin("Package", new { ID = "0", DestinationID = destination, PackageName = name, Day = 4, Night = 3, Description = "", Notes = "", IsDiscount = "0", Discount = "0", IsRupees = 0, FacilityID = "", UserID = 0, IsCustomize = 0, IsFixedDate = 0, IsGroupPackage = 0, MinAmountPaid = 0, FixedDate = "", OperationType = "insert", IsActive = 1 }))["AutoID"];
         }
+
+        // A master row entered by the admin panel (TourType, Country, State, City, WayToReach, Facility, CarType, ...), found by its unique name.
+        public static string Master(string operation, object body, string name)
+        {
+            return (string)Ok(Admin(operation, body))["data"].Single(r => (string)r["Name"] == name)["ID"];
+        }
+
+        public static int Facility(string name)
+        {
+            return int.Parse(Master("Facility", new { ID = "0", Name = name, Description = "", IsActive = 1, OperationType = "insert" }, name));
+        }
+
+        // The admin panel's Hotel body (insert) of a hotel by the sea.
+        public static object HotelBody(string name, int packageId = 0, int destination = 0, string facilities = "", string star = "5")
+        {
+            return new { ID = "0", Name = name, PackageID = packageId.ToString(), DestinationID = destination.ToString(), Description = "By the sea", Address = "Beach Road", Landmark = "", CountryID = "0", CityID = "0", Zipcode = "403001", MobileNo = "9000", Website = "hotel.test", Landline = "", Email = "h@hotel.test", Rating = "4", Star = star, FacilityType = facilities, IsActive = "1", OperationType = "insert" };
+        }
+
+        // An employee as the admin panel's Employee operation takes it; the operation stores the password as sent.
+        public static object EmployeeBody(string email, string op, string id = "0", string mobile = "9800000001", string cityId = "", string password = "pw")
+        {
+            return new { ID = id, FirstName = "Ravi", LastName = "Kumar", EmailID = email, Password = password, MobileNo = mobile, CityID = cityId, Pincode = "411001",
+                RoleID = "1", DepartmetID = "1", DesignationID = "2", JoiningDate = "2024-04-01", IsActive = "1", OperationType = op };
+        }
+
+        public static string Employee(string email, string mobile = "9800000001", string cityId = "", string password = "pw")
+        {
+            return (string)Ok(Admin("Employee", EmployeeBody(email, "insert", mobile: mobile, cityId: cityId, password: password)))["data"].Single(e => (string)e["EmailID"] == email)["ID"];
+        }
+
+        // The app's wishlist toggle: adds a package (isPackage "1") or a destination ("0").
+        public static void Wish(string user, int id, string isPackage) { Ok(App("WishlistInsertDelete", new { UserID = user, PackageID = id.ToString(), IsPackage = isPackage })); }
 
         public static JToken Book(int user, int package, string from, string to, string operation = "Insert", string bookingId = "0")
         {
