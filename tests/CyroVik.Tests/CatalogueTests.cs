@@ -12,7 +12,7 @@ namespace CyroVik.Tests
     {
         static int NewDestination()
         {
-            return (int)Ok(Admin("Destination", new { ID = "0", TourTypeID = "0", TourCategory = "3", CountryID = "1", DestinationName = Api.Unique("Dest"), BestTimeToVisit = "Winter", Description = "", HotelID = "0", Document = "", IsCustomize = "0", IsActive = "1", OperationType = "insert" }))["AutoID"];
+            return (int)Ok(Admin("Destination", new { ID = "0", TourTypeID = "0", TourCategory = "999997", CountryID = "999997", DestinationName = Api.Unique("Dest"), BestTimeToVisit = "Winter", Description = "", HotelID = "0", Document = "", IsCustomize = "0", IsActive = "1", OperationType = "insert" }))["AutoID"];
         }
 
         static int NewPackage(int destination, string facilities = "", string fixedDates = "")

@@ -12,7 +12,7 @@ namespace CyroVik.Tests
     {
         static object DestinationBody(string id, string name, string op, string tourType = "0")
         {
-            return new { ID = id, TourTypeID = tourType, TourCategory = "3", CountryID = "1", DestinationName = name, BestTimeToVisit = "Winter", Description = "Sea and sand", HotelID = "0", Document = "", IsCustomize = "0", IsActive = "1", OperationType = op };
+            return new { ID = id, TourTypeID = tourType, TourCategory = "999997", CountryID = "999997", DestinationName = name, BestTimeToVisit = "Winter", Description = "Sea and sand", HotelID = "0", Document = "", IsCustomize = "0", IsActive = "1", OperationType = op };
         }
 
         static int NewDestination() { return (int)Ok(Admin("Destination", DestinationBody("0", Api.Unique("Dest"), "insert")))["AutoID"]; }
@@ -53,7 +53,7 @@ namespace CyroVik.Tests
             var row = Ok(Admin("Destination", new { ID = id.ToString(), OperationType = "view" }))["data"].Single();
             Assert.Equal(name, (string)row["DestinationName"]);
             Assert.Equal(beach, (string)row["TourType"]);
-            Assert.Equal("3", (string)row["TourCategory"]);
+            Assert.Equal("999997", (string)row["TourCategory"]);
         }
 
         [Fact]
