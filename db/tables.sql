@@ -812,6 +812,7 @@ CREATE TABLE IF NOT EXISTS Review (
     DestinationID INT NULL,
     PackageID INT NULL,
     TourBookingID INT NULL,
+    Type VARCHAR(100) NULL,
     ReviewTitle VARCHAR(500) NULL,
     Description TEXT NULL,
     Rating DECIMAL(3,1) NOT NULL DEFAULT 0,

@@ -162,7 +162,7 @@ namespace CyroVik
 
             try
             {
-                SqlParameter[] _arrPara = new SqlParameter[6];
+                SqlParameter[] _arrPara = new SqlParameter[8];
                 _arrPara[0] = new SqlParameter("@Opretion", SqlDbType.VarChar, 100);
                 _arrPara[0].Value = "Review";
                 _arrPara[1] = new SqlParameter("@ReviewID", SqlDbType.Int);
@@ -175,6 +175,10 @@ namespace CyroVik
                 _arrPara[4].Value = input.Rating;
                 _arrPara[5] = new SqlParameter("@OprationType", SqlDbType.VarChar, 100);
                 _arrPara[5].Value = input.OprationType.ToLower();
+                _arrPara[6] = new SqlParameter("@PackageID", SqlDbType.VarChar, 100);
+                _arrPara[6].Value = input.PackageID;
+                _arrPara[7] = new SqlParameter("@Type", SqlDbType.VarChar, 100);
+                _arrPara[7].Value = input.Type;
 
                 nresult.ds = SqlHelper.SqlHelper.ExecuteDataset(Connection.ConnectionString, CommandType.StoredProcedure, "sp_Admin_Testimonial", _arrPara);
 

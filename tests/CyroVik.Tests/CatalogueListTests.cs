@@ -48,10 +48,16 @@ namespace CyroVik.Tests
             return (string)reply["data"][0]["ID"];
         }
 
-        // A user's review, which no operation ties to a destination or package (the Review operation keeps testimonials).
+        // A user's review, or one of a destination: the Review operation enters neither.
         static void NewReview(string user, int? destination, int? package, int rating, string title)
         {
             Api.Sql("INSERT INTO Review (UserID, DestinationID, PackageID, ReviewTitle, Description, Rating) VALUES (@p0, @p1, @p2, @p3, 'Lovely', @p4)", user, destination, package, title, rating);
+        }
+
+        // A review of a package, as the app writes it.
+        static void PackageReview(int package, string rating, string title)
+        {
+            Ok(App("Review", new { OprationType = "Insert", ReviewID = "0", ReviewTitle = title, Description = "Lovely", Rating = rating, PackageID = package.ToString() }));
         }
 
         [Fact]
@@ -99,7 +105,7 @@ namespace CyroVik.Tests
             int dear = NewPackage(destination, 40000), cheap = NewPackage(destination, 30000);
             AddRate(cheap, 10000);
             Seed.Wish(user, cheap, "1");
-            NewReview(user, null, cheap, 4, "Good");
+            PackageReview(cheap, "4", "Good");
             var rows = Ok(App("GetPackageList", new { DestinationID = destination.ToString() }))["data"];
             Assert.Equal(cheap + "," + dear, string.Join(",", rows.Select(r => (string)r["ID"])));
             Assert.Equal("9000/10000/1/4.0", rows[0]["Rate"] + "/" + rows[0]["OriginalRate"] + "/" + rows[0]["LikeCount"] + "/" + rows[0]["Rating"]);
@@ -160,6 +166,19 @@ namespace CyroVik.Tests
             NewReview(user, NewDestination(), null, 5, "Elsewhere");
             var row = Ok(App("GetReviewList", new { DestinationID = destination.ToString() }))["data"].Single();
             Assert.Equal(user + "/Crowded/2.0/" + DateTime.Today.ToString("yyyy-MM-dd") + "/", row["UserID"] + "/" + row["ReviewTitle"] + "/" + row["Rating"] + "/" + row["Date"] + "/" + row["ProfilePic"]);
+        }
+
+        [Fact]
+        public void ReviewsWrittenOfTheDestinationsPackagesShowOnItsPage()
+        {
+            int destination = NewDestination(), first = NewPackage(destination, 0), second = NewPackage(destination, 0);
+            PackageReview(first, "4", "Calm");
+            PackageReview(second, "5", "Bright");
+            var list = Ok(App("GetReviewList", new { DestinationID = destination.ToString() }))["data"];
+            Assert.Equal("Bright,Calm", string.Join(",", list.Select(r => (string)r["ReviewTitle"]).OrderBy(t => t)));
+            var page = Ok(App("GetDestinationDetails", new { UserID = "0", DestinationID = destination.ToString() }))["data"].Single();
+            Assert.Equal("4.5", (string)page["DestinationDetails"].Single()["Review"]);
+            Assert.Equal("Bright,Calm", string.Join(",", page["ReviewList"].Select(r => (string)r["ReviewTitle"]).OrderBy(t => t)));
         }
 
         [Fact]
