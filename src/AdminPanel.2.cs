@@ -54,6 +54,7 @@ namespace CyroVik
                 // request's virtual directory. The file is written before the procedure runs, so
                 // it stays on disk whatever the procedure returns.
                 bi.Save(HttpContext.Current.Server.MapPath("") + "/Uploads/carType/" + imageName, System.Drawing.Imaging.ImageFormat.Jpeg);
+                bi.Dispose();
                 NResult ds = new NResult();
                 try
                 {
@@ -148,6 +149,7 @@ namespace CyroVik
                 // The picture is re-encoded as JPEG to match the ".jpg" name. The file exists
                 // before the procedure runs.
                 bi.Save(HttpContext.Current.Server.MapPath("") + "/Uploads/facilitytype/" + imageName, System.Drawing.Imaging.ImageFormat.Jpeg);
+                bi.Dispose();
                 NResult ds = new NResult();
                 try
                 {
@@ -232,6 +234,7 @@ namespace CyroVik
                 // Re-encoded as JPEG. Saving happens outside the try block, so an I/O error here
                 // is not turned into a 201 response.
                 bi.Save(HttpContext.Current.Server.MapPath("") + "/Uploads/waytoreach/" + imageName, System.Drawing.Imaging.ImageFormat.Jpeg);
+                bi.Dispose();
                 NResult ds = new NResult();
                 try
                 {
@@ -313,6 +316,7 @@ namespace CyroVik
                 // The picture is written as JPEG under Uploads\attractiontype before the database
                 // call.
                 bi.Save(HttpContext.Current.Server.MapPath("") + "/Uploads/attractiontype/" + imageName, System.Drawing.Imaging.ImageFormat.Jpeg);
+                bi.Dispose();
                 NResult ds = new NResult();
                 try
                 {
@@ -396,6 +400,7 @@ namespace CyroVik
                 // The folder name here is plural, tourtypes, unlike the other upload folders. The
                 // configured URL has to point at the same folder.
                 bi.Save(HttpContext.Current.Server.MapPath("") + "/Uploads/tourtypes/" + imageName, System.Drawing.Imaging.ImageFormat.Jpeg);
+                bi.Dispose();
                 NResult ds = new NResult();
                 try
                 {
@@ -478,6 +483,7 @@ namespace CyroVik
                 // The picture is written as JPEG under Uploads\Tourcategory before the procedure
                 // runs.
                 bi.Save(HttpContext.Current.Server.MapPath("") + "/Uploads/Tourcategory/" + imageName, System.Drawing.Imaging.ImageFormat.Jpeg);
+                bi.Dispose();
                 NResult ds = new NResult();
                 try
                 {
@@ -558,6 +564,7 @@ namespace CyroVik
                 // The picture is written as JPEG under Uploads\DocumentCategory before the
                 // database call.
                 bi.Save(HttpContext.Current.Server.MapPath("") + "/Uploads/DocumentCategory/" + imageName, System.Drawing.Imaging.ImageFormat.Jpeg);
+                bi.Dispose();
                 NResult ds = new NResult();
                 try
                 {
@@ -637,6 +644,7 @@ namespace CyroVik
                 System.Drawing.Image bi = SaveFile(parser.Filename, parser.ContentType, parser.FileContents);
                 // The picture is written as JPEG under Uploads\Banners before the procedure runs.
                 bi.Save(HttpContext.Current.Server.MapPath("") + "/Uploads/Banners/" + imageName, System.Drawing.Imaging.ImageFormat.Jpeg);
+                bi.Dispose();
                 NResult ds = new NResult();
                 try
                 {
@@ -724,6 +732,7 @@ namespace CyroVik
                 // The picture is written as JPEG under Uploads\ProfileImage before the employee
                 // procedure runs.
                 bi.Save(HttpContext.Current.Server.MapPath("") + "/Uploads/ProfileImage/" + imageName, System.Drawing.Imaging.ImageFormat.Jpeg);
+                bi.Dispose();
                 NResult ds = new NResult();
                 try
                 {
@@ -888,10 +897,8 @@ namespace CyroVik
                     {
                         result.status = 200;
                         result.message = Convert.ToString(ds.ds.Tables[0].Rows[0]["Message"]);
-                        // AutoID goes through Convert.ToInt16, which accepts only -32768 to 32767.
-                        // A value of 40000 would throw OverflowException and return status 201
-                        // instead of the success data.
-                        result.AutoID = Convert.ToInt16(ds.ds.Tables[0].Rows[0]["AutoID"]);
+                        // AutoID is the new or changed row's ID, as a 32-bit integer like the table's.
+                        result.AutoID = Convert.ToInt32(ds.ds.Tables[0].Rows[0]["AutoID"]);
                       
 
                         data d = new data();

@@ -502,7 +502,7 @@ namespace CyroVik
                                 objpalist.FirstName = Convert.ToString(res.ds.Tables[0].Rows[i]["FirstName"]);
                                 objpalist.LastName = Convert.ToString(res.ds.Tables[0].Rows[i]["LastName"]);
                                 objpalist.EmailID = Convert.ToString(res.ds.Tables[0].Rows[i]["EmailID"]);
-                                objpalist.Password = Convert.ToString(res.ds.Tables[0].Rows[i]["Password"]);
+                                objpalist.Password = string.Empty;
                                 objpalist.Address = Convert.ToString(res.ds.Tables[0].Rows[i]["Address"]);
                                 objpalist.AlternetEmailID = Convert.ToString(res.ds.Tables[0].Rows[i]["AlternateEmail"]);
 
@@ -518,7 +518,7 @@ namespace CyroVik
                                 objpalist.MobileNo = Convert.ToString(res.ds.Tables[0].Rows[i]["MobileNo"]);
                                 objpalist.Pincode = Convert.ToString(res.ds.Tables[0].Rows[i]["Pincode"]);
                                 objpalist.SecurityQuestion = Convert.ToString(res.ds.Tables[0].Rows[i]["SecurityQue"]);
-                                objpalist.SecurityAnswer = Convert.ToString(res.ds.Tables[0].Rows[i]["SecurityAns"]);
+                                objpalist.SecurityAnswer = string.Empty;
                                 objpalist.RoleID = Convert.ToString(res.ds.Tables[0].Rows[i]["Role"]);
                                 objpalist.IsActive = Convert.ToInt16(res.ds.Tables[0].Rows[i]["IsActive"]);
                                 objpalist.DepartmetID = Convert.ToString(res.ds.Tables[0].Rows[i]["DepartmetID"]);
@@ -650,6 +650,7 @@ namespace CyroVik
                 Image im = SaveFile(httpFile.Filename, httpFile.ContentType, httpFile.FileContents);
                 String path = HttpContext.Current.Server.MapPath("");
                 im.Save(path + "/Uploads/RoomType/" + filename, System.Drawing.Imaging.ImageFormat.Jpeg);
+                im.Dispose();
 
 
                 NResult res = new NResult();

@@ -89,9 +89,8 @@ namespace CyroVik
                     {
                         contract.status = 200;
                         contract.message = Convert.ToString(results.ds.Tables[0].Rows[0]["Message"]);
-                        // AutoID is converted to a 16-bit integer. A value above 32767 raises an
-                        // OverflowException, which the general catch turns into status 201.
-                        contract.AutoID = Convert.ToInt16(results.ds.Tables[0].Rows[0]["AutoID"]);
+                        // AutoID is converted to a 32-bit integer, the type of the table's ID.
+                        contract.AutoID = Convert.ToInt32(results.ds.Tables[0].Rows[0]["AutoID"]);
                         Common.data data = new Common.data();
                         for (int i = 0; i < results.ds.Tables[0].Rows.Count; i++)
                         {
@@ -233,7 +232,7 @@ namespace CyroVik
                     {
                         contract.status = 200;
                         contract.message = Convert.ToString(results.ds.Tables[0].Rows[0]["Message"]);
-                        contract.AutoID = Convert.ToInt16(results.ds.Tables[0].Rows[0]["AutoID"]);
+                        contract.AutoID = Convert.ToInt32(results.ds.Tables[0].Rows[0]["AutoID"]);
                         Common.data data = new Common.data();
                         for (int i = 0; i < results.ds.Tables[0].Rows.Count; i++)
                         {
@@ -342,7 +341,7 @@ namespace CyroVik
                     {
                         contract.status = 200;
                         contract.message = Convert.ToString(results.ds.Tables[0].Rows[0]["Message"]);
-                        contract.AutoID = Convert.ToInt16(results.ds.Tables[0].Rows[0]["AutoID"]);
+                        contract.AutoID = Convert.ToInt32(results.ds.Tables[0].Rows[0]["AutoID"]);
                         Common.data data = new Common.data();
                         for (int i = 0; i < results.ds.Tables[0].Rows.Count; i++)
                         {
@@ -557,7 +556,7 @@ namespace CyroVik
                     {
                         contract.status = 200;
                         contract.message = Convert.ToString(results.ds.Tables[0].Rows[0]["Message"]);
-                        contract.AutoID = Convert.ToInt16(results.ds.Tables[0].Rows[0]["AutoID"]);
+                        contract.AutoID = Convert.ToInt32(results.ds.Tables[0].Rows[0]["AutoID"]);
                         Common.data data = new Common.data();
                         for (int i = 0; i < results.ds.Tables[0].Rows.Count; i++)
                         {
@@ -662,9 +661,8 @@ namespace CyroVik
                     {
                         contract.status = 200;
                         contract.message = Convert.ToString(results.ds.Tables[0].Rows[0]["Message"]);
-                        // As in the other methods, AutoID must fit in 16 bits, or the call ends
-                        // with status 201.
-                        contract.AutoID = Convert.ToInt16(results.ds.Tables[0].Rows[0]["AutoID"]);
+                        // As in the other methods, AutoID is read as a 32-bit integer.
+                        contract.AutoID = Convert.ToInt32(results.ds.Tables[0].Rows[0]["AutoID"]);
                         Common.data data = new Common.data();
                         for (int i = 0; i < results.ds.Tables[0].Rows.Count; i++)
                         {

@@ -45,7 +45,7 @@ namespace CyroVik
                         {
                             pc.status = (Int32)ResponseStatus.Success;
                             pc.message = Convert.ToString(ds.ds.Tables[0].Rows[0]["Message"]);
-                            pc.ID = Convert.ToInt16(ds.ds.Tables[0].Rows[0]["PackageID"]);
+                            pc.ID = Convert.ToInt32(ds.ds.Tables[0].Rows[0]["PackageID"]);
                             for (int i = 0; i < ds.ds.Tables[0].Rows.Count; i++)
                             {
                                 PackageInclusionList p = new PackageInclusionList();
@@ -70,7 +70,7 @@ namespace CyroVik
                             {
                                 pc.status = (Int32)ResponseStatus.Success;
                                 pc.message = Convert.ToString(ds.ds.Tables[1].Rows[0]["Message"]);
-                                pc.ID = Convert.ToInt16(ds.ds.Tables[1].Rows[0]["PackageID"]);
+                                pc.ID = Convert.ToInt32(ds.ds.Tables[1].Rows[0]["PackageID"]);
                                 for (int i = 0; i < ds.ds.Tables[1].Rows.Count; i++)
                                 {
                                     PackageExclusionList p = new PackageExclusionList();
@@ -120,6 +120,7 @@ namespace CyroVik
                 Image img = SaveFile(mp.Filename, mp.ContentType, mp.FileContents);
                 string hpath = HttpContext.Current.Server.MapPath("");
                 img.Save(hpath + "/Uploads/Destination/" + imageName, System.Drawing.Imaging.ImageFormat.Jpeg);
+                img.Dispose();
                 NResult nr = new NResult();
                 try
                 {
@@ -313,6 +314,13 @@ namespace CyroVik
                 {
                     string fullPath = ConfigurationManager.AppSettings["PackageDocumentURL"].ToString();
                     string ext = Path.GetExtension(mp.Filename);
+                    // The file is served from the web folder under its extension, so only documents and pictures are kept.
+                    if (Array.IndexOf(new[] { ".pdf", ".doc", ".docx", ".jpg", ".jpeg", ".png" }, ext.ToLower()) < 0)
+                    {
+                        response.status = (Int32)ResponseStatus.Error;
+                        response.message = "Only PDF, Word and picture files can be uploaded.";
+                        return response;
+                    }
 
                     string imageName = DateTime.Now.Ticks.ToString() + ext;
 
@@ -396,6 +404,7 @@ namespace CyroVik
                 Image img = SaveFile(mp.Filename, mp.ContentType,mp.FileContents);
                 string hpath = HttpContext.Current.Server.MapPath("");
                 img.Save(hpath + "/Uploads/hotelphoto/" + imageName, System.Drawing.Imaging.ImageFormat.Jpeg);
+                img.Dispose();
                 NResult nr = new NResult();
                 try
                 {

@@ -200,12 +200,12 @@ namespace CyroVik
                             for (int jj = 0; jj < Dr.Count(); jj++)
                             {
                                 HotelFacility objhf = new HotelFacility();
-                                // Convert.ToInt16 throws on values outside the Int16 range or on
-                                // values that are not numeric. Such an exception lands in the
+                                // Convert.ToInt32 throws on values that are not numeric. Such an
+                                // exception lands in the
                                 // general catch, and the whole response gets status 201.
-                                objhf.FacilityID = Convert.ToInt16(Dr[jj]["FacilityID"]);
+                                objhf.FacilityID = Convert.ToInt32(Dr[jj]["FacilityID"]);
                                 objhf.FacilityName = Convert.ToString(Dr[jj]["FacilityName"]);
-                                objhf.HotelID = Convert.ToInt16(Dr[jj]["HotelID"]);
+                                objhf.HotelID = Convert.ToInt32(Dr[jj]["HotelID"]);
                                 if (Convert.ToString(Dr[jj]["FacilityImage"]) != "")
                                 {
                                     objhf.FacilityImage = faclitytypeimgurl + Convert.ToString(Dr[jj]["FacilityImage"]);
@@ -531,10 +531,10 @@ namespace CyroVik
             }
           catch (SqlException e)
                 {
-                    // The error text is kept only on NR. It is not copied to output, so the caller
-                    // sees status 201 with no message from this path.
+                    // The error text is kept on NR and given to the caller with status 201.
                     NR.ErrorMessage = e.Message;
                     output.status = 201;
+                    output.message = e.Message;
                 }
                 catch (Exception ex)
                 {
@@ -544,6 +544,7 @@ namespace CyroVik
                     // end.
                     NR.ErrorMessage = ex.Message;
                     output.status = 201;
+                    output.message = ex.Message;
                 }
             
             return output;

@@ -136,11 +136,13 @@ namespace CyroVik
             {
                 nresult.ErrorMessage = ex.Message;
                 GetPaymentList.status = 201;
+                GetPaymentList.message = ex.Message;
             }
             catch (Exception ex)
             {
                 nresult.ErrorMessage = ex.Message;
                 GetPaymentList.status = 201;
+                GetPaymentList.message = ex.Message;
             }
             return GetPaymentList;
         }
@@ -166,7 +168,7 @@ namespace CyroVik
                         for (int i = 0; i < nresult.ds.Tables[0].Rows.Count; i++)
                         {
                             BlogList blog = new BlogList();
-                            blog.ID= Convert.ToInt16(nresult.ds.Tables[0].Rows[i]["ID"]);
+                            blog.ID= Convert.ToInt32(nresult.ds.Tables[0].Rows[i]["ID"]);
                             blog.Title = Convert.ToString(nresult.ds.Tables[0].Rows[i]["Title"]);
                             blog.BlogDate = Convert.ToString(nresult.ds.Tables[0].Rows[i]["BlogDate"]);
                             blog.ShortDescription = Convert.ToString(nresult.ds.Tables[0].Rows[i]["ShortDescription"]);
@@ -186,8 +188,8 @@ namespace CyroVik
                             for (var j = 0; j < count; j++)
                             {
                                 BlogImageList bloglist = new BlogImageList();
-                                bloglist.ID = Convert.ToInt16(BlogImage[j]["ID"]);
-                                bloglist.BlogID = Convert.ToInt16(BlogImage[j]["BlogID"]);
+                                bloglist.ID = Convert.ToInt32(BlogImage[j]["ID"]);
+                                bloglist.BlogID = Convert.ToInt32(BlogImage[j]["BlogID"]);
                                 bloglist.Description = Convert.ToString(BlogImage[j]["Description"]);
                                 bloglist.AltTag = Convert.ToString(BlogImage[j]["AltTag"]);
                                 bloglist.TitleTag = Convert.ToString(BlogImage[j]["TitleTag"]);
@@ -228,11 +230,13 @@ namespace CyroVik
             {
                 nresult.ErrorMessage = ex.Message;
                 data.status = 201;
+                data.message = ex.Message;
             }
             catch (Exception ex)
             {
                 nresult.ErrorMessage = ex.Message;
                 data.status = 201;
+                data.message = ex.Message;
             }
             return data;
         }
@@ -280,11 +284,13 @@ namespace CyroVik
             {
                 nresult.ErrorMessage = ex.Message;
                 InquiryConut.status = 201;
+                InquiryConut.message = ex.Message;
             }
             catch (Exception ex)
             {
                 nresult.ErrorMessage = ex.Message;
                 InquiryConut.status = 201;
+                InquiryConut.message = ex.Message;
             }
             return InquiryConut;
         }
@@ -308,7 +314,7 @@ namespace CyroVik
                         for (int i = 0; i < nresult.ds.Tables[0].Rows.Count; i++)
                         {
                             OfferList offer = new OfferList();
-                            offer.ID = Convert.ToInt16(nresult.ds.Tables[0].Rows[i]["ID"]);
+                            offer.ID = Convert.ToInt32(nresult.ds.Tables[0].Rows[i]["ID"]);
                             offer.Name = Convert.ToString(nresult.ds.Tables[0].Rows[i]["Name"]);
                             offer.FromDate = Convert.ToString(nresult.ds.Tables[0].Rows[i]["FromDate"]);
                             offer.ToDate = Convert.ToString(nresult.ds.Tables[0].Rows[i]["ToDate"]);
@@ -338,11 +344,13 @@ namespace CyroVik
             {
                 nresult.ErrorMessage = ex.Message;
                 data.status = 201;
+                data.message = ex.Message;
             }
             catch (Exception ex)
             {
                 nresult.ErrorMessage = ex.Message;
                 data.status = 201;
+                data.message = ex.Message;
             }
             return data;
         }
@@ -392,7 +400,7 @@ namespace CyroVik
                             for (var i=0;i< nresult.ds.Tables[1].Rows.Count;i++)
                             {
                                 TourPackageList tour = new TourPackageList();
-                                tour.PackageID = Convert.ToInt16(nresult.ds.Tables[1].Rows[i]["PackageID"]);
+                                tour.PackageID = Convert.ToInt32(nresult.ds.Tables[1].Rows[i]["PackageID"]);
                                 tour.PackageName = Convert.ToString(nresult.ds.Tables[1].Rows[i]["PackageName"]);
                                 tour.DestinationName= Convert.ToString(nresult.ds.Tables[1].Rows[i]["DestinationName"]);
                                 tour.BookingDate= Convert.ToString(nresult.ds.Tables[1].Rows[i]["BookingDate"]);
@@ -489,8 +497,8 @@ namespace CyroVik
                 param[0] = new SqlParameter("@ID", SqlDbType.Int); param[0].Value = request.ID;
                 param[1] = new SqlParameter("@DestinationID", SqlDbType.Int); param[1].Value = request.DestinationID;
                 param[2] = new SqlParameter("@OrderNo", SqlDbType.Int); param[2].Value = request.OrderNo;
-                param[3] = new SqlParameter("@Question", SqlDbType.VarChar, 100); param[3].Value = request.Question;
-                param[4] = new SqlParameter("@Answer", SqlDbType.VarChar, 100); param[4].Value = request.Answer;
+                param[3] = new SqlParameter("@Question", SqlDbType.VarChar, 1000); param[3].Value = request.Question;
+                param[4] = new SqlParameter("@Answer", SqlDbType.VarChar, 5000); param[4].Value = request.Answer;
                 param[5] = new SqlParameter("OperationType", SqlDbType.VarChar, 100); param[5].Value = request.OperationType.ToLower();
                 param[6] = new SqlParameter("IsActive", SqlDbType.VarChar, 100); param[6].Value = request.IsActive;
 
@@ -564,7 +572,7 @@ namespace CyroVik
                         {
                             faq.status = 200;
                             faq.message = Convert.ToString(nresult.ds.Tables[0].Rows[0]["Message"]);
-                            faq.PackageID = Convert.ToInt16(nresult.ds.Tables[0].Rows[0]["PackageID"]);
+                            faq.PackageID = Convert.ToInt32(nresult.ds.Tables[0].Rows[0]["PackageID"]);
                             for (int i = 0; i < nresult.ds.Tables[0].Rows.Count; i++)
                             {
                                 PackageFAQList list = new PackageFAQList();

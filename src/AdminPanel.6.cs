@@ -321,7 +321,10 @@ namespace CyroVik
                     string[] NameValue = Field.Split('=');
                     if (NameValue.Length > 1)
                     {
-                        img = NameValue[1].Split('[')[1].Split(']')[0].Trim();
+                        // The value runs to the end of the body, and the list from its first '[' to its last ']'.
+                        string value = formData.Substring(formData.IndexOf('=') + 1);
+                        int open = value.IndexOf('['), close = value.LastIndexOf(']');
+                        img = open >= 0 && close > open ? value.Substring(open + 1, close - open - 1).Trim() : value;
                         break;
                     }
                 }
@@ -384,11 +387,13 @@ namespace CyroVik
                 {
                     nresult.ErrorMessage = ex.Message;
                     Result.status = 201;
+                    Result.message = ex.Message;
                 }
                 catch (Exception ex)
                 {
                     nresult.ErrorMessage = ex.Message;
                     Result.status = 201;
+                    Result.message = ex.Message;
                 }
             }
             return Result;
@@ -464,6 +469,7 @@ namespace CyroVik
                     else if (BookingType.ToLower() == "train") t_img.Save(root + "/Uploads/TrainBooking/" + images, System.Drawing.Imaging.ImageFormat.Jpeg);
                     else if (BookingType.ToLower() == "car") t_img.Save(root + "/Uploads/CarBooking/" + images, System.Drawing.Imaging.ImageFormat.Jpeg);
                     else if (BookingType.ToLower() == "general") t_img.Save(root + "/Uploads/GeneralBooking/" + images, System.Drawing.Imaging.ImageFormat.Jpeg);
+                    t_img.Dispose();
                     NResult nresult = new NResult();
                     try
                     {
@@ -616,11 +622,11 @@ namespace CyroVik
         {
             string url = ConfigurationManager.AppSettings["SMSGatewayURL"] + "?authkey=" + ConfigurationManager.AppSettings["SMSAuthKey"] + "&mobiles=" + HttpUtility.UrlEncode(MobileNo) + "&message=" + HttpUtility.UrlEncode(SMS) + "&sender=" + ConfigurationManager.AppSettings["SMSSender"] + "&route=4&country=0";
             HttpWebRequest req = (HttpWebRequest)WebRequest.Create(url);
-            HttpWebResponse res = (HttpWebResponse)req.GetResponse();
-            StreamReader sr = new StreamReader(res.GetResponseStream());
-            string response = sr.ReadToEnd();
-            sr.Close();
-            res.Close();
+            using (HttpWebResponse res = (HttpWebResponse)req.GetResponse())
+            using (StreamReader sr = new StreamReader(res.GetResponseStream()))
+            {
+                string response = sr.ReadToEnd();
+            }
         }
     }
 }

@@ -130,11 +130,13 @@ namespace CyroVik
             {
                 _objNResult.ErrorMessage = ex.Message;
                 _order.status = "201";
+                _order.message = ex.Message;
             }
             catch (Exception ex)
             {
                 _objNResult.ErrorMessage = ex.Message;
                 _order.status = "201";
+                _order.message = ex.Message;
             }
             return _order;
         }
@@ -257,7 +259,7 @@ namespace CyroVik
                         usersRegistrationList.FirstName = Convert.ToString(_objNResult.ds.Tables[0].Rows[i]["FirstName"]);
                         usersRegistrationList.LastName = Convert.ToString(_objNResult.ds.Tables[0].Rows[i]["LastName"]);
                         usersRegistrationList.Email = Convert.ToString(_objNResult.ds.Tables[0].Rows[i]["Email"]);
-                        usersRegistrationList.Password = Convert.ToString(_objNResult.ds.Tables[0].Rows[i]["Password"]);
+                        usersRegistrationList.Password = string.Empty;
                         usersRegistrationList.Address1 = Convert.ToString(_objNResult.ds.Tables[0].Rows[i]["Address1"]);
                         usersRegistrationList.Address2 = Convert.ToString(_objNResult.ds.Tables[0].Rows[i]["Address2"]);
                         usersRegistrationList.CityName = Convert.ToString(_objNResult.ds.Tables[0].Rows[i]["CityName"]);
@@ -745,7 +747,7 @@ namespace CyroVik
                 string ImageURL = ConfigurationManager.AppSettings["AttractionTypeImageURL"].ToString();
 
                 SqlParameter[] _arrPara = new SqlParameter[6];
-                _arrPara[0] = new SqlParameter("@ID", SqlDbType.Int);
+                _arrPara[0] = new SqlParameter("@ID", SqlDbType.VarChar, 100);
                 _arrPara[0].Value = request.ID;
                 _arrPara[1] = new SqlParameter("@Name", SqlDbType.VarChar, 100);
                 _arrPara[1].Value = request.Name;

@@ -150,7 +150,7 @@ namespace CyroVik
     {
         [DataMember] public int status { get; set; }
         [DataMember] public string message { get; set; }
-        [DataMember] public short AutoID { get; set; }
+        [DataMember] public int AutoID { get; set; }
         [DataMember] public List<DestinationMasterList> data = new List<DestinationMasterList>();
     }
 
@@ -395,7 +395,7 @@ namespace CyroVik
 
     public class BlogList
     {
-        public short ID { get; set; }
+        public int ID { get; set; }
         public string Title { get; set; }
         public string BlogDate { get; set; }
         public string ShortDescription { get; set; }
@@ -410,8 +410,8 @@ namespace CyroVik
 
     public class BlogImageList
     {
-        public short ID { get; set; }
-        public short BlogID { get; set; }
+        public int ID { get; set; }
+        public int BlogID { get; set; }
         public string Description { get; set; }
         public string AltTag { get; set; }
         public string TitleTag { get; set; }
@@ -428,7 +428,7 @@ namespace CyroVik
 
     public class OfferList
     {
-        public short ID { get; set; }
+        public int ID { get; set; }
         public string Name { get; set; }
         public string FromDate { get; set; }
         public string ToDate { get; set; }

@@ -114,6 +114,7 @@ namespace CyroVik
                 {
                     nResult.ErrorMessage = sex.Message;
                     userLoginContract.status = 201;
+                    userLoginContract.message = sex.Message;
 
                 }
                 // Catch Exception  
@@ -121,6 +122,7 @@ namespace CyroVik
                 {
                     nResult.ErrorMessage = ex.Message;
                     userLoginContract.status = 201;
+                    userLoginContract.message = ex.Message;
 
                 }
             }
@@ -134,11 +136,11 @@ namespace CyroVik
         {
             string url = ConfigurationManager.AppSettings["SMSGatewayURL"] + "?authkey=" + ConfigurationManager.AppSettings["SMSAuthKey"] + "&mobiles=" + MobileNo + "&message=" + HttpUtility.UrlEncode(SMS) + "&sender=" + ConfigurationManager.AppSettings["SMSSender"] + "&route=4&country=0";
             HttpWebRequest request = (HttpWebRequest)WebRequest.Create(url);
-            HttpWebResponse response = (HttpWebResponse)request.GetResponse();
-            StreamReader reader = new StreamReader(response.GetResponseStream());
-            string result = reader.ReadToEnd();
-            reader.Close();
-            response.Close();
+            using (HttpWebResponse response = (HttpWebResponse)request.GetResponse())
+            using (StreamReader reader = new StreamReader(response.GetResponseStream()))
+            {
+                string result = reader.ReadToEnd();
+            }
         }
 
         public UserRegisterVerificationContract RegisterUser(UserContract input)
@@ -238,6 +240,7 @@ namespace CyroVik
                     {
                         nResult.ErrorMessage = sex.Message;
                         userRegisterContract.status = 201;
+                        userRegisterContract.message = sex.Message;
 
                     }
                     // Catch Exception  
@@ -245,6 +248,7 @@ namespace CyroVik
                     {
                         nResult.ErrorMessage = ex.Message;
                         userRegisterContract.status = 201;
+                        userRegisterContract.message = ex.Message;
 
                     }
 
@@ -360,6 +364,7 @@ namespace CyroVik
                     {
                         nResult.ErrorMessage = sex.Message;
                         userRegisterContract.status = 201;
+                        userRegisterContract.message = sex.Message;
 
                     }
                     // Catch Exception  
@@ -367,6 +372,7 @@ namespace CyroVik
                     {
                         nResult.ErrorMessage = ex.Message;
                         userRegisterContract.status = 201;
+                        userRegisterContract.message = ex.Message;
 
                     }
 
@@ -507,6 +513,7 @@ namespace CyroVik
                 {
                     nResult.ErrorMessage = sex.Message;
                     userRegisterContract.status = 201;
+                    userRegisterContract.message = sex.Message;
 
                 }
                 // Catch Exception  
@@ -514,6 +521,7 @@ namespace CyroVik
                 {
                     nResult.ErrorMessage = ex.Message;
                     userRegisterContract.status = 201;
+                    userRegisterContract.message = ex.Message;
 
                 }
             }
@@ -586,6 +594,7 @@ namespace CyroVik
                 {
                     nResult.ErrorMessage = sex.Message;
                     userRegisterContract.status = 201;
+                    userRegisterContract.message = sex.Message;
 
                 }
                 // Catch Exception  
@@ -593,6 +602,7 @@ namespace CyroVik
                 {
                     nResult.ErrorMessage = ex.Message;
                     userRegisterContract.status = 201;
+                    userRegisterContract.message = ex.Message;
 
                 }
             }
@@ -686,6 +696,7 @@ namespace CyroVik
                 {
                     nResult.ErrorMessage = sex.Message;
                     forgotPasswordContract.status = 201;
+                    forgotPasswordContract.message = sex.Message;
 
                 }
                 // Catch Exception  
@@ -693,6 +704,7 @@ namespace CyroVik
                 {
                     nResult.ErrorMessage = ex.Message;
                     forgotPasswordContract.status = 201;
+                    forgotPasswordContract.message = ex.Message;
 
                 }
             }

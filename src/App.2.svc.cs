@@ -6,6 +6,7 @@ using System.Collections.Specialized;
 using System.Configuration;
 using System.Data;
 using System.Linq;
+using System.Net;
 using System.Net.Mail;
 using System.ServiceModel;
 using System.ServiceModel.Activation;
@@ -106,11 +107,13 @@ namespace CyroVik
             {
                 nresult.ErrorMessage = ex.Message;
                 result.status = 201;
+                result.message = ex.Message;
             }
             catch (Exception ex)
             {
                 nresult.ErrorMessage = ex.Message;
                 result.status = 201;
+                result.message = ex.Message;
             }
             return result;
 
@@ -210,11 +213,13 @@ namespace CyroVik
             {
                 nresult.ErrorMessage = ex.Message;
                 result.status = 201;
+                result.message = ex.Message;
             }
             catch (Exception ex)
             {
                 nresult.ErrorMessage = ex.Message;
                 result.status = 201;
+                result.message = ex.Message;
             }
             return result;
 
@@ -289,7 +294,7 @@ namespace CyroVik
                 _arrPara[2].Value = input.UserID;
                 _arrPara[3] = new SqlParameter("@SubjectName", SqlDbType.VarChar, 1000);
                 _arrPara[3].Value = input.SubjectName;
-                _arrPara[4] = new SqlParameter("@Message", SqlDbType.VarChar, 100);
+                _arrPara[4] = new SqlParameter("@Message", SqlDbType.VarChar, 5000);
                 _arrPara[4].Value = input.Message;
                 _arrPara[5] = new SqlParameter("@InboxKey", SqlDbType.VarChar, 100);
                 _arrPara[5].Value = input.InboxKey;
@@ -368,11 +373,13 @@ namespace CyroVik
             {
                 nresult.ErrorMessage = ex.Message;
                 result.status = 201;
+                result.message = ex.Message;
             }
             catch (Exception ex)
             {
                 nresult.ErrorMessage = ex.Message;
                 result.status = 201;
+                result.message = ex.Message;
             }
             return result;
         }
@@ -582,7 +589,7 @@ namespace CyroVik
 
                             string Subject = "Package Booking";
 
-                            string MailBody = "<strong>Dear Admin,<br><br></strong><br><br>Your customer " + CustomerName + " is trying to book package " + PackageName + ". More details are as follows: <br><br><strong>Customer Name  :- </strong> " + CustomerName + "<br> <strong>Customer Email :- </strong> " + input.EmailID + "<br> <strong>Customer MobileNo :- </strong>  " + input.MobileNo + "<br> <strong>Destination Name :- </strong>  " + input.FromLocation + "<br> <strong>Package Name :- </strong>  " + PackageName + "<br> <strong>Date :- </strong>  " + input.DepartureDate + "<br><strong>Package Name :- </strong>  " + PackageName + "<br> <br><br>Best Regards,<br><br>Harbor Lane Team";
+                            string MailBody = "<strong>Dear Admin,<br><br></strong><br><br>Your customer " + WebUtility.HtmlEncode(CustomerName) + " is trying to book package " + PackageName + ". More details are as follows: <br><br><strong>Customer Name  :- </strong> " + WebUtility.HtmlEncode(CustomerName) + "<br> <strong>Customer Email :- </strong> " + WebUtility.HtmlEncode(input.EmailID) + "<br> <strong>Customer MobileNo :- </strong>  " + WebUtility.HtmlEncode(input.MobileNo) + "<br> <strong>Destination Name :- </strong>  " + WebUtility.HtmlEncode(input.FromLocation) + "<br> <strong>Package Name :- </strong>  " + PackageName + "<br> <strong>Date :- </strong>  " + WebUtility.HtmlEncode(input.DepartureDate) + "<br><strong>Package Name :- </strong>  " + PackageName + "<br> <br><br>Best Regards,<br><br>Harbor Lane Team";
 
                             // To Admin
                             string mobile = AdminMobileNo;
@@ -611,11 +618,13 @@ namespace CyroVik
             {
                 nresult.ErrorMessage = ex.Message;
                 result.status = 201;
+                result.message = ex.Message;
             }
             catch (Exception ex)
             {
                 nresult.ErrorMessage = ex.Message;
                 result.status = 201;
+                result.message = ex.Message;
             }
             return result;
 
@@ -646,8 +655,10 @@ namespace CyroVik
                     var tempVal = valu.Split("=".ToArray());
                     if (tempVal.Length > 1)
                     {
-                        Value = tempVal[1];
-                        Valuee = tempVal[1].Split('[')[1].Split(']')[0].Trim();
+                        // The value runs to the end of the body, and the list from its first '[' to its last ']'.
+                        Value = body.Substring(body.IndexOf('=') + 1);
+                        int open = Value.IndexOf('['), close = Value.LastIndexOf(']');
+                        Valuee = open >= 0 && close > open ? Value.Substring(open + 1, close - open - 1).Trim() : Value;
                         break;
                     }
                 }
@@ -716,11 +727,13 @@ namespace CyroVik
                     {
                         nresult.ErrorMessage = ex.Message;
                         result.status = 201;
+                        result.message = ex.Message;
                     }
                     catch (Exception ex)
                     {
                         nresult.ErrorMessage = ex.Message;
                         result.status = 201;
+                        result.message = ex.Message;
                     }
                 }
                 return result;

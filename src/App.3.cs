@@ -134,11 +134,13 @@ namespace CyroVik
                 {
                     nResult.ErrorMessage = e.Message;
                     response.status = 201;
+                    response.message = e.Message;
                 }
                 catch (Exception ex)
                 {
                     nResult.ErrorMessage = ex.Message;
                     response.status = 201;
+                    response.message = ex.Message;
                 }
             }
             return response;
@@ -196,11 +198,13 @@ namespace CyroVik
                 {
                     nResult.ErrorMessage = e.Message;
                     response.status = 201;
+                    response.message = e.Message;
                 }
                 catch (Exception ex)
                 {
                     nResult.ErrorMessage = ex.Message;
                     response.status = 201;
+                    response.message = ex.Message;
                 }
             }
             return response;
@@ -227,7 +231,7 @@ namespace CyroVik
                     {
                         response.status = 200;
                         response.message = Convert.ToString(nResult.ds.Tables[0].Rows[0]["Reason"]);
-                        response.pin = Convert.ToInt32(nResult.ds.Tables[0].Rows[0]["DossierPin"]);
+                        response.pin = 0;
 
 
                         //Start : Sent SMS
@@ -282,11 +286,13 @@ namespace CyroVik
                 {
                     nResult.ErrorMessage = e.Message;
                     response.status = 201;
+                    response.message = e.Message;
                 }
                 catch (Exception ex)
                 {
                     nResult.ErrorMessage = ex.Message;
                     response.status = 201;
+                    response.message = ex.Message;
                 }
             }
             return response;
@@ -342,11 +348,13 @@ namespace CyroVik
             {
                 nResult.ErrorMessage = e.Message;
                 response.status = 201;
+                response.message = e.Message;
             }
             catch (Exception ex)
             {
                 nResult.ErrorMessage = ex.Message;
                 response.status = 201;
+                response.message = ex.Message;
             }
             return response;
         }
@@ -454,11 +462,13 @@ namespace CyroVik
             {
                 nResult.ErrorMessage = e.Message;
                 response.status = 201;
+                response.message = e.Message;
             }
             catch (Exception ex)
             {
                 nResult.ErrorMessage = ex.Message;
                 response.status = 201;
+                response.message = ex.Message;
             }
             return response;
         }
@@ -527,11 +537,13 @@ namespace CyroVik
             {
                 nResult.ErrorMessage = e.Message;
                 response.status = 201;
+                response.message = e.Message;
             }
             catch (Exception ex)
             {
                 nResult.ErrorMessage = ex.Message;
                 response.status = 201;
+                response.message = ex.Message;
             }
             return response;
         }

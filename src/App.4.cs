@@ -260,11 +260,13 @@ namespace CyroVik
                 {
                     proc.ErrorMessage = ex.Message;
                     objresult.status = 201;
+                    objresult.message = ex.Message;
                 }
                 catch (Exception ex)
                 {
                     proc.ErrorMessage = ex.Message;
                     objresult.status = 201;
+                    objresult.message = ex.Message;
                 }
             }
             return objresult;
@@ -355,11 +357,13 @@ namespace CyroVik
                 {
                     proc.ErrorMessage = ex.Message;
                     objresult.status = 201;
+                    objresult.message = ex.Message;
                 }
                 catch (Exception ex)
                 {
                     proc.ErrorMessage = ex.Message;
                     objresult.status = 201;
+                    objresult.message = ex.Message;
                 }
             }
             return objresult;
@@ -425,11 +429,13 @@ namespace CyroVik
                 {
                     proc.ErrorMessage = ex.Message;
                     objresult.status = 201;
+                    objresult.message = ex.Message;
                 }
                 catch (Exception ex)
                 {
                     proc.ErrorMessage = ex.Message;
                     objresult.status = 201;
+                    objresult.message = ex.Message;
                 }
             }
             return objresult;
@@ -501,11 +507,13 @@ namespace CyroVik
                 {
                     proc.ErrorMessage = ex.Message;
                     objresult.status = 201;
+                    objresult.message = ex.Message;
                 }
                 catch (Exception ex)
                 {
                     proc.ErrorMessage = ex.Message;
                     objresult.status = 201;
+                    objresult.message = ex.Message;
                 }
             }
             return objresult;
@@ -582,11 +590,13 @@ namespace CyroVik
                 {
                     proc.ErrorMessage = ex.Message;
                     objresult.status = 201;
+                    objresult.message = ex.Message;
                 }
                 catch (Exception ex)
                 {
                     proc.ErrorMessage = ex.Message;
                     objresult.status = 201;
+                    objresult.message = ex.Message;
                 }
             }
             return objresult;
@@ -671,11 +681,13 @@ namespace CyroVik
                 {
                     proc.ErrorMessage = ex.Message;
                     objresult.status = 201;
+                    objresult.message = ex.Message;
                 }
                 catch (Exception ex)
                 {
                     proc.ErrorMessage = ex.Message;
                     objresult.status = 201;
+                    objresult.message = ex.Message;
                 }
             }
             return objresult;

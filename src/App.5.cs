@@ -353,15 +353,16 @@ namespace CyroVik
                 }
                 catch (SqlException sqlExc)
                 {
-                    // The exception text is stored only on the local result object, which is not
-                    // part of the response. The client sees status 201 with no message set here.
+                    // The client sees status 201 with the exception text as the message.
                     result.ErrorMessage = sqlExc.Message;
                     response.status = 201;
+                    response.message = sqlExc.Message;
                 }
                 catch (Exception ex)
                 {
                     result.ErrorMessage = ex.Message;
                     response.status = 201;
+                    response.message = ex.Message;
                 }
             }
             return response;
@@ -443,14 +444,15 @@ namespace CyroVik
                 catch (SqlException sqlExc)
                 {
                     result.ErrorMessage = sqlExc.Message;
-                    // As in the other methods, the error text stays on the local result and only
-                    // the status 201 reaches the client.
+                    // As in the other methods, the client gets status 201 with the error text.
                     response.status = 201;
+                    response.message = sqlExc.Message;
                 }
                 catch (Exception ex)
                 {
                     result.ErrorMessage = ex.Message;
                     response.status = 201;
+                    response.message = ex.Message;
                 }
             }
             return response;
@@ -567,11 +569,13 @@ namespace CyroVik
                 {
                     result.ErrorMessage = sqlExc.Message;
                     response.status = 201;
+                    response.message = sqlExc.Message;
                 }
                 catch (Exception ex)
                 {
                     result.ErrorMessage = ex.Message;
                     response.status = 201;
+                    response.message = ex.Message;
                 }
             }
             return response;
@@ -643,11 +647,13 @@ namespace CyroVik
                 {
                     result.ErrorMessage = sqlExc.Message;
                     response.status = 201;
+                    response.message = sqlExc.Message;
                 }
                 catch (Exception ex)
                 {
                     result.ErrorMessage = ex.Message;
                     response.status = 201;
+                    response.message = ex.Message;
                 }
             }
             return response;
@@ -700,7 +706,7 @@ namespace CyroVik
                                     outer.Image = "";
                                 }
                                 // Rows already added stay in data if a later row throws, and the
-                                // catch then changes only the status to 201.
+                                // catch then sets the status 201 and the error text.
                                 response.data.Add(outer);
                             }
 
@@ -721,11 +727,13 @@ namespace CyroVik
                 {
                     result.ErrorMessage = sqlExc.Message;
                     response.status = 201;
+                    response.message = sqlExc.Message;
                 }
                 catch (Exception ex)
                 {
                     result.ErrorMessage = ex.Message;
                     response.status = 201;
+                    response.message = ex.Message;
                 }
             }
             return response;

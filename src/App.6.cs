@@ -61,8 +61,8 @@ namespace CyroVik
 
                 #region BannerImage
                 // The banner is read before any row-count check, so result set 2 must hold at
-                // least one row. If it is empty, the exception is caught below and only the status
-                // is set.
+                // least one row. If it is empty, the exception is caught below and sets the status
+                // and message.
                 if (Convert.ToString(result.ds.Tables[2].Rows[0]["Image"]) != "")
                 {
                     obj.BannerImage = strImageBanner + Convert.ToString(result.ds.Tables[2].Rows[0]["Image"]);
@@ -255,15 +255,16 @@ namespace CyroVik
 
             catch (SqlException ex)
             {
-                // The error text is stored only in the local result, which is not returned. The
-                // client sees a status code and no message.
+                // The client sees a status code with the error text as the message.
                 result.ErrorMessage = ex.Message;
                 obj.status = (int)Enum.HttpStatusCode.Created;
+                obj.message = ex.Message;
             }
             catch (Exception ex)
             {
                 result.ErrorMessage = ex.Message;
                 obj.status = (int)Enum.HttpStatusCode.Created;
+                obj.message = ex.Message;
             }
             return obj;
         }
@@ -426,15 +427,16 @@ namespace CyroVik
             }
             catch (SqlException ex)
             {
-                // Both catch branches give Created here. The error text stays in the local result
-                // and is not returned.
+                // Both catch branches give Created here, with the error text as the message.
                 result.ErrorMessage = ex.Message;
                 obj.status = (int)Enum.HttpStatusCode.Created;
+                obj.message = ex.Message;
             }
             catch (Exception ex)
             {
                 result.ErrorMessage = ex.Message;
                 obj.status = (int)Enum.HttpStatusCode.Created;
+                obj.message = ex.Message;
             }
             return obj;
         }
@@ -532,11 +534,13 @@ namespace CyroVik
             {
                 result.ErrorMessage = ex.Message;
                 obj.status = (int)Enum.HttpStatusCode.Created;
+                obj.message = ex.Message;
             }
             catch (Exception ex)
             {
                 result.ErrorMessage = ex.Message;
                 obj.status = (int)Enum.HttpStatusCode.Created;
+                obj.message = ex.Message;
             }
             return obj;
         }
@@ -649,15 +653,16 @@ namespace CyroVik
             }
             catch (SqlException ex)
             {
-                // Both catch branches give Created. The exception text is kept only in the local
-                // result.
+                // Both catch branches give Created, with the exception text as the message.
                 result.ErrorMessage = ex.Message;
                 obj.status = (int)Enum.HttpStatusCode.Created;
+                obj.message = ex.Message;
             }
             catch (Exception ex)
             {
                 result.ErrorMessage = ex.Message;
                 obj.status = (int)Enum.HttpStatusCode.Created;
+                obj.message = ex.Message;
             }
             return obj;
         }

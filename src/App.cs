@@ -383,6 +383,7 @@ namespace CyroVik
                 System.Drawing.Image image = SaveFile(parser.Filename, parser.ContentType, parser.FileContents);
                 string path = System.Web.HttpContext.Current.Server.MapPath("");
                 image.Save(path + "/Uploads/ProfileImage/" + FileName, System.Drawing.Imaging.ImageFormat.Jpeg);
+                image.Dispose();
 
                 NResult result = new NResult();
                 try
@@ -455,6 +456,7 @@ namespace CyroVik
                 System.Drawing.Image image = SaveFile(parser.Filename, parser.ContentType, parser.FileContents);
                 string path = System.Web.HttpContext.Current.Server.MapPath("");
                 image.Save(path + "/Uploads/Inbox/" + FileName, System.Drawing.Imaging.ImageFormat.Jpeg);
+                image.Dispose();
 
                 NResult result = new NResult();
                 try
@@ -529,6 +531,7 @@ namespace CyroVik
                 System.Drawing.Image image = SaveFile(parser.Filename, parser.ContentType, parser.FileContents);
                 string path = System.Web.HttpContext.Current.Server.MapPath("");
                 image.Save(path + "/Uploads/DocumentUpload/" + FileName, System.Drawing.Imaging.ImageFormat.Jpeg);
+                image.Dispose();
 
                 NResult result = new NResult();
                 try

@@ -75,8 +75,8 @@ namespace CyroVik
                         res.message = "No data found";
                     }
                 }
-                catch (SqlException e) { r.ErrorMessage = e.Message; res.status = 201; }
-                catch (Exception e) { r.ErrorMessage = e.Message; res.status = 201; }
+                catch (SqlException e) { r.ErrorMessage = e.Message; res.status = 201; res.message = e.Message; }
+                catch (Exception e) { r.ErrorMessage = e.Message; res.status = 201; res.message = e.Message; }
             }
             return res;
 
@@ -141,8 +141,8 @@ namespace CyroVik
                         res.message = "No data found";
                     }
                 }
-                catch (SqlException e) { r.ErrorMessage = e.Message; res.status = 201; }
-                catch (Exception e) { r.ErrorMessage = e.Message; res.status = 201; }
+                catch (SqlException e) { r.ErrorMessage = e.Message; res.status = 201; res.message = e.Message; }
+                catch (Exception e) { r.ErrorMessage = e.Message; res.status = 201; res.message = e.Message; }
             }
             return res;
 
@@ -259,8 +259,8 @@ namespace CyroVik
                         res.message = "No data found";
                     }
                 }
-                catch (SqlException e) { r.ErrorMessage = e.Message; res.status = 201; }
-                catch (Exception e) { r.ErrorMessage = e.Message; res.status = 201; }
+                catch (SqlException e) { r.ErrorMessage = e.Message; res.status = 201; res.message = e.Message; }
+                catch (Exception e) { r.ErrorMessage = e.Message; res.status = 201; res.message = e.Message; }
             }
             return res;
 
@@ -314,8 +314,8 @@ namespace CyroVik
                         res.message = "No data found";
                     }
                 }
-                catch (SqlException e) { r.ErrorMessage = e.Message; res.status = 201; }
-                catch (Exception e) { r.ErrorMessage = e.Message; res.status = 201; }
+                catch (SqlException e) { r.ErrorMessage = e.Message; res.status = 201; res.message = e.Message; }
+                catch (Exception e) { r.ErrorMessage = e.Message; res.status = 201; res.message = e.Message; }
             }
             return res;
 
@@ -379,8 +379,8 @@ namespace CyroVik
                     res.message = "No data found";
                 }
             }
-            catch (SqlException e) { r.ErrorMessage = e.Message; res.status = 201; }
-            catch (Exception e) { r.ErrorMessage = e.Message; res.status = 201; }
+            catch (SqlException e) { r.ErrorMessage = e.Message; res.status = 201; res.message = e.Message; }
+            catch (Exception e) { r.ErrorMessage = e.Message; res.status = 201; res.message = e.Message; }
             return res;
 
         }
@@ -429,8 +429,8 @@ namespace CyroVik
                     res.message = "No data found";
                 }
             }
-            catch (SqlException e) { r.ErrorMessage = e.Message; res.status = 201; }
-            catch (Exception e) { r.ErrorMessage = e.Message; res.status = 201; }
+            catch (SqlException e) { r.ErrorMessage = e.Message; res.status = 201; res.message = e.Message; }
+            catch (Exception e) { r.ErrorMessage = e.Message; res.status = 201; res.message = e.Message; }
             return res;
 
         }
@@ -494,8 +494,8 @@ namespace CyroVik
                         res.message = "No data found";
                     }
                 }
-                catch (SqlException e) { r.ErrorMessage = e.Message; res.status = 201; }
-                catch (Exception e) { r.ErrorMessage = e.Message; res.status = 201; }
+                catch (SqlException e) { r.ErrorMessage = e.Message; res.status = 201; res.message = e.Message; }
+                catch (Exception e) { r.ErrorMessage = e.Message; res.status = 201; res.message = e.Message; }
             }
 
             return res;
@@ -561,8 +561,8 @@ namespace CyroVik
                         res.message = "No data found";
                     }
                 }
-                catch (SqlException e) { r.ErrorMessage = e.Message; res.status = 201; }
-                catch (Exception e) { r.ErrorMessage = e.Message; res.status = 201; }
+                catch (SqlException e) { r.ErrorMessage = e.Message; res.status = 201; res.message = e.Message; }
+                catch (Exception e) { r.ErrorMessage = e.Message; res.status = 201; res.message = e.Message; }
             }
             return res;
 

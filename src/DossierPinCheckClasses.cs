@@ -98,7 +98,7 @@ namespace CyroVik
         }
         
         /// <summary>
-        /// The PIN is an int, so leading zeros are lost; for example, 0123 comes back as 123.
+        /// Always 0: the PIN reaches the user only by SMS and mail, and DossierPinCheck checks it.
         /// </summary>
         private int _pin;
         [DataMember]

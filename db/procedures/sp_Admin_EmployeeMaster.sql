@@ -41,11 +41,11 @@ proc: BEGIN
             CAST(NULLIF(AnnivrsaryDate, '') AS DATE), COALESCE(NULLIF(IsActive, ''), 1));
         SET msg = 'Employee saved.';
     ELSEIF OperationType = 'update' THEN
-        -- a member left out of the request keeps its value; an empty password keeps the old one
+        -- a member left out of the request keeps its value; an empty password or security answer keeps the old one
         UPDATE Employee e SET e.FirstName = COALESCE(FirstName, e.FirstName), e.LastName = COALESCE(LastName, e.LastName), e.EmailID = COALESCE(EmailID, e.EmailID), e.Password = COALESCE(NULLIF(Password, ''), e.Password),
             e.Address = COALESCE(Address, e.Address), e.AlternateEmail = COALESCE(AlternetEmailID, e.AlternateEmail), e.MobileNo = COALESCE(MobileNo, e.MobileNo),
             e.CityID = IF(CityID IS NULL, e.CityID, NULLIF(CityID, '')), e.Pincode = COALESCE(ZipCode, e.Pincode),
-            e.SecurityQue = COALESCE(SecurityQuestion, e.SecurityQue), e.SecurityAns = COALESCE(SecurityAnswer, e.SecurityAns),
+            e.SecurityQue = COALESCE(SecurityQuestion, e.SecurityQue), e.SecurityAns = COALESCE(NULLIF(SecurityAnswer, ''), e.SecurityAns),
             e.RoleID = IF(RoleID IS NULL, e.RoleID, NULLIF(RoleID, '')), e.DepartmetID = COALESCE(DepartmetID, e.DepartmetID), e.DesignationID = COALESCE(DesignationID, e.DesignationID),
             e.DOB = IF(DOB IS NULL, e.DOB, CAST(NULLIF(DOB, '') AS DATE)), e.JoiningDate = IF(JoiningDate IS NULL, e.JoiningDate, CAST(NULLIF(JoiningDate, '') AS DATE)),
             e.DateofReleaving = IF(DateofReleaving IS NULL, e.DateofReleaving, CAST(NULLIF(DateofReleaving, '') AS DATE)),

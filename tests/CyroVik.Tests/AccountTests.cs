@@ -134,18 +134,20 @@ namespace CyroVik.Tests
         public void DossierPinRequestSendsTheUsersPin()
         {
             var u = Register();
-            int pin = (int)Api.Post("App", "DossierPinRequest", new { UserID = u.ID })["pin"];
-            Assert.InRange(pin, 1000, 9999);
-            Assert.Equal(pin.ToString(), Code(Sms(u.Mobile)));
-            Assert.True(Mailed(u.Email, pin.ToString()));
-            Assert.Equal(pin, (int)Api.Post("App", "DossierPinRequest", new { UserID = u.ID })["pin"]);
+            Assert.Equal(0, (int)Api.Post("App", "DossierPinRequest", new { UserID = u.ID })["pin"]);   // the PIN goes by SMS and mail only
+            string pin = Code(Sms(u.Mobile));
+            Assert.InRange(int.Parse(pin), 1000, 9999);
+            Assert.True(Mailed(u.Email, pin));
+            Api.Post("App", "DossierPinRequest", new { UserID = u.ID });
+            Assert.Equal(pin, Code(Sms(u.Mobile)));
         }
 
         [Fact]
         public void DossierPinCheckOpensTheCurrentTour()
         {
             var u = Register();
-            string pin = (string)Api.Post("App", "DossierPinRequest", new { UserID = u.ID })["pin"], package = Seed.Package(Api.Unique("Goa Trip")).ToString();
+            Api.Post("App", "DossierPinRequest", new { UserID = u.ID });
+            string pin = Code(Sms(u.Mobile)), package = Seed.Package(Api.Unique("Goa Trip")).ToString();
             Api.Ok(Seed.Book(int.Parse(u.ID), int.Parse(package), "2030-05-01 08:00", "2030-05-06 18:30"));
             var reply = Api.Post("App", "DossierPinCheck", new { UserID = int.Parse(u.ID), Pin = pin });
             Assert.Equal(200, (int)reply["status"]);
@@ -280,6 +282,8 @@ namespace CyroVik.Tests
             Func<string, string, string> change = (old, confirm) => (string)Api.Post("App", "ChangePassword", new { ID = int.Parse(u.ID), OldPassword = old, NewPassword = "n1", ConfirmPassword = confirm, RequestType = "1" })["message"];
             Assert.Equal("Old Password is incorrect.", change("wrong", "n1"));
             Assert.Equal("New Password and Confirm Password do not match.", change(u.Password, "n2"));
+            var failed = Api.Post("App", "ChangePassword", new { ID = int.Parse(u.ID), OldPassword = u.Password, NewPassword = "n1", ConfirmPassword = "n1", RequestType = "x" });
+            Assert.True(201 == (int)failed["status"] && !string.IsNullOrEmpty((string)failed["message"]), failed.ToString());   // an exception answers its text
             Assert.Equal("Invalid PIN.", (string)Api.Post("App", "DossierPinCheck", new { UserID = int.Parse(u.ID), Pin = "1" })["message"]);
             Assert.Equal("User not found.", (string)Api.Post("App", "DossierPinRequest", new { UserID = "999999999" })["message"]);
         }

@@ -130,6 +130,7 @@ namespace CyroVik.Tests
             var noId = Send("RoomType", Named, "", "x", "update");
             Assert.Equal(400, (int)noId["status"]);
             Assert.Equal("ID is required.", (string)noId["message"]);
+            Assert.Equal("200", (string)Send("AttractionType", Described, "", Api.Unique("Fort"), "insert")["status"]);   // an insert needs no ID
         }
 
         [Fact]

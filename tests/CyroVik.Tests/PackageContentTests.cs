@@ -49,6 +49,7 @@ namespace CyroVik.Tests
             string beach = Api.Unique("Beach");
             string tourType = Seed.Master("TourType", new { ID = "0", Name = beach, Description = "", IsActive = 1, OperationType = "insert" }, beach);
             string name = Api.Unique("Dest");
+            Sql("ALTER TABLE Destination AUTO_INCREMENT = 40000");   // IDs past 16 bits, as a growing table has them
             int id = (int)Ok(Admin("Destination", DestinationBody("0", name, "Insert", tourType)))["AutoID"];
             var row = Ok(Admin("Destination", new { ID = id.ToString(), OperationType = "view" }))["data"].Single();
             Assert.Equal(name, (string)row["DestinationName"]);
@@ -64,6 +65,7 @@ namespace CyroVik.Tests
             string state = Seed.Master("State", new { ID = "0", CountryID = country, Name = goa, IsActive = "1", OperationType = "insert" }, goa);
             int city = int.Parse(Seed.Master("City", new { ID = "0", StateID = state, Name = panaji, IsActive = "1", OperationType = "insert" }, panaji));
             int destination = NewDestination();
+            Sql("ALTER TABLE DestinationSupport AUTO_INCREMENT = 40000");
             var saved = Ok(Admin("DestinationSupport", new { ID = "0", DestinationID = destination, SupportName = "Ravi", MobileNo = "9876", EmailID = "ravi@x.test", CityID = city, PackageID = 0, Remakrs = "24x7", OperationType = "insert", IsActive = 1 }));
             var row = Ok(Admin("DestinationSupport", new { ID = "0", DestinationID = destination, OperationType = "list" }))["data"].Single();
             Assert.Equal((int)saved["AutoID"], (int)row["ID"]);
@@ -181,6 +183,8 @@ namespace CyroVik.Tests
             string url = (string)reply["ImagePath"];
             Assert.EndsWith(".pdf", url);
             Assert.Equal(pdf, Api.Download(url));
+            var refused = Api.Upload("AdminPanel", "PackageDocument/" + package + "/Upload", pdf, "plan.aspx", "text/plain");
+            Assert.Equal("201 Only PDF, Word and picture files can be uploaded.", refused["status"] + " " + refused["message"]);
             Assert.Equal("", (string)Ok(Api.Upload("AdminPanel", "PackageDocument/" + package + "/Delete", pdf))["ImagePath"]);
         }
 
@@ -195,6 +199,10 @@ namespace CyroVik.Tests
             Ok(Api.PostRaw("App", "AdminPackageItinerary/" + package + "/Save", "data=[{\"Day\":2,\"Title\":\"North beaches\"}]"));
             var days = Ok(Api.PostRaw("App", "AdminPackageItinerary/" + package + "/Listing", ""))["data"];
             Assert.Equal("Arrival/" + facility + "/North beaches", days[0]["Title"] + "/" + days[0]["FacilityID"] + "/" + days[1]["Title"]);
+            var third = Ok(Api.PostRaw("App", "AdminPackageItinerary/" + package + "/Save", "data=[{\"Day\":3,\"Title\":\"Forts [north]; sea = calm\"}]"));
+            Assert.Equal("Forts [north]; sea = calm", (string)third["data"][2]["Title"]);
+            var unlisted = Api.PostRaw("App", "AdminPackageItinerary/" + package + "/Save", "data=Day 4");
+            Assert.Equal("201 Itinerary data is not valid.", unlisted["status"] + " " + unlisted["message"]);
         }
 
         [Fact]
@@ -204,9 +212,9 @@ namespace CyroVik.Tests
             int image = NewDestinationImage(destination, "Church");
             int package = NewPackage(destination);
             string day = (string)Ok(Api.PostRaw("App", "AdminPackageItinerary/" + package + "/Save", "data=[{\"Day\":1,\"Title\":\"Old Goa\"}]"))["data"][0]["ID"];
-            Ok(Api.PostRaw("AdminPanel", "AdminItineraryImage/" + package + "/Save", "data=[{\"ItineraryID\":" + day + ",\"ImageID\":" + image + ",\"AltTag\":\"church\",\"TitleTag\":\"Basilica\"}]"));
+            Ok(Api.PostRaw("AdminPanel", "AdminItineraryImage/" + package + "/Save", "data=[{\"ItineraryID\":" + day + ",\"ImageID\":" + image + ",\"AltTag\":\"church\",\"TitleTag\":\"Basilica [1605]; tombs = 1\"}]"));
             var row = Ok(Api.PostRaw("AdminPanel", "AdminItineraryImage/" + package + "/Listing", ""))["data"].Single();
-            Assert.Equal(day + "/" + image + "/Basilica", row["ItineraryID"] + "/" + row["ImageID"] + "/" + row["TitleTag"]);
+            Assert.Equal(day + "/" + image + "/Basilica [1605]; tombs = 1", row["ItineraryID"] + "/" + row["ImageID"] + "/" + row["TitleTag"]);
             Assert.NotEmpty(Api.Download((string)row["ImageName"]));
         }
 

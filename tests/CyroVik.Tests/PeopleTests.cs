@@ -33,6 +33,7 @@ namespace CyroVik.Tests
             string email = NewEmail();
             var user = Admin("UsersRegistrations", User(email, "insert"))["data"].Single(u => (string)u["Email"] == email);
             Assert.Equal("1990-05-17", (string)user["DOB"]);
+            Assert.Equal("", (string)user["Password"]);
             string id = (string)user["ID"];
 
             Assert.Equal("200", (string)Admin("UsersRegistrations", User(email, "update", id, "Goa"))["status"]);
@@ -59,6 +60,11 @@ namespace CyroVik.Tests
 
             Assert.Equal(200, (int)Admin("Employee", Seed.EmployeeBody(email, "update", id, "9811111111"))["status"]);
             Assert.Equal("9811111111", (string)Admin("Employee", new { ID = id, OperationType = "view" })["data"].Single()["MobileNo"]);
+            Ok(Admin("Employee", new { ID = id, SecurityQuestion = "Pet", SecurityAnswer = "Rex", OperationType = "update" }));
+            var shown = Admin("Employee", new { ID = id, OperationType = "view" })["data"].Single();
+            Assert.Equal("/", shown["Password"] + "/" + shown["SecurityAnswer"]);
+            Ok(Admin("Employee", new { ID = id, Password = "", SecurityAnswer = "", OperationType = "update" }));   // the form sent back as shown
+            Assert.Equal("pw/Rex", Sql("SELECT CONCAT(Password, '/', SecurityAns) FROM Employee WHERE ID = @p0", id).Rows[0][0]);
 
             Assert.Equal(200, (int)Admin("Employee", new { ID = id, OperationType = "delete" })["status"]);
             Assert.Equal(404, (int)Admin("Employee", new { ID = id, OperationType = "view" })["status"]);

@@ -75,7 +75,7 @@ namespace CyroVik.Tests
             return Api.Post("App", "WebTourBooking", new
             {
                 OprationType = operation, TourBookingID = bookingId, UserID = user.ToString(), PackageID = package.ToString(),
-                FromLocation = "Pune", PickupLocation = "Station", DepartureDate = from, EndDate = to, EmailID = "guest@cyrovik.test",
+                FromLocation = "Pune & Goa", PickupLocation = "Station", DepartureDate = from, EndDate = to, EmailID = "guest@cyrovik.test",
                 MobileNo = "9876543210", NoOfAdults = "2", NoOfChild = "1", NoOfInfants = "0", AdultsAmount = "20000", ChildAmount = "5000",
                 InfantAmount = "0", TotalAmount = "25000", NoofChildrenwithBed = "0", ChildWithBedRate = "0", NoofThreeSharing = "0",
                 NoofFourSharing = "0", ThreeSharingRate = "0", FourSharingRate = "0"
@@ -103,7 +103,7 @@ namespace CyroVik.Tests
             Assert.Equal(Seed.Upcoming + " 00:00", (string)booking["DepartureDatetime"]);
             Assert.Contains(Api.Sms(), s => (string)s["mobile"] == "9000000002" && ((string)s["message"]).Contains(name));
             for (int i = 0; i < 50 && !Api.Mails().Any(m => m.Contains(package)); i++) Thread.Sleep(100);
-            Assert.Contains(Api.Mails(), m => m.Contains(package) && m.Contains("admin@cyrovik.test"));
+            Assert.Contains(Api.Mails(), m => m.Contains(package) && m.Contains("admin@cyrovik.test") && m.Contains("Destination Name :- </strong>  Pune &amp; Goa<br>"));
         }
 
         [Fact]
