@@ -201,8 +201,8 @@ namespace CyroVik
                             {
                                 HotelFacility objhf = new HotelFacility();
                                 // Convert.ToInt32 throws on values that are not numeric. Such an
-                                // exception lands in the
-                                // general catch, and the whole response gets status 201.
+                                // exception lands in the general catch, and the whole response gets
+                                // status 201.
                                 objhf.FacilityID = Convert.ToInt32(Dr[jj]["FacilityID"]);
                                 objhf.FacilityName = Convert.ToString(Dr[jj]["FacilityName"]);
                                 objhf.HotelID = Convert.ToInt32(Dr[jj]["HotelID"]);
