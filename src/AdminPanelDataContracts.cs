@@ -4,7 +4,7 @@ using System.Runtime.Serialization;
 namespace CyroVik
 {
     /// <summary>
-    /// Status values of the package-content operations (AdminPanel.3.svc.cs), the same codes the other operations write as numbers.
+    /// Status values of the package-content operations (AdminPanel.PackageContent.cs), the same codes the other operations write as numbers.
     /// </summary>
     public enum ResponseStatus
     {
@@ -14,7 +14,7 @@ namespace CyroVik
     }
 
     /// <summary>
-    /// Status values of the website's package page (AdminPanel.4.cs).
+    /// Status values of the website's package page (AdminPanel.PackagePage.cs).
     /// </summary>
     public class StatusOK
     {
