@@ -347,7 +347,7 @@ namespace CyroVik
                     sqlprm1[2] = new SqlParameter("@jsonkey", SqlDbType.VarChar, 20000);
                     sqlprm1[2].Value = jsondata;
                     nresult.ds = SqlHelper.SqlHelper.ExecuteDataset(Connection.ConnectionString, CommandType.StoredProcedure, "sp_Admin_ItineraryImage", sqlprm1);
-                    if (Convert.ToBoolean(nresult.ds.Tables[0].Rows.Count))
+                    if (nresult.ds.Tables[0].Rows.Count > 0)
                     {
                         if (nresult.ds.Tables[0].Rows[0]["Result"].ToString().ToLower() == "success")
                         {
@@ -462,7 +462,7 @@ namespace CyroVik
                     else if (BookingType.ToLower() == "car") ImageURL = CarBookingImageURL;
                     else if (BookingType.ToLower() == "general") ImageURL = GeneralBookingImageURL;
                     string images = DateTime.Now.Ticks.ToString() + ".jpg";
-                    Image t_img = SaveFile(parser.Filename, parser.ContentType, parser.FileContents);
+                    Image t_img = LoadImage(parser.Filename, parser.ContentType, parser.FileContents);
                     string root = HttpContext.Current.Server.MapPath("");
                     if (BookingType.ToLower() == "flight") t_img.Save(root + "/Uploads/FlightBooking/" + images, System.Drawing.Imaging.ImageFormat.Jpeg);
                     else if (BookingType.ToLower() == "hotel") t_img.Save(root + "/Uploads/hotelphoto/" + images, System.Drawing.Imaging.ImageFormat.Jpeg);
@@ -547,29 +547,29 @@ namespace CyroVik
         public NotificationTestContract NotificationTest(NotificationTestRequest request)
         {
             NotificationTestContract result = new NotificationTestContract();
-            NResult result1 = new NResult();
+            NResult nresult = new NResult();
             try
             {
                 SqlParameter[] sqlparam = new SqlParameter[1];
                 sqlparam[0] = new SqlParameter("@OperationType", SqlDbType.VarChar, 100);
                 sqlparam[0].Value = "listing";
-                result1.ds = SqlHelper.SqlHelper.ExecuteDataset(Connection.ConnectionString, CommandType.StoredProcedure, "sp_Get_NotifictionData", sqlparam);
-                if (result1.ds.Tables.Count > 0)
+                nresult.ds = SqlHelper.SqlHelper.ExecuteDataset(Connection.ConnectionString, CommandType.StoredProcedure, "sp_Get_NotifictionData", sqlparam);
+                if (nresult.ds.Tables.Count > 0)
                 {
-                    if (result1.ds.Tables[0].Rows[0]["Result"].ToString().ToLower() == "success")
+                    if (nresult.ds.Tables[0].Rows[0]["Result"].ToString().ToLower() == "success")
                     {
                         result.status = 200;
-                        for (int i = 0; i < result1.ds.Tables[0].Rows.Count; i++)
+                        for (int i = 0; i < nresult.ds.Tables[0].Rows.Count; i++)
                         {
-                            string t_Notification_type = Convert.ToString(result1.ds.Tables[0].Rows[i]["Notification_type"]);
-                            string t_notityTo = Convert.ToString(result1.ds.Tables[0].Rows[i]["notify_To"]);
-                            string t_subject = Convert.ToString(result1.ds.Tables[0].Rows[i]["Subject"]);
-                            string t_cc = Convert.ToString(result1.ds.Tables[0].Rows[i]["cc"]);
-                            string t_bcc = Convert.ToString(result1.ds.Tables[0].Rows[i]["bcc"]);
-                            string t_message = Convert.ToString(result1.ds.Tables[0].Rows[i]["message"]);
-                            string t_DeviceTypeID = Convert.ToString(result1.ds.Tables[0].Rows[i]["DeviceTypeID"]);
-                            string t_MessageType = Convert.ToString(result1.ds.Tables[0].Rows[i]["MessageType"]);
-                            string t_BookingID = Convert.ToString(result1.ds.Tables[0].Rows[i]["BookingID"]);
+                            string t_Notification_type = Convert.ToString(nresult.ds.Tables[0].Rows[i]["Notification_type"]);
+                            string t_notityTo = Convert.ToString(nresult.ds.Tables[0].Rows[i]["notify_To"]);
+                            string t_subject = Convert.ToString(nresult.ds.Tables[0].Rows[i]["Subject"]);
+                            string t_cc = Convert.ToString(nresult.ds.Tables[0].Rows[i]["cc"]);
+                            string t_bcc = Convert.ToString(nresult.ds.Tables[0].Rows[i]["bcc"]);
+                            string t_message = Convert.ToString(nresult.ds.Tables[0].Rows[i]["message"]);
+                            string t_DeviceTypeID = Convert.ToString(nresult.ds.Tables[0].Rows[i]["DeviceTypeID"]);
+                            string t_MessageType = Convert.ToString(nresult.ds.Tables[0].Rows[i]["MessageType"]);
+                            string t_BookingID = Convert.ToString(nresult.ds.Tables[0].Rows[i]["BookingID"]);
                             //"SMS", "Email", "PushNotification"
                             if (t_Notification_type.ToLower() == "sms")
                             {

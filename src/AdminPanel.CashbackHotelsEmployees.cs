@@ -647,7 +647,7 @@ namespace CyroVik
                 String url = ConfigurationManager.AppSettings["RoomTypeImageURL"].ToString();
                 String filename = DateTime.Now.Ticks.ToString() + ".jpg";
 
-                Image im = SaveFile(httpFile.Filename, httpFile.ContentType, httpFile.FileContents);
+                Image im = LoadImage(httpFile.Filename, httpFile.ContentType, httpFile.FileContents);
                 String path = HttpContext.Current.Server.MapPath("");
                 im.Save(path + "/Uploads/RoomType/" + filename, System.Drawing.Imaging.ImageFormat.Jpeg);
                 im.Dispose();

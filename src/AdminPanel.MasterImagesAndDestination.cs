@@ -4,13 +4,11 @@ using System.Data;
 using System.Data.SqlClient;
 using System.Web;
 using System.WebControls;
-using Newtonsoft.Json;
 using System.IO;
 using System.Configuration;
 using System.Drawing;
 using System.Drawing.Imaging;
 using SqlHelper;
-using Newtonsoft.Json;
 using System.Security.Cryptography;
 namespace CyroVik
 {
@@ -48,7 +46,7 @@ namespace CyroVik
 
                 // The uploaded bytes are turned into an Image here. This happens outside the try
                 // block, so any exception from it propagates to the caller.
-                System.Drawing.Image bi = SaveFile(parser.Filename, parser.ContentType, parser.FileContents);
+                System.Drawing.Image bi = LoadImage(parser.Filename, parser.ContentType, parser.FileContents);
                 // The picture is always re-encoded as JPEG, whatever format was uploaded, which
                 // keeps the ".jpg" name accurate. MapPath("") resolves against the current
                 // request's virtual directory. The file is written before the procedure runs, so
@@ -145,7 +143,7 @@ namespace CyroVik
                 
 
 
-                System.Drawing.Image bi = SaveFile(parser.Filename, parser.ContentType, parser.FileContents);
+                System.Drawing.Image bi = LoadImage(parser.Filename, parser.ContentType, parser.FileContents);
                 // The picture is re-encoded as JPEG to match the ".jpg" name. The file exists
                 // before the procedure runs.
                 bi.Save(HttpContext.Current.Server.MapPath("") + "/Uploads/facilitytype/" + imageName, System.Drawing.Imaging.ImageFormat.Jpeg);
@@ -230,7 +228,7 @@ namespace CyroVik
                 
 
 
-                System.Drawing.Image bi = SaveFile(parser.Filename, parser.ContentType, parser.FileContents);
+                System.Drawing.Image bi = LoadImage(parser.Filename, parser.ContentType, parser.FileContents);
                 // Re-encoded as JPEG. Saving happens outside the try block, so an I/O error here
                 // is not turned into a 201 response.
                 bi.Save(HttpContext.Current.Server.MapPath("") + "/Uploads/waytoreach/" + imageName, System.Drawing.Imaging.ImageFormat.Jpeg);
@@ -312,7 +310,7 @@ namespace CyroVik
                 string RelativePath = System.Configuration.ConfigurationManager.AppSettings["AttractionTypeImageURL"].ToString();
                 string imageName = DateTime.Now.Ticks.ToString() + ".jpg";
                 
-                System.Drawing.Image bi = SaveFile(parser.Filename, parser.ContentType, parser.FileContents);
+                System.Drawing.Image bi = LoadImage(parser.Filename, parser.ContentType, parser.FileContents);
                 // The picture is written as JPEG under Uploads\attractiontype before the database
                 // call.
                 bi.Save(HttpContext.Current.Server.MapPath("") + "/Uploads/attractiontype/" + imageName, System.Drawing.Imaging.ImageFormat.Jpeg);
@@ -396,7 +394,7 @@ namespace CyroVik
                 
 
 
-                System.Drawing.Image bi = SaveFile(parser.Filename, parser.ContentType, parser.FileContents);
+                System.Drawing.Image bi = LoadImage(parser.Filename, parser.ContentType, parser.FileContents);
                 // The folder name here is plural, tourtypes, unlike the other upload folders. The
                 // configured URL has to point at the same folder.
                 bi.Save(HttpContext.Current.Server.MapPath("") + "/Uploads/tourtypes/" + imageName, System.Drawing.Imaging.ImageFormat.Jpeg);
@@ -479,7 +477,7 @@ namespace CyroVik
                 
 
 
-                System.Drawing.Image bi = SaveFile(parser.Filename, parser.ContentType, parser.FileContents);
+                System.Drawing.Image bi = LoadImage(parser.Filename, parser.ContentType, parser.FileContents);
                 // The picture is written as JPEG under Uploads\Tourcategory before the procedure
                 // runs.
                 bi.Save(HttpContext.Current.Server.MapPath("") + "/Uploads/Tourcategory/" + imageName, System.Drawing.Imaging.ImageFormat.Jpeg);
@@ -560,7 +558,7 @@ namespace CyroVik
                 string RelativePath = System.Configuration.ConfigurationManager.AppSettings["DocumentCategoryImageURL"].ToString();
                 string imageName = DateTime.Now.Ticks.ToString() + ".jpg";
                 
-                System.Drawing.Image bi = SaveFile(parser.Filename, parser.ContentType, parser.FileContents);
+                System.Drawing.Image bi = LoadImage(parser.Filename, parser.ContentType, parser.FileContents);
                 // The picture is written as JPEG under Uploads\DocumentCategory before the
                 // database call.
                 bi.Save(HttpContext.Current.Server.MapPath("") + "/Uploads/DocumentCategory/" + imageName, System.Drawing.Imaging.ImageFormat.Jpeg);
@@ -641,7 +639,7 @@ namespace CyroVik
                 
 
 
-                System.Drawing.Image bi = SaveFile(parser.Filename, parser.ContentType, parser.FileContents);
+                System.Drawing.Image bi = LoadImage(parser.Filename, parser.ContentType, parser.FileContents);
                 // The picture is written as JPEG under Uploads\Banners before the procedure runs.
                 bi.Save(HttpContext.Current.Server.MapPath("") + "/Uploads/Banners/" + imageName, System.Drawing.Imaging.ImageFormat.Jpeg);
                 bi.Dispose();
@@ -728,7 +726,7 @@ namespace CyroVik
                 string imageName = DateTime.Now.Ticks.ToString() + ".jpg";
                 
 
-                System.Drawing.Image bi = SaveFile(parser.Filename, parser.ContentType, parser.FileContents);
+                System.Drawing.Image bi = LoadImage(parser.Filename, parser.ContentType, parser.FileContents);
                 // The picture is written as JPEG under Uploads\ProfileImage before the employee
                 // procedure runs.
                 bi.Save(HttpContext.Current.Server.MapPath("") + "/Uploads/ProfileImage/" + imageName, System.Drawing.Imaging.ImageFormat.Jpeg);
@@ -907,19 +905,19 @@ namespace CyroVik
                         // IsActive columns, or the lookup throws and the whole call reports 201.
                         for (int i = 0; i < ds.ds.Tables[0].Rows.Count; i++)
                         {
-                            DestinationMasterList d1 = new DestinationMasterList();
-                            d1.ID = Convert.ToInt32(ds.ds.Tables[0].Rows[i]["ID"]);
-                            d1.DestinationName = Convert.ToString(ds.ds.Tables[0].Rows[i]["DestinationName"]);
+                            DestinationMasterList destination = new DestinationMasterList();
+                            destination.ID = Convert.ToInt32(ds.ds.Tables[0].Rows[i]["ID"]);
+                            destination.DestinationName = Convert.ToString(ds.ds.Tables[0].Rows[i]["DestinationName"]);
 
-                            d1.Description = Convert.ToString(ds.ds.Tables[0].Rows[i]["Description"]);
+                            destination.Description = Convert.ToString(ds.ds.Tables[0].Rows[i]["Description"]);
                             // TourCategory is filled from the CategoryID column, not from a column
                             // named TourCategory.
-                            d1.TourCategory = Convert.ToString(ds.ds.Tables[0].Rows[i]["CategoryID"]);
-                            d1.TourType = Convert.ToString(ds.ds.Tables[0].Rows[i]["TourType"]);
+                            destination.TourCategory = Convert.ToString(ds.ds.Tables[0].Rows[i]["CategoryID"]);
+                            destination.TourType = Convert.ToString(ds.ds.Tables[0].Rows[i]["TourType"]);
                             // IsActive is converted to a 16-bit value, so the column must hold a
                             // number in that range.
-                            d1.IsActive = Convert.ToInt16(ds.ds.Tables[0].Rows[i]["IsActive"]);
-                            result.data.Add(d1);
+                            destination.IsActive = Convert.ToInt16(ds.ds.Tables[0].Rows[i]["IsActive"]);
+                            result.data.Add(destination);
 
                         }
                     }

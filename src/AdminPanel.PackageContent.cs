@@ -117,7 +117,7 @@ namespace CyroVik
             {
                 string fullPath = ConfigurationManager.AppSettings["DestinationPhotoURL"].ToString();
                 string imageName = DateTime.Now.Ticks.ToString() + ".jpg";
-                Image img = SaveFile(mp.Filename, mp.ContentType, mp.FileContents);
+                Image img = LoadImage(mp.Filename, mp.ContentType, mp.FileContents);
                 string hpath = HttpContext.Current.Server.MapPath("");
                 img.Save(hpath + "/Uploads/Destination/" + imageName, System.Drawing.Imaging.ImageFormat.Jpeg);
                 img.Dispose();
@@ -401,7 +401,7 @@ namespace CyroVik
             {
                 string fullPath = ConfigurationManager.AppSettings["HotelImageURL"].ToString();
                 string imageName = DateTime.Now.Ticks.ToString() + ".jpg";
-                Image img = SaveFile(mp.Filename, mp.ContentType,mp.FileContents);
+                Image img = LoadImage(mp.Filename, mp.ContentType,mp.FileContents);
                 string hpath = HttpContext.Current.Server.MapPath("");
                 img.Save(hpath + "/Uploads/hotelphoto/" + imageName, System.Drawing.Imaging.ImageFormat.Jpeg);
                 img.Dispose();

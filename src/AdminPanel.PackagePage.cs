@@ -49,9 +49,8 @@ namespace CyroVik
                 spars[1] = new SqlParameter("@PackageID", SqlDbType.VarChar, 100); spars[1].Value = input.PackageID;
                 
                 NR.ds = SqlHelper.SqlHelper.ExecuteDataset(Connection.ConnectionString, CommandType.StoredProcedure, "sp_Web_PackageDetails", spars);
-               // Convert.ToBoolean on a row count is true for any non-zero count. An empty first
-               // result set therefore means NOT_FOUND.
-               if (Convert.ToBoolean(NR.ds.Tables[0].Rows.Count))
+               // An empty first result set means NOT_FOUND.
+               if (NR.ds.Tables[0].Rows.Count > 0)
                {               
                    // The first row of table 0 carries both the Result flag and the Reason text,
                    // along with the package's own columns. The flag is matched case-insensitively
@@ -89,49 +88,49 @@ namespace CyroVik
                        // One dataPackage collects every list, and it is added to output.data only
                        // once all sections are filled.
                        dataPackage packobj = new dataPackage();
-                        PackageListDetails obj1 = new PackageListDetails();
-                        obj1.ID = Convert.ToString(NR.ds.Tables[0].Rows[0]["ID"]);
-                        obj1.PackageName = Convert.ToString(NR.ds.Tables[0].Rows[0]["PackageName"]);
-                        obj1.Day = Convert.ToString(NR.ds.Tables[0].Rows[0]["Day"]);
-                        obj1.Night = Convert.ToString(NR.ds.Tables[0].Rows[0]["Night"]);
-                        obj1.Description = Convert.ToString(NR.ds.Tables[0].Rows[0]["Description"]);
-                        obj1.wishlist = Convert.ToString(NR.ds.Tables[0].Rows[0]["wishlist"]);
-                        obj1.Rate = Convert.ToString(NR.ds.Tables[0].Rows[0]["Rate"]);
-                        obj1.OriginalRate = Convert.ToString(NR.ds.Tables[0].Rows[0]["OriginalRate"]);
-                        obj1.Childrate_bed = Convert.ToString(NR.ds.Tables[0].Rows[0]["Childrate_bed"]);
-                        obj1.ChildRate = Convert.ToString(NR.ds.Tables[0].Rows[0]["ChildRate"]);
-                        obj1.Infant = Convert.ToString(NR.ds.Tables[0].Rows[0]["Infant"]);
-                        obj1.DiscountedAmount = Convert.ToString(NR.ds.Tables[0].Rows[0]["DiscountedAmount"]);
-                        obj1.IsRupees = Convert.ToString(NR.ds.Tables[0].Rows[0]["IsRupees"]);
-                        obj1.PersonType = Convert.ToString(NR.ds.Tables[0].Rows[0]["PersonType"]);
-                        obj1.Review = Convert.ToString(NR.ds.Tables[0].Rows[0]["Review"]);
-                        obj1.BestTime = Convert.ToString(NR.ds.Tables[0].Rows[0]["BestTimeToVisit"]);
-                       obj1.DestinationID = Convert.ToString(NR.ds.Tables[0].Rows[0]["DestinationID"]);
-                       obj1.DestinationName = Convert.ToString(NR.ds.Tables[0].Rows[0]["DestinationName"]);
-                       obj1.TourTypeID = Convert.ToString(NR.ds.Tables[0].Rows[0]["TourTypeID"]);
+                        PackageListDetails packageDetails = new PackageListDetails();
+                        packageDetails.ID = Convert.ToString(NR.ds.Tables[0].Rows[0]["ID"]);
+                        packageDetails.PackageName = Convert.ToString(NR.ds.Tables[0].Rows[0]["PackageName"]);
+                        packageDetails.Day = Convert.ToString(NR.ds.Tables[0].Rows[0]["Day"]);
+                        packageDetails.Night = Convert.ToString(NR.ds.Tables[0].Rows[0]["Night"]);
+                        packageDetails.Description = Convert.ToString(NR.ds.Tables[0].Rows[0]["Description"]);
+                        packageDetails.wishlist = Convert.ToString(NR.ds.Tables[0].Rows[0]["wishlist"]);
+                        packageDetails.Rate = Convert.ToString(NR.ds.Tables[0].Rows[0]["Rate"]);
+                        packageDetails.OriginalRate = Convert.ToString(NR.ds.Tables[0].Rows[0]["OriginalRate"]);
+                        packageDetails.Childrate_bed = Convert.ToString(NR.ds.Tables[0].Rows[0]["Childrate_bed"]);
+                        packageDetails.ChildRate = Convert.ToString(NR.ds.Tables[0].Rows[0]["ChildRate"]);
+                        packageDetails.Infant = Convert.ToString(NR.ds.Tables[0].Rows[0]["Infant"]);
+                        packageDetails.DiscountedAmount = Convert.ToString(NR.ds.Tables[0].Rows[0]["DiscountedAmount"]);
+                        packageDetails.IsRupees = Convert.ToString(NR.ds.Tables[0].Rows[0]["IsRupees"]);
+                        packageDetails.PersonType = Convert.ToString(NR.ds.Tables[0].Rows[0]["PersonType"]);
+                        packageDetails.Review = Convert.ToString(NR.ds.Tables[0].Rows[0]["Review"]);
+                        packageDetails.BestTime = Convert.ToString(NR.ds.Tables[0].Rows[0]["BestTimeToVisit"]);
+                       packageDetails.DestinationID = Convert.ToString(NR.ds.Tables[0].Rows[0]["DestinationID"]);
+                       packageDetails.DestinationName = Convert.ToString(NR.ds.Tables[0].Rows[0]["DestinationName"]);
+                       packageDetails.TourTypeID = Convert.ToString(NR.ds.Tables[0].Rows[0]["TourTypeID"]);
                        // The itinerary document uses the PackageDocumentURL base rather than an
                        // image base.
                        if (Convert.ToString(NR.ds.Tables[0].Rows[0]["ItineraryDocument"]) != "")
                        {
-                           obj1.ItineraryDocument = packagedocumentimgurl + Convert.ToString(NR.ds.Tables[0].Rows[0]["ItineraryDocument"]);
+                           packageDetails.ItineraryDocument = packagedocumentimgurl + Convert.ToString(NR.ds.Tables[0].Rows[0]["ItineraryDocument"]);
                        }
                        else
                        {
-                           obj1.ItineraryDocument = "";
+                           packageDetails.ItineraryDocument = "";
                        }
                        // The package image, the gallery photos, the itinerary images and the
                        // per-day photos all share the DestinationPhotoURL base.
                        if (Convert.ToString(NR.ds.Tables[0].Rows[0]["Image"]) != "")
                        {
-                           obj1.Image = destinationimgurl + Convert.ToString(NR.ds.Tables[0].Rows[0]["Image"]);
+                           packageDetails.Image = destinationimgurl + Convert.ToString(NR.ds.Tables[0].Rows[0]["Image"]);
                        }
                        else
                        {
-                           obj1.Image = "";
+                           packageDetails.Image = "";
                        }
-                       obj1.IsGroupPackage = Convert.ToString(NR.ds.Tables[0].Rows[0]["IsGroupPackage"]);
-                       obj1.CurrencyImage = Convert.ToString(NR.ds.Tables[0].Rows[0]["CurrencyImage"]);
-                       packobj.PackageDetails.Add(obj1);
+                       packageDetails.IsGroupPackage = Convert.ToString(NR.ds.Tables[0].Rows[0]["IsGroupPackage"]);
+                       packageDetails.CurrencyImage = Convert.ToString(NR.ds.Tables[0].Rows[0]["CurrencyImage"]);
+                       packobj.PackageDetails.Add(packageDetails);
 
                         // Table 1 holds the package photos, which are returned in the procedure's
                         // row order.
@@ -193,9 +192,9 @@ namespace CyroVik
                            // A DataTable.Select filter is built with the ID quoted as a string
                            // literal, for example "HotelID ='7'". A hotel that has no matching
                            // rows in table 12 gets an empty HotelFacility list.
-                           string gg = "HotelID =" + "'" + Convert.ToString(NR.ds.Tables[3].Rows[bb]["ID"]) + "'";
+                           string hotelFilter = "HotelID =" + "'" + Convert.ToString(NR.ds.Tables[3].Rows[bb]["ID"]) + "'";
 
-                           DataRow[] Dr= NR.ds.Tables[12].Select(gg);
+                           DataRow[] Dr= NR.ds.Tables[12].Select(hotelFilter);
 
                             for (int jj = 0; jj < Dr.Count(); jj++)
                             {
@@ -329,7 +328,7 @@ namespace CyroVik
                        // Available dates are built only when table 15, the list of months, has
                        // rows. After that, either table 16 or table 17 must report success in its
                        // first row.
-                       if (Convert.ToBoolean(NR.ds.Tables[15].Rows.Count))
+                       if (NR.ds.Tables[15].Rows.Count > 0)
                        {
                            // Both tables 16 and 17 are indexed at Rows[0]. An empty one throws,
                            // which sends the request to the catch with status 201.
@@ -399,7 +398,7 @@ namespace CyroVik
                        // Tables 19 to 22 form the day-by-day plan. Table 19 lists the day numbers
                        // in iticount, and tables 20, 21 and 22 are each filtered on Day against
                        // that value.
-                       if (Convert.ToBoolean(NR.ds.Tables[19].Rows.Count))
+                       if (NR.ds.Tables[19].Rows.Count > 0)
                        {
                            for (int days = 0; days < NR.ds.Tables[19].Rows.Count; days++)
                            {

@@ -46,7 +46,7 @@ namespace CyroVik
 
                 nresult.ds = SqlHelper.SqlHelper.ExecuteDataset(Connection.ConnectionString, CommandType.StoredProcedure, "sp_App_Payment", param);
 
-                if (Convert.ToBoolean(nresult.ds.Tables[4].Rows.Count))
+                if (nresult.ds.Tables[4].Rows.Count > 0)
                 {
                     GetPaymentList.CurrencyImage = Convert.ToString(nresult.ds.Tables[4].Rows[0]["CurrencyImage"]);
                 }

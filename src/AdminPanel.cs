@@ -17,7 +17,7 @@ namespace CyroVik
         {
             TourTypeContract objRes = new TourTypeContract();
             NResult nResult = new NResult();
-            if ((request.OperationType.ToLower() == "update" || request.OperationType.ToLower() == "delete" || request.OperationType.ToLower() == "view")) {
+            if (request.OperationType.ToLower() == "update" || request.OperationType.ToLower() == "delete" || request.OperationType.ToLower() == "view") {
                 if (request.ID == "") {
                     objRes.status = 400;
                     objRes.message = "ID is required.";
@@ -99,7 +99,7 @@ namespace CyroVik
         {
             TourCategoryContract objRes = new TourCategoryContract();
             NResult nResult = new NResult();
-            if ((request.ID == string.Empty || request.TourTypeID == string.Empty))
+            if (request.ID == string.Empty || request.TourTypeID == string.Empty)
             {
                 objRes.status = 400;
                 objRes.message = "ID or Tour Type ID is required.";
@@ -193,7 +193,7 @@ namespace CyroVik
         {
             AdminDocumentCategoryContract objRes = new AdminDocumentCategoryContract();
             NResult nResult = new NResult();
-            if ((request.ID == string.Empty || request.AdminID == string.Empty))
+            if (request.ID == string.Empty || request.AdminID == string.Empty)
             {
                 objRes.status = 400;
                 objRes.message = "ID or Admin ID  is required.";
@@ -293,7 +293,7 @@ namespace CyroVik
         {
             CountryContract objRes = new CountryContract();
             NResult nResult = new NResult();
-            if ((request.ID == string.Empty ))
+            if (request.ID == string.Empty)
             {
                 objRes.status = 400;
                 objRes.message = "ID is required.";
@@ -391,7 +391,7 @@ namespace CyroVik
         {
             StateContract objRes = new StateContract();
             NResult nResult = new NResult();
-            if ((request.ID == string.Empty || request.CountryID == string.Empty))
+            if (request.ID == string.Empty || request.CountryID == string.Empty)
             {
                 objRes.status = 400;
                 objRes.message = "ID and CountryID are required.";
@@ -473,7 +473,7 @@ namespace CyroVik
         {
             CityContract objRes = new CityContract();
             NResult nResult = new NResult();
-            if ((request.ID == string.Empty || request.StateID == string.Empty))
+            if (request.ID == string.Empty || request.StateID == string.Empty)
             {
                 objRes.status = 400;
                 objRes.message = "ID and StateID are required.";
@@ -559,7 +559,7 @@ namespace CyroVik
         {
             BannersContract objRes = new BannersContract();
             NResult nResult = new NResult();
-            if ((request.ID == string.Empty || request.BannerID == string.Empty))
+            if (request.ID == string.Empty || request.BannerID == string.Empty)
             {
                 objRes.status = 400;
                 objRes.message = "ID and BannerID are required.";

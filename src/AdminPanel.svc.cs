@@ -110,7 +110,7 @@ namespace CyroVik
                         flightClassList.Name = Convert.ToString(_objNResult.ds.Tables[0].Rows[i]["Name"]);
                         if (Convert.ToString(_objNResult.ds.Tables[0].Rows[i]["Image"]) != string.Empty)
                         {
-                            flightClassList.Image = Convert.ToString(ImageURL + Convert.ToString(_objNResult.ds.Tables[0].Rows[i]["Image"]));
+                            flightClassList.Image = ImageURL + Convert.ToString(_objNResult.ds.Tables[0].Rows[i]["Image"]);
                         }
                         else
                             flightClassList.Image = "";
@@ -279,7 +279,7 @@ namespace CyroVik
                         usersRegistrationList.Allergy = Convert.ToString(_objNResult.ds.Tables[0].Rows[i]["Alergy"]);
                         if (Convert.ToString(_objNResult.ds.Tables[0].Rows[i]["ProfileImage"]) != string.Empty)
                         {
-                            usersRegistrationList.ProfileImage = Convert.ToString(ImageURL + Convert.ToString(_objNResult.ds.Tables[0].Rows[i]["ProfileImage"]));
+                            usersRegistrationList.ProfileImage = ImageURL + Convert.ToString(_objNResult.ds.Tables[0].Rows[i]["ProfileImage"]);
                         }
                         else
                             usersRegistrationList.ProfileImage = "";

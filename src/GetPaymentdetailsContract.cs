@@ -13,7 +13,7 @@ namespace CyroVik
         [DataMember]
         public string message { get; set; }
         /// <summary>
-        /// Elements here are paymentDataList items, not the PaidPaymentList rows declared below.
+        /// Elements here are paymentdataList items, not the PaidPaymentList rows declared below.
         /// </summary>
         [DataMember]
         public List<paymentdataList> data = new List<paymentdataList>();
