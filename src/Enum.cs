@@ -1,7 +1,7 @@
 namespace CyroVik
 {
     /// <summary>
-    /// The status codes the web page operations answer with (App.6.cs writes them as Enum.HttpStatusCode).
+    /// The status codes the web page operations answer with (App.SitePages.cs writes them as Enum.HttpStatusCode).
     /// </summary>
     public static class Enum
     {
