@@ -63,44 +63,44 @@ namespace CyroVik
                     if (nResult.ds.Tables[0].Rows[0]["Result"].ToString().ToLower() == "success")
                     {
 
-                        GetUserLoginList itemdudpr = new GetUserLoginList();
+                        GetUserLoginList userItem = new GetUserLoginList();
                         userLoginContract.status = 200;
                         userLoginContract.message = Convert.ToString(nResult.ds.Tables[0].Rows[0]["Reason"]);
-                        itemdudpr.ID = Convert.ToString(nResult.ds.Tables[0].Rows[0]["ID"]);
-                        itemdudpr.UserName = Convert.ToString(nResult.ds.Tables[0].Rows[0]["UserName"]);
-                        itemdudpr.MobileNo = Convert.ToString(nResult.ds.Tables[0].Rows[0]["MobileNo"]);
-                        itemdudpr.DOB = Convert.ToString(nResult.ds.Tables[0].Rows[0]["DOB"]);
-                        itemdudpr.Email = Convert.ToString(nResult.ds.Tables[0].Rows[0]["Email"]);
-                        itemdudpr.CityName = Convert.ToString(nResult.ds.Tables[0].Rows[0]["CityName"]);
-                        itemdudpr.LoginType = Convert.ToString(nResult.ds.Tables[0].Rows[0]["LoginType"]);
-                        itemdudpr.DossierPin = Convert.ToString(nResult.ds.Tables[0].Rows[0]["DossierPin"]);
-                        itemdudpr.AdminMobileNo = Convert.ToString(nResult.ds.Tables[0].Rows[0]["AdminMobileNo"]);
-                        itemdudpr.ShareContact = Convert.ToString(nResult.ds.Tables[0].Rows[0]["ShareContact"]);
-                        itemdudpr.DeviceType = Convert.ToString(nResult.ds.Tables[0].Rows[0]["DeviceType"]);
-                        itemdudpr.IsReferCode = Convert.ToString(nResult.ds.Tables[0].Rows[0]["IsReferCode"]);
+                        userItem.ID = Convert.ToString(nResult.ds.Tables[0].Rows[0]["ID"]);
+                        userItem.UserName = Convert.ToString(nResult.ds.Tables[0].Rows[0]["UserName"]);
+                        userItem.MobileNo = Convert.ToString(nResult.ds.Tables[0].Rows[0]["MobileNo"]);
+                        userItem.DOB = Convert.ToString(nResult.ds.Tables[0].Rows[0]["DOB"]);
+                        userItem.Email = Convert.ToString(nResult.ds.Tables[0].Rows[0]["Email"]);
+                        userItem.CityName = Convert.ToString(nResult.ds.Tables[0].Rows[0]["CityName"]);
+                        userItem.LoginType = Convert.ToString(nResult.ds.Tables[0].Rows[0]["LoginType"]);
+                        userItem.DossierPin = Convert.ToString(nResult.ds.Tables[0].Rows[0]["DossierPin"]);
+                        userItem.AdminMobileNo = Convert.ToString(nResult.ds.Tables[0].Rows[0]["AdminMobileNo"]);
+                        userItem.ShareContact = Convert.ToString(nResult.ds.Tables[0].Rows[0]["ShareContact"]);
+                        userItem.DeviceType = Convert.ToString(nResult.ds.Tables[0].Rows[0]["DeviceType"]);
+                        userItem.IsReferCode = Convert.ToString(nResult.ds.Tables[0].Rows[0]["IsReferCode"]);
 
                         if (Convert.ToString(nResult.ds.Tables[0].Rows[0]["ProfileImage"]) != "")
                         {
-                            itemdudpr.ProfileImage = Profileurl + Convert.ToString(nResult.ds.Tables[0].Rows[0]["ProfileImage"]);
+                            userItem.ProfileImage = Profileurl + Convert.ToString(nResult.ds.Tables[0].Rows[0]["ProfileImage"]);
 
                         }
                         else
                         {
-                            itemdudpr.ProfileImage = "";
+                            userItem.ProfileImage = "";
                         }
 
 
 
-                        if (Convert.ToBoolean(nResult.ds.Tables[1].Rows.Count))
+                        if (nResult.ds.Tables[1].Rows.Count > 0)
                         {
-                            itemdudpr.Tour_Ongoing = "1";
+                            userItem.Tour_Ongoing = "1";
                         }
                         else
                         {
-                            itemdudpr.Tour_Ongoing = "0";
+                            userItem.Tour_Ongoing = "0";
 
                         }
-                        userLoginContract.data.Add(itemdudpr);
+                        userLoginContract.data.Add(userItem);
 
                     }
                     else
@@ -205,18 +205,18 @@ namespace CyroVik
                         if (nResult.ds.Tables[0].Rows[0]["Result"].ToString().ToLower() == "success")
                         {
 
-                            GetUserLoginveriList itemdudpr = new GetUserLoginveriList();
+                            GetUserLoginveriList userItem = new GetUserLoginveriList();
                             userRegisterContract.status = 200;
                             userRegisterContract.message = Convert.ToString(nResult.ds.Tables[0].Rows[0]["Message"]);
-                            itemdudpr.ID = Convert.ToString(nResult.ds.Tables[0].Rows[0]["ID"]);
-                            itemdudpr.VerificationCode = "";
+                            userItem.ID = Convert.ToString(nResult.ds.Tables[0].Rows[0]["ID"]);
+                            userItem.VerificationCode = "";
 
                             string EmailON = Convert.ToString(nResult.ds.Tables[2].Rows[0]["IsEmail"]);
-                            string FromMailID = Convert.ToString(nResult.ds.Tables[2].Rows[0]["Email"]);
+                            string EmailBodyText = Convert.ToString(nResult.ds.Tables[2].Rows[0]["Email"]);
                             string EmailSubject = Convert.ToString(nResult.ds.Tables[2].Rows[0]["SubjectName"]);
                             if (EmailON == "1")
                             {
-                                MailSendSMTP(input.Email, "", EmailSubject, FromMailID, "");
+                                MailSendSMTP(input.Email, "", EmailSubject, EmailBodyText, "");
                             }
 
                             string MobileNumber = "91" + input.MobileNo;
@@ -226,7 +226,7 @@ namespace CyroVik
                                 
                                 send(MobileNumber, SMS);
                             }
-                            userRegisterContract.data.Add(itemdudpr);
+                            userRegisterContract.data.Add(userItem);
 
                         }
                         else
@@ -328,11 +328,11 @@ namespace CyroVik
                         if (nResult.ds.Tables[0].Rows[0]["Result"].ToString().ToLower() == "success")
                         {
 
-                            GetUserLoginveriList itemdudpr = new GetUserLoginveriList();
+                            GetUserLoginveriList userItem = new GetUserLoginveriList();
                             userRegisterContract.status = 200;
                             userRegisterContract.message = Convert.ToString(nResult.ds.Tables[0].Rows[0]["Message"]);
-                            itemdudpr.ID = Convert.ToString(nResult.ds.Tables[0].Rows[0]["ID"]);
-                            itemdudpr.VerificationCode = "";
+                            userItem.ID = Convert.ToString(nResult.ds.Tables[0].Rows[0]["ID"]);
+                            userItem.VerificationCode = "";
 
                             string MobileNumber = "91" + input.MobileNo;
                             string SMS = Convert.ToString(nResult.ds.Tables[1].Rows[0]["SMS"]);
@@ -344,13 +344,13 @@ namespace CyroVik
 
 
                             string EmailON = Convert.ToString(nResult.ds.Tables[2].Rows[0]["IsEmail"]);
-                            string FromMailID = Convert.ToString(nResult.ds.Tables[2].Rows[0]["Email"]);
+                            string EmailBodyText = Convert.ToString(nResult.ds.Tables[2].Rows[0]["Email"]);
                             string EmailSubject = Convert.ToString(nResult.ds.Tables[2].Rows[0]["SubjectName"]);
                             if (EmailON == "1")
                             {
-                                MailSendSMTP(input.Email, "", EmailSubject, FromMailID, "");
+                                MailSendSMTP(input.Email, "", EmailSubject, EmailBodyText, "");
                             }
-                            userRegisterContract.data.Add(itemdudpr);
+                            userRegisterContract.data.Add(userItem);
 
                         }
                         else
@@ -424,41 +424,41 @@ namespace CyroVik
                     if (nResult.ds.Tables[0].Rows[0]["Result"].ToString().ToLower() == "success")
                     {
 
-                        GetUserLoginList itemdudpr = new GetUserLoginList();
+                        GetUserLoginList userItem = new GetUserLoginList();
                         userRegisterContract.status = 200;
                         userRegisterContract.message = Convert.ToString(nResult.ds.Tables[0].Rows[0]["Message"]);
-                        itemdudpr.ID = Convert.ToString(nResult.ds.Tables[0].Rows[0]["ID"]);
-                        itemdudpr.UserName = Convert.ToString(nResult.ds.Tables[0].Rows[0]["UserName"]);
-                        itemdudpr.MobileNo = Convert.ToString(nResult.ds.Tables[0].Rows[0]["MobileNo"]);
-                        itemdudpr.DOB = Convert.ToString(nResult.ds.Tables[0].Rows[0]["DOB"]);
-                        itemdudpr.Email = Convert.ToString(nResult.ds.Tables[0].Rows[0]["Email"]);
-                        itemdudpr.CityName = Convert.ToString(nResult.ds.Tables[0].Rows[0]["CityName"]);
-                        itemdudpr.LoginType = Convert.ToString(nResult.ds.Tables[0].Rows[0]["LoginType"]);
-                        itemdudpr.DossierPin = Convert.ToString(nResult.ds.Tables[0].Rows[0]["DossierPin"]);
-                        itemdudpr.AdminMobileNo = Convert.ToString(nResult.ds.Tables[0].Rows[0]["AdminMobileNo"]);
-                        itemdudpr.ShareContact = Convert.ToString(nResult.ds.Tables[0].Rows[0]["ShareContact"]);
-                        itemdudpr.DeviceType = Convert.ToString(nResult.ds.Tables[0].Rows[0]["DeviceType"]);
-                        itemdudpr.IsReferCode = Convert.ToString(nResult.ds.Tables[0].Rows[0]["IsReferCode"]);
+                        userItem.ID = Convert.ToString(nResult.ds.Tables[0].Rows[0]["ID"]);
+                        userItem.UserName = Convert.ToString(nResult.ds.Tables[0].Rows[0]["UserName"]);
+                        userItem.MobileNo = Convert.ToString(nResult.ds.Tables[0].Rows[0]["MobileNo"]);
+                        userItem.DOB = Convert.ToString(nResult.ds.Tables[0].Rows[0]["DOB"]);
+                        userItem.Email = Convert.ToString(nResult.ds.Tables[0].Rows[0]["Email"]);
+                        userItem.CityName = Convert.ToString(nResult.ds.Tables[0].Rows[0]["CityName"]);
+                        userItem.LoginType = Convert.ToString(nResult.ds.Tables[0].Rows[0]["LoginType"]);
+                        userItem.DossierPin = Convert.ToString(nResult.ds.Tables[0].Rows[0]["DossierPin"]);
+                        userItem.AdminMobileNo = Convert.ToString(nResult.ds.Tables[0].Rows[0]["AdminMobileNo"]);
+                        userItem.ShareContact = Convert.ToString(nResult.ds.Tables[0].Rows[0]["ShareContact"]);
+                        userItem.DeviceType = Convert.ToString(nResult.ds.Tables[0].Rows[0]["DeviceType"]);
+                        userItem.IsReferCode = Convert.ToString(nResult.ds.Tables[0].Rows[0]["IsReferCode"]);
 
                         if (Convert.ToString(nResult.ds.Tables[0].Rows[0]["ProfileImage"]) != "")
                         {
-                            itemdudpr.ProfileImage = Profileurl + Convert.ToString(nResult.ds.Tables[0].Rows[0]["ProfileImage"]);
+                            userItem.ProfileImage = Profileurl + Convert.ToString(nResult.ds.Tables[0].Rows[0]["ProfileImage"]);
 
                         }
                         else
                         {
-                            itemdudpr.ProfileImage = "";
+                            userItem.ProfileImage = "";
                         }
 
 
 
-                        if (Convert.ToBoolean(nResult.ds.Tables[1].Rows.Count))
+                        if (nResult.ds.Tables[1].Rows.Count > 0)
                         {
-                            itemdudpr.Tour_Ongoing = "1";
+                            userItem.Tour_Ongoing = "1";
                         }
                         else
                         {
-                            itemdudpr.Tour_Ongoing = "0";
+                            userItem.Tour_Ongoing = "0";
 
                         }
 
@@ -499,7 +499,7 @@ namespace CyroVik
                         {
                             MailSendSMTP(VarEmailID, "", EmailSubject, localBodyText, "");
                         }
-                        userRegisterContract.data.Add(itemdudpr);
+                        userRegisterContract.data.Add(userItem);
 
                     }
                     else
@@ -556,11 +556,11 @@ namespace CyroVik
                     if (nResult.ds.Tables[0].Rows[0]["Result"].ToString().ToLower() == "success")
                     {
 
-                        GetUserLoginveriList itemdudpr = new GetUserLoginveriList();
+                        GetUserLoginveriList userItem = new GetUserLoginveriList();
                         userRegisterContract.status = 200;
                         userRegisterContract.message = Convert.ToString(nResult.ds.Tables[0].Rows[0]["Message"]);
-                        itemdudpr.ID = Convert.ToString(nResult.ds.Tables[0].Rows[0]["ID"]);
-                        itemdudpr.VerificationCode = "";
+                        userItem.ID = Convert.ToString(nResult.ds.Tables[0].Rows[0]["ID"]);
+                        userItem.VerificationCode = "";
 
                         string MobileNumber = "91" + Convert.ToString(nResult.ds.Tables[0].Rows[0]["MobileNo"]);
                         string SMS = Convert.ToString(nResult.ds.Tables[1].Rows[0]["SMS"]);
@@ -572,15 +572,15 @@ namespace CyroVik
                         }
 
                         string EmailON = Convert.ToString(nResult.ds.Tables[2].Rows[0]["IsEmail"]);
-                        string ToMailID = Convert.ToString(nResult.ds.Tables[2].Rows[0]["Email"]);
+                        string EmailBodyText = Convert.ToString(nResult.ds.Tables[2].Rows[0]["Email"]);
                         string EmailSubject = Convert.ToString(nResult.ds.Tables[2].Rows[0]["SubjectName"]);
-                        string EmailBodyText = Convert.ToString(nResult.ds.Tables[2].Rows[0]["EmailID"]);
+                        string ToMailID = Convert.ToString(nResult.ds.Tables[2].Rows[0]["EmailID"]);
 
                         if (EmailON == "1")
                         {
-                            MailSendSMTP(EmailBodyText, "", EmailSubject, ToMailID, "");
+                            MailSendSMTP(ToMailID, "", EmailSubject, EmailBodyText, "");
                         }
-                        userRegisterContract.data.Add(itemdudpr);
+                        userRegisterContract.data.Add(userItem);
 
                     }
                     else

@@ -52,10 +52,9 @@ namespace CyroVik
                     // reordering the procedure's SELECTs silently puts the wrong rows in the wrong
                     // lists. A missing table throws and ends as status 201.
                     proc.ds = SqlHelper.SqlHelper.ExecuteDataset(Connection.ConnectionString, CommandType.StoredProcedure, "sp_App_GetDestinationDetails", parameter);
-                    // Convert.ToBoolean on an int is true for any non-zero count, so this reads as
-                    // "the first table has at least one row". An empty first table becomes 404 "No
-                    // data found" rather than an index error on Rows[0].
-                    if (Convert.ToBoolean(proc.ds.Tables[0].Rows.Count))
+                    // An empty first table becomes 404 "No data found" rather than an index error
+                    // on Rows[0].
+                    if (proc.ds.Tables[0].Rows.Count > 0)
                     {
                         // The first row of table 0 carries a Result/Reason pair and also the
                         // destination's own columns. Result is compared after ToLower, so
@@ -65,55 +64,55 @@ namespace CyroVik
                         {
                             objresult.status = 200;
                             objresult.message = Convert.ToString(proc.ds.Tables[0].Rows[0]["Reason"]);
-                            data l = new data();
-                            DestinationDetails c = new DestinationDetails();
-                            c.ID = Convert.ToString(proc.ds.Tables[0].Rows[0]["ID"]);
-                            c.DestinationName = Convert.ToString(proc.ds.Tables[0].Rows[0]["DestinationName"]);
-                            c.BestTimeToVisit = Convert.ToString(proc.ds.Tables[0].Rows[0]["BestTimeToVisit"]);
-                            c.Review = Convert.ToString(proc.ds.Tables[0].Rows[0]["Review"]);
-                            c.Rate = Convert.ToString(proc.ds.Tables[0].Rows[0]["Rate"]);
-                            c.OriginalRate = Convert.ToString(proc.ds.Tables[0].Rows[0]["OriginalRate"]);
-                            c.Childrate_bed = Convert.ToString(proc.ds.Tables[0].Rows[0]["Childrate_bed"]);
-                            c.ChildRate = Convert.ToString(proc.ds.Tables[0].Rows[0]["ChildRate"]);
-                            c.Infant = Convert.ToString(proc.ds.Tables[0].Rows[0]["Infant"]);
-                            c.DiscountedAmount = Convert.ToString(proc.ds.Tables[0].Rows[0]["DiscountedAmount"]);
-                            c.IsRupees = Convert.ToString(proc.ds.Tables[0].Rows[0]["IsRupees"]);
-                            c.PersonType = Convert.ToString(proc.ds.Tables[0].Rows[0]["PersonType"]);
+                            data destinationData = new data();
+                            DestinationDetails details = new DestinationDetails();
+                            details.ID = Convert.ToString(proc.ds.Tables[0].Rows[0]["ID"]);
+                            details.DestinationName = Convert.ToString(proc.ds.Tables[0].Rows[0]["DestinationName"]);
+                            details.BestTimeToVisit = Convert.ToString(proc.ds.Tables[0].Rows[0]["BestTimeToVisit"]);
+                            details.Review = Convert.ToString(proc.ds.Tables[0].Rows[0]["Review"]);
+                            details.Rate = Convert.ToString(proc.ds.Tables[0].Rows[0]["Rate"]);
+                            details.OriginalRate = Convert.ToString(proc.ds.Tables[0].Rows[0]["OriginalRate"]);
+                            details.Childrate_bed = Convert.ToString(proc.ds.Tables[0].Rows[0]["Childrate_bed"]);
+                            details.ChildRate = Convert.ToString(proc.ds.Tables[0].Rows[0]["ChildRate"]);
+                            details.Infant = Convert.ToString(proc.ds.Tables[0].Rows[0]["Infant"]);
+                            details.DiscountedAmount = Convert.ToString(proc.ds.Tables[0].Rows[0]["DiscountedAmount"]);
+                            details.IsRupees = Convert.ToString(proc.ds.Tables[0].Rows[0]["IsRupees"]);
+                            details.PersonType = Convert.ToString(proc.ds.Tables[0].Rows[0]["PersonType"]);
 
-                            c.DestinationDocument = Convert.ToString(proc.ds.Tables[0].Rows[0]["DestinationDocument"]);
+                            details.DestinationDocument = Convert.ToString(proc.ds.Tables[0].Rows[0]["DestinationDocument"]);
                             if (Convert.ToString(proc.ds.Tables[0].Rows[0]["image"]) != "")
                             {
-                                c.image = DestinationPhotoURL + Convert.ToString(proc.ds.Tables[0].Rows[0]["image"]);
+                                details.image = DestinationPhotoURL + Convert.ToString(proc.ds.Tables[0].Rows[0]["image"]);
                             }
                             else
                             {
-                                c.image = "";
+                                details.image = "";
                             }
 
-                            c.wishlist = Convert.ToString(proc.ds.Tables[0].Rows[0]["wishlist"]);
-                            c.CurrencyImage = Convert.ToString(proc.ds.Tables[0].Rows[0]["CurrencyImage"]);
+                            details.wishlist = Convert.ToString(proc.ds.Tables[0].Rows[0]["wishlist"]);
+                            details.CurrencyImage = Convert.ToString(proc.ds.Tables[0].Rows[0]["CurrencyImage"]);
                             // Exactly one DestinationDetails entry is added, taken from row 0
                             // only. Any further rows in table 0 are ignored.
-                            l.DestinationDetails.Add(c);
+                            destinationData.DestinationDetails.Add(details);
                             // An empty photo table leaves DestinationPhotos empty. The call still
                             // succeeds.
                             for (int i = 0; i < proc.ds.Tables[1].Rows.Count; i++)
                             {
-                                DestinationPhotos ds = new DestinationPhotos();
-                                ds.ImageID = Convert.ToString(proc.ds.Tables[1].Rows[i]["ImageID"]);
-                                ds.DestinationID = Convert.ToString(proc.ds.Tables[1].Rows[i]["DestinationID"]);
+                                DestinationPhotos photo = new DestinationPhotos();
+                                photo.ImageID = Convert.ToString(proc.ds.Tables[1].Rows[i]["ImageID"]);
+                                photo.DestinationID = Convert.ToString(proc.ds.Tables[1].Rows[i]["DestinationID"]);
                                 if (Convert.ToString(proc.ds.Tables[1].Rows[i]["Image"]) != "")
                                 {
-                                    ds.Image = DestinationPhotoURL + Convert.ToString(proc.ds.Tables[1].Rows[i]["Image"]);
+                                    photo.Image = DestinationPhotoURL + Convert.ToString(proc.ds.Tables[1].Rows[i]["Image"]);
                                 }
                                 else
                                 {
-                                    ds.Image = "";
+                                    photo.Image = "";
                                 }
-                                ds.Title = Convert.ToString(proc.ds.Tables[1].Rows[i]["Title"]);
-                                ds.IsMain = Convert.ToString(proc.ds.Tables[1].Rows[i]["IsMain"]);
+                                photo.Title = Convert.ToString(proc.ds.Tables[1].Rows[i]["Title"]);
+                                photo.IsMain = Convert.ToString(proc.ds.Tables[1].Rows[i]["IsMain"]);
 
-                                l.DestinationPhotos.Add(ds);
+                                destinationData.DestinationPhotos.Add(photo);
 
                             }
                             // Package images use DestinationPhotoURL as their base, not a separate
@@ -145,102 +144,102 @@ namespace CyroVik
                                 dtl.wishlist = Convert.ToString(proc.ds.Tables[2].Rows[i]["wishlist"]);
                                 dtl.IsGroupPackage = Convert.ToString(proc.ds.Tables[2].Rows[i]["IsGroupPackage"]);
                                 dtl.CurrencyImage = Convert.ToString(proc.ds.Tables[2].Rows[i]["CurrencyImage"]);
-                                l.PackageDetails.Add(dtl);
+                                destinationData.PackageDetails.Add(dtl);
                             }
                             for (int i = 0; i < proc.ds.Tables[3].Rows.Count; i++)
                             {
-                                HotelList ds = new HotelList();
+                                HotelList hotel = new HotelList();
 
-                                ds.DestinationID = Convert.ToString(proc.ds.Tables[3].Rows[i]["DestinationID"]);
-                                ds.HotelID = Convert.ToString(proc.ds.Tables[3].Rows[i]["HotelID"]);
-                                ds.Location = Convert.ToString(proc.ds.Tables[3].Rows[i]["Location"]);
-                                ds.Name = Convert.ToString(proc.ds.Tables[3].Rows[i]["Name"]);
-                                ds.Star = Convert.ToString(proc.ds.Tables[3].Rows[i]["Star"]);
-                                ds.Website = Convert.ToString(proc.ds.Tables[3].Rows[i]["Website"]);
+                                hotel.DestinationID = Convert.ToString(proc.ds.Tables[3].Rows[i]["DestinationID"]);
+                                hotel.HotelID = Convert.ToString(proc.ds.Tables[3].Rows[i]["HotelID"]);
+                                hotel.Location = Convert.ToString(proc.ds.Tables[3].Rows[i]["Location"]);
+                                hotel.Name = Convert.ToString(proc.ds.Tables[3].Rows[i]["Name"]);
+                                hotel.Star = Convert.ToString(proc.ds.Tables[3].Rows[i]["Star"]);
+                                hotel.Website = Convert.ToString(proc.ds.Tables[3].Rows[i]["Website"]);
                                 if (Convert.ToString(proc.ds.Tables[3].Rows[i]["Image"]) != "")
                                 {
                                     // Hotel images get the HotelImageURL base.
-                                    ds.Image = HotelImage + Convert.ToString(proc.ds.Tables[3].Rows[i]["Image"]);
+                                    hotel.Image = HotelImage + Convert.ToString(proc.ds.Tables[3].Rows[i]["Image"]);
                                 }
                                 else
                                 {
-                                    ds.Image = "";
+                                    hotel.Image = "";
                                 }
-                                l.HotelList.Add(ds);
+                                destinationData.HotelList.Add(hotel);
 
                             }
                             for (int i = 0; i < proc.ds.Tables[4].Rows.Count; i++)
                             {
-                                AttractionList ds = new AttractionList();
+                                AttractionList attraction = new AttractionList();
                                 if (Convert.ToString(proc.ds.Tables[4].Rows[i]["Image"]) != "")
                                 {
-                                    ds.Image = AttractionImage + Convert.ToString(proc.ds.Tables[4].Rows[i]["Image"]);
+                                    attraction.Image = AttractionImage + Convert.ToString(proc.ds.Tables[4].Rows[i]["Image"]);
                                 }
                                 else
                                 {
-                                    ds.Image = "";
+                                    attraction.Image = "";
                                 }
-                                ds.ID = Convert.ToString(proc.ds.Tables[4].Rows[i]["ID"]);
-                                ds.DestinationID = Convert.ToString(proc.ds.Tables[4].Rows[i]["DestinationID"]);
-                                ds.AttractionTypeID = Convert.ToString(proc.ds.Tables[4].Rows[i]["AttractionTypeID"]);
-                                ds.TypeName = Convert.ToString(proc.ds.Tables[4].Rows[i]["TypeName"]);
-                                ds.Name = Convert.ToString(proc.ds.Tables[4].Rows[i]["Name"]);
-                                ds.CityName = Convert.ToString(proc.ds.Tables[4].Rows[i]["CityName"]);
-                                l.AttractionList.Add(ds);
+                                attraction.ID = Convert.ToString(proc.ds.Tables[4].Rows[i]["ID"]);
+                                attraction.DestinationID = Convert.ToString(proc.ds.Tables[4].Rows[i]["DestinationID"]);
+                                attraction.AttractionTypeID = Convert.ToString(proc.ds.Tables[4].Rows[i]["AttractionTypeID"]);
+                                attraction.TypeName = Convert.ToString(proc.ds.Tables[4].Rows[i]["TypeName"]);
+                                attraction.Name = Convert.ToString(proc.ds.Tables[4].Rows[i]["Name"]);
+                                attraction.CityName = Convert.ToString(proc.ds.Tables[4].Rows[i]["CityName"]);
+                                destinationData.AttractionList.Add(attraction);
 
                             }
                             for (int i = 0; i < proc.ds.Tables[5].Rows.Count; i++)
                             {
-                                ReviewList ds = new ReviewList();
+                                ReviewList review = new ReviewList();
 
-                                ds.ReviewID = Convert.ToString(proc.ds.Tables[5].Rows[i]["ReviewID"]);
-                                ds.UserID = Convert.ToString(proc.ds.Tables[5].Rows[i]["UserID"]);
-                                ds.ReviewTitle = Convert.ToString(proc.ds.Tables[5].Rows[i]["ReviewTitle"]);
-                                ds.Description = Convert.ToString(proc.ds.Tables[5].Rows[i]["Description"]);
-                                ds.Rating = Convert.ToString(proc.ds.Tables[5].Rows[i]["Rating"]);
-                                ds.UserName = Convert.ToString(proc.ds.Tables[5].Rows[i]["UserName"]);
-                                ds.Location = Convert.ToString(proc.ds.Tables[5].Rows[i]["Location"]);
+                                review.ReviewID = Convert.ToString(proc.ds.Tables[5].Rows[i]["ReviewID"]);
+                                review.UserID = Convert.ToString(proc.ds.Tables[5].Rows[i]["UserID"]);
+                                review.ReviewTitle = Convert.ToString(proc.ds.Tables[5].Rows[i]["ReviewTitle"]);
+                                review.Description = Convert.ToString(proc.ds.Tables[5].Rows[i]["Description"]);
+                                review.Rating = Convert.ToString(proc.ds.Tables[5].Rows[i]["Rating"]);
+                                review.UserName = Convert.ToString(proc.ds.Tables[5].Rows[i]["UserName"]);
+                                review.Location = Convert.ToString(proc.ds.Tables[5].Rows[i]["Location"]);
 
                                 // The profile picture path is prefixed only when present. An empty
                                 // value stays "" rather than becoming the base URL alone.
                                 if (Convert.ToString(proc.ds.Tables[5].Rows[i]["ProfilePic"]) != "")
                                 {
-                                    ds.ProfilePic = ProfilePic + Convert.ToString(proc.ds.Tables[5].Rows[i]["ProfilePic"]);
+                                    review.ProfilePic = ProfilePic + Convert.ToString(proc.ds.Tables[5].Rows[i]["ProfilePic"]);
                                 }
                                 else
                                 {
-                                    ds.ProfilePic = "";
+                                    review.ProfilePic = "";
                                 }
-                                ds.Date = Convert.ToString(proc.ds.Tables[5].Rows[i]["Date"]);
-                                l.ReviewList.Add(ds);
+                                review.Date = Convert.ToString(proc.ds.Tables[5].Rows[i]["Date"]);
+                                destinationData.ReviewList.Add(review);
 
                             }
 
                             for (int i = 0; i < proc.ds.Tables[6].Rows.Count; i++)
                             {
-                                WayToReach ds = new WayToReach();
+                                WayToReach wayToReach = new WayToReach();
 
-                                ds.ID = Convert.ToString(proc.ds.Tables[6].Rows[i]["ID"]);
-                                ds.WaytoReachID = Convert.ToString(proc.ds.Tables[6].Rows[i]["WaytoReachID"]);
-                                ds.Stations = Convert.ToString(proc.ds.Tables[6].Rows[i]["Stations"]);
-                                ds.Kilometer = Convert.ToString(proc.ds.Tables[6].Rows[i]["Kilometer"]);
-                                ds.Name = Convert.ToString(proc.ds.Tables[6].Rows[i]["Name"]);
+                                wayToReach.ID = Convert.ToString(proc.ds.Tables[6].Rows[i]["ID"]);
+                                wayToReach.WaytoReachID = Convert.ToString(proc.ds.Tables[6].Rows[i]["WaytoReachID"]);
+                                wayToReach.Stations = Convert.ToString(proc.ds.Tables[6].Rows[i]["Stations"]);
+                                wayToReach.Kilometer = Convert.ToString(proc.ds.Tables[6].Rows[i]["Kilometer"]);
+                                wayToReach.Name = Convert.ToString(proc.ds.Tables[6].Rows[i]["Name"]);
                                 if (Convert.ToString(proc.ds.Tables[6].Rows[i]["Image"]) != "")
                                 {
-                                    ds.Image = Wayreach + Convert.ToString(proc.ds.Tables[6].Rows[i]["Image"]);
+                                    wayToReach.Image = Wayreach + Convert.ToString(proc.ds.Tables[6].Rows[i]["Image"]);
                                 }
                                 else
                                 {
-                                    ds.Image = "";
+                                    wayToReach.Image = "";
                                 }
 
-                                l.WayToReach.Add(ds);
+                                destinationData.WayToReach.Add(wayToReach);
 
                             }
 
                             // The result is added only on success. Every failure path returns with
                             // data left as created by the contract's constructor.
-                            objresult.data.Add(l);
+                            objresult.data.Add(destinationData);
                         }
                         else
                         {
@@ -297,7 +296,7 @@ namespace CyroVik
                     parameter[0].Value = request.DestinationID;
 
                     proc.ds = SqlHelper.SqlHelper.ExecuteDataset(Connection.ConnectionString, CommandType.StoredProcedure, "sp_App_GetPackageList", parameter);
-                    if (Convert.ToBoolean(proc.ds.Tables[0].Rows.Count))
+                    if (proc.ds.Tables[0].Rows.Count > 0)
                     {
                         if (proc.ds.Tables[0].Rows[0]["Result"].ToString().ToLower() == "success")
                         {
@@ -418,8 +417,7 @@ namespace CyroVik
                     else
                     {
                         // A non-success Result returns 201 with the procedure's Reason, the same
-                        // status the exception handlers use. Callers can tell the two apart only
-                        // by whether a message is present.
+                        // status the exception handlers use with the exception's message.
                         objresult.status = 201;
                         objresult.message = Convert.ToString(proc.ds.Tables[0].Rows[0]["Reason"]);
                         objresult.data = "";
@@ -473,7 +471,7 @@ namespace CyroVik
                     // which result shape comes back, so each caller reads different columns from
                     // table 0.
                     proc.ds = SqlHelper.SqlHelper.ExecuteDataset(Connection.ConnectionString, CommandType.StoredProcedure, "sp_App_GetAttraction", parameter);
-                    if (Convert.ToBoolean(proc.ds.Tables[0].Rows.Count))
+                    if (proc.ds.Tables[0].Rows.Count > 0)
                     {
                         if (proc.ds.Tables[0].Rows[0]["Result"].ToString().ToLower() == "success")
                         {
@@ -546,7 +544,7 @@ namespace CyroVik
                     parameter[1].Value = request.AttractionID;
 
                     proc.ds = SqlHelper.SqlHelper.ExecuteDataset(Connection.ConnectionString, CommandType.StoredProcedure, "sp_App_GetAttraction", parameter);
-                    if (Convert.ToBoolean(proc.ds.Tables[0].Rows.Count))
+                    if (proc.ds.Tables[0].Rows.Count > 0)
                     {
                         if (proc.ds.Tables[0].Rows[0]["Result"].ToString().ToLower() == "success")
                         {
@@ -632,7 +630,7 @@ namespace CyroVik
                     parameter[3].Value = request.IsPackage;
 
                     proc.ds = SqlHelper.SqlHelper.ExecuteDataset(Connection.ConnectionString, CommandType.StoredProcedure, "sp_App_GetAttraction", parameter);
-                    if (Convert.ToBoolean(proc.ds.Tables[0].Rows.Count))
+                    if (proc.ds.Tables[0].Rows.Count > 0)
                     {
                         if (proc.ds.Tables[0].Rows[0]["Result"].ToString().ToLower() == "success")
                         {

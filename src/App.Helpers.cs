@@ -19,7 +19,7 @@ namespace CyroVik
             get { return ConfigurationManager.ConnectionStrings["CyroVik"]; }
         }
 
-        static System.Drawing.Image SaveFile(string fileName, string contentType, byte[] contents)
+        static System.Drawing.Image LoadImage(string fileName, string contentType, byte[] contents)
         {
             return System.Drawing.Image.FromStream(new MemoryStream(contents));
         }

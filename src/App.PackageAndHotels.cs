@@ -52,10 +52,9 @@ namespace CyroVik
                     // cancellation terms and 12 rate types. Adding, removing or reordering a
                     // SELECT in the procedure shifts every later index here.
                     result.ds = SqlHelper.SqlHelper.ExecuteDataset(App.Connection.ConnectionString, CommandType.StoredProcedure, "sp_App_PackageDetails", sqlParams);
-                    // Convert.ToBoolean on the row count is true for any non-zero count. An empty
-                    // header set therefore means 404, and only a header row carrying Result
+                    // An empty header set means 404, and only a header row carrying Result
                     // decides between 200 and 201.
-                    if (Convert.ToBoolean(result.ds.Tables[0].Rows.Count))
+                    if (result.ds.Tables[0].Rows.Count > 0)
                     {
                         // The Result value is lower-cased before comparing, so "Success",
                         // "SUCCESS" and "success" all count as success. Any other text, including
@@ -335,8 +334,7 @@ namespace CyroVik
                             // Only this line adds anything to data, and it runs after every table
                             // has been mapped. So if any column read above throws, the client gets
                             // no package at all, never a half-filled one. The catch then replaces
-                            // the 200 set earlier with 201, but message keeps the Reason text
-                            // already copied at line 54.
+                            // the 200 set earlier with 201, and the message with the exception's.
                             response.data.Add(dpackage);
                         }
                         else
@@ -394,7 +392,7 @@ namespace CyroVik
                     SqlParameter[] sqlParams = { new SqlParameter("@Opretion",SqlDbType.VarChar,100){Value="GetHotelList"},
                     new SqlParameter("@DestinationID",SqlDbType.VarChar,100){Value=request.DestinationID}};
                     result.ds = SqlHelper.SqlHelper.ExecuteDataset(App.Connection.ConnectionString, CommandType.StoredProcedure, "sp_App_GetHotel", sqlParams);
-                    if (Convert.ToBoolean(result.ds.Tables[0].Rows.Count))
+                    if (result.ds.Tables[0].Rows.Count > 0)
                     {
                         // Only row 0's Result is checked, and then all rows, row 0 included, are
                         // turned into hotels. A status row without hotel data would be sent as an
@@ -484,7 +482,7 @@ namespace CyroVik
                     SqlParameter[] sqlParams = { new SqlParameter("@Opretion",SqlDbType.VarChar,100){Value="HotelDetails"},
                     new SqlParameter("@HotelID",SqlDbType.VarChar,100){Value=request.HotelID}};
                     result.ds = SqlHelper.SqlHelper.ExecuteDataset(App.Connection.ConnectionString, CommandType.StoredProcedure, "sp_App_GetHotel", sqlParams);
-                    if (Convert.ToBoolean(result.ds.Tables[0].Rows.Count))
+                    if (result.ds.Tables[0].Rows.Count > 0)
                     {
                         if (result.ds.Tables[0].Rows[0]["Result"].ToString().ToLower() == "success")
                         {
@@ -604,7 +602,7 @@ namespace CyroVik
                     SqlParameter[] sqlParams = { new SqlParameter("@Opretion",SqlDbType.VarChar,100){Value="GetHotelPhoto"},
                     new SqlParameter("@HotelID",SqlDbType.VarChar,100){Value=request.HotelID}};
                     result.ds = SqlHelper.SqlHelper.ExecuteDataset(App.Connection.ConnectionString, CommandType.StoredProcedure, "sp_App_GetHotel", sqlParams);
-                    if (Convert.ToBoolean(result.ds.Tables[0].Rows.Count))
+                    if (result.ds.Tables[0].Rows.Count > 0)
                     {
                         if (result.ds.Tables[0].Rows[0]["Result"].ToString().ToLower() == "success")
                         {
@@ -678,7 +676,7 @@ namespace CyroVik
                 {
                     SqlParameter[] sqlParams = { new SqlParameter("@DestinationID",SqlDbType.VarChar,100){Value=request.DestinationID}};
                     result.ds = SqlHelper.SqlHelper.ExecuteDataset(App.Connection.ConnectionString, CommandType.StoredProcedure, "sp_App_GetwaytoReach", sqlParams);
-                    if (Convert.ToBoolean(result.ds.Tables[0].Rows.Count))
+                    if (result.ds.Tables[0].Rows.Count > 0)
                     {
                         if (result.ds.Tables[0].Rows[0]["Result"].ToString().ToLower() == "success")
                         {

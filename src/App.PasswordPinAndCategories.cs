@@ -84,8 +84,8 @@ namespace CyroVik
                         string MobileNo = "91" + (Convert.ToString(nResult.ds.Tables[0].Rows[0]["Mobileno"]));
                         string Password = DecryptLogin((Convert.ToString(nResult.ds.Tables[0].Rows[0]["Password"])));
                         string SMSMessage = Convert.ToString(nResult.ds.Tables[3].Rows[0]["SMSText"]);
-                        NResultSet e = MailCredentials();
-                        string CompanyName = e.data[0].CompanyName;
+                        NResultSet nResultMail = MailCredentials();
+                        string CompanyName = nResultMail.data[0].CompanyName;
 
                         SMSMessage = SMSMessage.Replace("{%Password%}", Password);
                         SMSMessage = SMSMessage.Replace("{%CompanyName%}", CompanyName);
@@ -105,10 +105,10 @@ namespace CyroVik
                         string Subject = Convert.ToString(nResult.ds.Tables[3].Rows[0]["SubjectName"]);
                         string IsEmail = Convert.ToString(nResult.ds.Tables[3].Rows[0]["IsEmail"]);
                         string EmailMsg = Convert.ToString(nResult.ds.Tables[3].Rows[0]["EmailText"]);
-                        string FromEmailID = e.data[0].FromEmailID;
-                        string SupportNo = e.data[0].SupportMobileNo;
-                        string SignatureName = e.data[0].SignatureName;
-                        string SupoortEmailID = e.data[0].SupportEmailID;                        
+                        string FromEmailID = nResultMail.data[0].FromEmailID;
+                        string SupportNo = nResultMail.data[0].SupportMobileNo;
+                        string SignatureName = nResultMail.data[0].SignatureName;
+                        string SupoortEmailID = nResultMail.data[0].SupportEmailID;                        
                         EmailMsg = EmailMsg.Replace("{%UserName%}", Name);
                         EmailMsg = EmailMsg.Replace("{%CompanyName%}", CompanyName);
                         EmailMsg = EmailMsg.Replace("{%SupportMobileNo%}", SupportNo);
@@ -182,8 +182,8 @@ namespace CyroVik
                         {
                             dossierPinCheck.Image = "";
                         }
-                        dossierPinCheck.EndDate = Convert.ToString(nResult.ds.Tables[0].Rows[0]["EndDate"]); ;
-                        dossierPinCheck.EndTime = Convert.ToString(nResult.ds.Tables[0].Rows[0]["EndTime"]); ;
+                        dossierPinCheck.EndDate = Convert.ToString(nResult.ds.Tables[0].Rows[0]["EndDate"]);
+                        dossierPinCheck.EndTime = Convert.ToString(nResult.ds.Tables[0].Rows[0]["EndTime"]);
                         response.data.Add(dossierPinCheck);
 
                         
@@ -239,8 +239,8 @@ namespace CyroVik
                         string MobileNo = "91" + (Convert.ToString(nResult.ds.Tables[0].Rows[0]["Mobileno"]));
                         string DossierPin = (Convert.ToString(nResult.ds.Tables[0].Rows[0]["DossierPin"]));
                         string SMSMessage = Convert.ToString(nResult.ds.Tables[1].Rows[0]["SMSText"]);
-                        NResultSet e = MailCredentials();
-                        string CompanyName = e.data[0].CompanyName;
+                        NResultSet nResultMail = MailCredentials();
+                        string CompanyName = nResultMail.data[0].CompanyName;
 
                         SMSMessage = SMSMessage.Replace("{%DossierPin%}", DossierPin);
                         SMSMessage = SMSMessage.Replace("{%CompanyName%}", CompanyName);
@@ -258,10 +258,10 @@ namespace CyroVik
                         string Subject = Convert.ToString(nResult.ds.Tables[1].Rows[0]["SubjectName"]);
                         string IsEmail = Convert.ToString(nResult.ds.Tables[1].Rows[0]["IsEmail"]);
                         string EmailMsg = Convert.ToString(nResult.ds.Tables[1].Rows[0]["EmailText"]);
-                        string FromEmailID = e.data[0].FromEmailID;
-                        string SupportNo = e.data[0].SupportMobileNo;
-                        string SignatureName = e.data[0].SignatureName;
-                        string SupoortEmailID = e.data[0].SupportEmailID;                        
+                        string FromEmailID = nResultMail.data[0].FromEmailID;
+                        string SupportNo = nResultMail.data[0].SupportMobileNo;
+                        string SignatureName = nResultMail.data[0].SignatureName;
+                        string SupoortEmailID = nResultMail.data[0].SupportEmailID;                        
                         EmailMsg = EmailMsg.Replace("{%UserName%}", Name);
                         EmailMsg = EmailMsg.Replace("{%CompanyName%}", CompanyName);
                         EmailMsg = EmailMsg.Replace("{%SupportMobileNo%}", SupportNo);
@@ -311,7 +311,7 @@ namespace CyroVik
                 else
                     response.status = 201;
                 response.message = Convert.ToString(nResult.ds.Tables[0].Rows[0]["Reason"]);
-                if (Convert.ToBoolean(nResult.ds.Tables[0].Rows.Count))
+                if (nResult.ds.Tables[0].Rows.Count > 0)
                 {
                     if (nResult.ds.Tables[0].Rows[0]["Result"].ToString().ToLower() == "success")
                     {
@@ -371,7 +371,7 @@ namespace CyroVik
                 parameters[0] = new SqlParameter("@UserID", SqlDbType.VarChar, 100); parameters[0].Value = request.UserID;
                 parameters[1] = new SqlParameter("@TourTypeID", SqlDbType.VarChar, 100); parameters[1].Value = request.TourTypeID;
                 nResult.ds = SqlHelper.SqlHelper.ExecuteDataset(Connection.ConnectionString, CommandType.StoredProcedure, "sp_App_GetAllInternational", parameters);
-                if (Convert.ToBoolean(nResult.ds.Tables[0].Rows.Count))
+                if (nResult.ds.Tables[0].Rows.Count > 0)
                 {
                     if (nResult.ds.Tables[0].Rows[0]["Result"].ToString().ToLower() == "success")
                     {
@@ -418,33 +418,33 @@ namespace CyroVik
                         }
 
 
-                        CurrencyImage list2 = new CurrencyImage();                     
-                            list2.Name = Convert.ToString(nResult.ds.Tables[2].Rows[0]["Name"]);                       
+                        CurrencyImage currency = new CurrencyImage();                     
+                            currency.Name = Convert.ToString(nResult.ds.Tables[2].Rows[0]["Name"]);                       
                             if (Convert.ToString(nResult.ds.Tables[2].Rows[0]["white"]) != "")
                             {
-                                list2.white = CurrencyImagePath + Convert.ToString(nResult.ds.Tables[2].Rows[0]["white"]);
+                                currency.white = CurrencyImagePath + Convert.ToString(nResult.ds.Tables[2].Rows[0]["white"]);
                             }
                             else
                             {
-                                list2.white = "";
+                                currency.white = "";
                             }
                         if (Convert.ToString(nResult.ds.Tables[2].Rows[0]["Blue"]) != "")
                         {
-                            list2.Blue = CurrencyImagePath + Convert.ToString(nResult.ds.Tables[2].Rows[0]["Blue"]);
+                            currency.Blue = CurrencyImagePath + Convert.ToString(nResult.ds.Tables[2].Rows[0]["Blue"]);
                         }
                         else
                         {
-                            list2.Blue = "";
+                            currency.Blue = "";
                         }
                         if (Convert.ToString(nResult.ds.Tables[2].Rows[0]["Black"]) != "")
                         {
-                            list2.Black = CurrencyImagePath + Convert.ToString(nResult.ds.Tables[2].Rows[0]["Black"]);
+                            currency.Black = CurrencyImagePath + Convert.ToString(nResult.ds.Tables[2].Rows[0]["Black"]);
                         }
                         else
                         {
-                            list2.Black = "";
+                            currency.Black = "";
                         }
-                        response.CurrencyImage.Add(list2);
+                        response.CurrencyImage.Add(currency);
                     }
                     else
                     {
@@ -484,7 +484,7 @@ namespace CyroVik
                 parameters[0] = new SqlParameter("@UserID", SqlDbType.VarChar, 100); parameters[0].Value = request.UserID;
                 parameters[1] = new SqlParameter("@CategoryID", SqlDbType.VarChar, 100); parameters[1].Value = request.CategoryID;
                 nResult.ds = SqlHelper.SqlHelper.ExecuteDataset(Connection.ConnectionString, CommandType.StoredProcedure, "sp_App_GetAllTheme", parameters);
-                if (Convert.ToBoolean(nResult.ds.Tables[0].Rows.Count))
+                if (nResult.ds.Tables[0].Rows.Count > 0)
                 {
                     if (nResult.ds.Tables[0].Rows[0]["Result"].ToString().ToLower() == "success")
                     {

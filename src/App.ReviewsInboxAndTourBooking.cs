@@ -185,7 +185,7 @@ namespace CyroVik
 
                 nresult.ds = SqlHelper.SqlHelper.ExecuteDataset(Connection.ConnectionString, CommandType.StoredProcedure, "sp_Admin_Testimonial", _arrPara);
 
-                if (Convert.ToBoolean(nresult.ds.Tables[0].Rows.Count))
+                if (nresult.ds.Tables[0].Rows.Count > 0)
                 {
                     result.status = 200;
 
@@ -193,14 +193,14 @@ namespace CyroVik
 
                     for (int i = 0; i < nresult.ds.Tables[0].Rows.Count; i++)
                     {
-                        AgentReviewList _objgude = new AgentReviewList();
-                        _objgude.ReviewID = Convert.ToString(nresult.ds.Tables[0].Rows[i]["ID"]);
-                        _objgude.ReviewTitle = Convert.ToString(nresult.ds.Tables[0].Rows[i]["ReviewTitle"]);
-                        _objgude.Description = Convert.ToString(nresult.ds.Tables[0].Rows[i]["Description"]);
-                        _objgude.Rating = Convert.ToString(nresult.ds.Tables[0].Rows[i]["Rating"]);
+                        AgentReviewList _objReview = new AgentReviewList();
+                        _objReview.ReviewID = Convert.ToString(nresult.ds.Tables[0].Rows[i]["ID"]);
+                        _objReview.ReviewTitle = Convert.ToString(nresult.ds.Tables[0].Rows[i]["ReviewTitle"]);
+                        _objReview.Description = Convert.ToString(nresult.ds.Tables[0].Rows[i]["Description"]);
+                        _objReview.Rating = Convert.ToString(nresult.ds.Tables[0].Rows[i]["Rating"]);
 
 
-                        result.data.Add(_objgude);
+                        result.data.Add(_objReview);
                     }
                 }
                 else
@@ -307,7 +307,7 @@ namespace CyroVik
 
                 nresult.ds = SqlHelper.SqlHelper.ExecuteDataset(Connection.ConnectionString, CommandType.StoredProcedure, "sp_App_Inbox", _arrPara);
 
-                if (Convert.ToBoolean(nresult.ds.Tables[0].Rows.Count))
+                if (nresult.ds.Tables[0].Rows.Count > 0)
                 {
                     if (nresult.ds.Tables[0].Rows[0]["Result"].ToString().ToLower() == "success")
                     {
@@ -317,25 +317,25 @@ namespace CyroVik
 
                         for (int i = 0; i < nresult.ds.Tables[0].Rows.Count; i++)
                         {
-                            AdminInboxList _objgude = new AdminInboxList();
-                            _objgude.ID = Convert.ToString(nresult.ds.Tables[0].Rows[i]["ID"]);
-                            _objgude.UserID = Convert.ToString(nresult.ds.Tables[0].Rows[i]["UserID"]);
-                            _objgude.AdminID = Convert.ToString(nresult.ds.Tables[0].Rows[i]["AdminID"]);
-                            _objgude.KeyID = Convert.ToString(nresult.ds.Tables[0].Rows[i]["KeyID"]);
-                            _objgude.ToUserName = Convert.ToString(nresult.ds.Tables[0].Rows[i]["ToUserName"]);
-                            _objgude.FromUserName = Convert.ToString(nresult.ds.Tables[0].Rows[i]["FromUserName"]);
-                            _objgude.SubjectName = Convert.ToString(nresult.ds.Tables[0].Rows[i]["SubjectName"]);
-                            _objgude.MessageDate = Convert.ToString(nresult.ds.Tables[0].Rows[i]["MessageDate"]);
-                            _objgude.MessageTime = Convert.ToString(nresult.ds.Tables[0].Rows[i]["MessageTime"]);
-                            _objgude.UniqueKey = Convert.ToString(nresult.ds.Tables[0].Rows[i]["UniqueKey"]);
-                            _objgude.MailText = Convert.ToString(nresult.ds.Tables[0].Rows[i]["MailText"]);
-                            _objgude.IsAttached = Convert.ToString(nresult.ds.Tables[0].Rows[i]["IsAttached"]);
-                            _objgude.IsAdmin = Convert.ToString(nresult.ds.Tables[0].Rows[i]["IsAdmin"]);
+                            AdminInboxList _objInbox = new AdminInboxList();
+                            _objInbox.ID = Convert.ToString(nresult.ds.Tables[0].Rows[i]["ID"]);
+                            _objInbox.UserID = Convert.ToString(nresult.ds.Tables[0].Rows[i]["UserID"]);
+                            _objInbox.AdminID = Convert.ToString(nresult.ds.Tables[0].Rows[i]["AdminID"]);
+                            _objInbox.KeyID = Convert.ToString(nresult.ds.Tables[0].Rows[i]["KeyID"]);
+                            _objInbox.ToUserName = Convert.ToString(nresult.ds.Tables[0].Rows[i]["ToUserName"]);
+                            _objInbox.FromUserName = Convert.ToString(nresult.ds.Tables[0].Rows[i]["FromUserName"]);
+                            _objInbox.SubjectName = Convert.ToString(nresult.ds.Tables[0].Rows[i]["SubjectName"]);
+                            _objInbox.MessageDate = Convert.ToString(nresult.ds.Tables[0].Rows[i]["MessageDate"]);
+                            _objInbox.MessageTime = Convert.ToString(nresult.ds.Tables[0].Rows[i]["MessageTime"]);
+                            _objInbox.UniqueKey = Convert.ToString(nresult.ds.Tables[0].Rows[i]["UniqueKey"]);
+                            _objInbox.MailText = Convert.ToString(nresult.ds.Tables[0].Rows[i]["MailText"]);
+                            _objInbox.IsAttached = Convert.ToString(nresult.ds.Tables[0].Rows[i]["IsAttached"]);
+                            _objInbox.IsAdmin = Convert.ToString(nresult.ds.Tables[0].Rows[i]["IsAdmin"]);
 
-                            string Test = Convert.ToString(nresult.ds.Tables[0].Rows[i]["ID"]);
-                            string TestInBox = "InboxID =" + Test;
+                            string InboxID = Convert.ToString(nresult.ds.Tables[0].Rows[i]["ID"]);
+                            string InboxFilter = "InboxID =" + InboxID;
 
-                            DataRow[] rw = nresult.ds.Tables[1].Select(TestInBox);
+                            DataRow[] rw = nresult.ds.Tables[1].Select(InboxFilter);
 
                             for (int w = 0; w < rw.Count(); w++)
                             {
@@ -352,9 +352,9 @@ namespace CyroVik
                                 }
                                 
 
-                                _objgude.InboxDocument.Add(_objGalre);
+                                _objInbox.InboxDocument.Add(_objGalre);
                             }
-                            result.data.Add(_objgude);
+                            result.data.Add(_objInbox);
                         }
                     }
                     else
@@ -531,7 +531,7 @@ namespace CyroVik
 
                 nresult.ds = SqlHelper.SqlHelper.ExecuteDataset(Connection.ConnectionString, CommandType.StoredProcedure, "sp_App_TourBooking", _arrPara);
 
-                if (Convert.ToBoolean(nresult.ds.Tables[0].Rows.Count))
+                if (nresult.ds.Tables[0].Rows.Count > 0)
                 {
                     if (nresult.ds.Tables[0].Rows[0]["Result"].ToString().ToLower() == "success")
                     {
@@ -541,19 +541,19 @@ namespace CyroVik
 
                         for (int i = 0; i < nresult.ds.Tables[0].Rows.Count; i++)
                         {
-                            WebTourBookingInsertList _objgude = new WebTourBookingInsertList();
-                            _objgude.ID = Convert.ToString(nresult.ds.Tables[0].Rows[i]["ID"]);
-                            _objgude.PackageName = Convert.ToString(nresult.ds.Tables[0].Rows[i]["PackageName"]);
-                            _objgude.BookingRefNo = Convert.ToString(nresult.ds.Tables[0].Rows[i]["BookingRefNo"]);
-                            _objgude.Email = Convert.ToString(nresult.ds.Tables[0].Rows[i]["Email"]);
-                            _objgude.UserName = Convert.ToString(nresult.ds.Tables[0].Rows[i]["UserName"]);
-                            _objgude.DepartureDatetime = Convert.ToString(nresult.ds.Tables[0].Rows[i]["DepartureDatetime"]);
-                            _objgude.EndDate = Convert.ToString(nresult.ds.Tables[0].Rows[i]["EndDate"]);
-                            _objgude.IsActive = Convert.ToString(nresult.ds.Tables[0].Rows[i]["IsActive"]);
+                            WebTourBookingInsertList _objBooking = new WebTourBookingInsertList();
+                            _objBooking.ID = Convert.ToString(nresult.ds.Tables[0].Rows[i]["ID"]);
+                            _objBooking.PackageName = Convert.ToString(nresult.ds.Tables[0].Rows[i]["PackageName"]);
+                            _objBooking.BookingRefNo = Convert.ToString(nresult.ds.Tables[0].Rows[i]["BookingRefNo"]);
+                            _objBooking.Email = Convert.ToString(nresult.ds.Tables[0].Rows[i]["Email"]);
+                            _objBooking.UserName = Convert.ToString(nresult.ds.Tables[0].Rows[i]["UserName"]);
+                            _objBooking.DepartureDatetime = Convert.ToString(nresult.ds.Tables[0].Rows[i]["DepartureDatetime"]);
+                            _objBooking.EndDate = Convert.ToString(nresult.ds.Tables[0].Rows[i]["EndDate"]);
+                            _objBooking.IsActive = Convert.ToString(nresult.ds.Tables[0].Rows[i]["IsActive"]);
 
 
 
-                            if (Convert.ToBoolean(nresult.ds.Tables[1].Rows.Count))
+                            if (nresult.ds.Tables[1].Rows.Count > 0)
                             {
                                 if (nresult.ds.Tables[1].Rows[0]["Result"].ToString().ToLower() == "success")
                                 {
@@ -569,12 +569,12 @@ namespace CyroVik
                                         _objMem.PassportNo = Convert.ToString(nresult.ds.Tables[1].Rows[x]["PassportNo"]);
                                         _objMem.PassportExpiryDate = Convert.ToString(nresult.ds.Tables[1].Rows[x]["PassportExpiryDate"]);
 
-                                        _objgude.TourBookingFamily.Add(_objMem);
+                                        _objBooking.TourBookingFamily.Add(_objMem);
                                     }
                                 }
                             }
 
-                            result.data.Add(_objgude);
+                            result.data.Add(_objBooking);
                         }
 
                         if (input.OprationType.ToLower() == "insert" || input.OprationType.ToLower() == "update")
@@ -594,9 +594,9 @@ namespace CyroVik
                             // To Admin
                             string mobile = AdminMobileNo;
 
-                            string UserPassword = "Dear Admin Your customer " + CustomerName + " is trying to book package " + PackageName + ". More details are as follows: Customer Name  :-  " + CustomerName + " Customer Email :- " + input.EmailID + " Customer MobileNo :-  " + input.MobileNo + " Destination Name :- " + input.FromLocation + "";
+                            string AdminSMSText = "Dear Admin Your customer " + CustomerName + " is trying to book package " + PackageName + ". More details are as follows: Customer Name  :-  " + CustomerName + " Customer Email :- " + input.EmailID + " Customer MobileNo :-  " + input.MobileNo + " Destination Name :- " + input.FromLocation + "";
 
-                            send(mobile, UserPassword);
+                            send(mobile, AdminSMSText);
 
                             MailSendSMTP(AdminEmailID, "", Subject, MailBody, "");
                         }
@@ -641,14 +641,11 @@ namespace CyroVik
 
             string Value = "";
             string Valuee = "";
-            string valuetest = "";
+            string jsondata = "";
 
             if (OprationType != "Listing")
             {
-                var json = new StreamReader(input).ReadToEnd();
-                var col = new NameValueCollection();
-
-                var body = json;
+                var body = new StreamReader(input).ReadToEnd();
                 string[] values = body.Split(';');
                 foreach (var valu in values)
                 {
@@ -662,7 +659,7 @@ namespace CyroVik
                         break;
                     }
                 }
-                valuetest = "[" + Valuee + "]";
+                jsondata = "[" + Valuee + "]";
             }
 
                 if (PackageID == "")
@@ -674,21 +671,19 @@ namespace CyroVik
                 {
                     try
                     {
-                        string package = valuetest;
-
                     SqlParameter[] _arrPara = new SqlParameter[4];
                         _arrPara[0] = new SqlParameter("@Operation", SqlDbType.VarChar, 100);
                         _arrPara[0].Value = "PackageItineraryJson";
                         _arrPara[1] = new SqlParameter("@PackageID", SqlDbType.VarChar, 100);
                         _arrPara[1].Value = PackageID;
                         _arrPara[2] = new SqlParameter("@jsonkey", SqlDbType.VarChar, 20000);
-                        _arrPara[2].Value = valuetest;
+                        _arrPara[2].Value = jsondata;
                         _arrPara[3] = new SqlParameter("@OprationType", SqlDbType.VarChar, 200);
                         _arrPara[3].Value = OprationType;
 
                         nresult.ds = SqlHelper.SqlHelper.ExecuteDataset(Connection.ConnectionString, CommandType.StoredProcedure, "sp_Admin_PackageItinerary", _arrPara);
 
-                        if (Convert.ToBoolean(nresult.ds.Tables[0].Rows.Count))
+                        if (nresult.ds.Tables[0].Rows.Count > 0)
                         {
                             if (nresult.ds.Tables[0].Rows[0]["Result"].ToString().ToLower() == "success")
                             {
@@ -698,17 +693,17 @@ namespace CyroVik
 
                             for (int i = 0; i < nresult.ds.Tables[0].Rows.Count; i++)
                             {
-                                AdminPackageItinerary _objgude = new AdminPackageItinerary();
-                                _objgude.ID = Convert.ToString(nresult.ds.Tables[0].Rows[i]["ID"]);
-                                _objgude.PackageID = Convert.ToString(nresult.ds.Tables[0].Rows[i]["PackageID"]);
-                                _objgude.FacilityID = Convert.ToString(nresult.ds.Tables[0].Rows[i]["FacilityID"]);
-                                _objgude.Location = Convert.ToString(nresult.ds.Tables[0].Rows[i]["Location"]);
-                                _objgude.Title = Convert.ToString(nresult.ds.Tables[0].Rows[i]["Title"]);
-                                _objgude.CityID = Convert.ToString(nresult.ds.Tables[0].Rows[i]["CityID"]);
-                                _objgude.Day = Convert.ToString(nresult.ds.Tables[0].Rows[i]["Day"]);
-                                _objgude.Description = Convert.ToString(nresult.ds.Tables[0].Rows[i]["Description"]);
-                                _objgude.HotelID = Convert.ToString(nresult.ds.Tables[0].Rows[i]["HotelID"]);
-                                result.data.Add(_objgude);
+                                AdminPackageItinerary _objItinerary = new AdminPackageItinerary();
+                                _objItinerary.ID = Convert.ToString(nresult.ds.Tables[0].Rows[i]["ID"]);
+                                _objItinerary.PackageID = Convert.ToString(nresult.ds.Tables[0].Rows[i]["PackageID"]);
+                                _objItinerary.FacilityID = Convert.ToString(nresult.ds.Tables[0].Rows[i]["FacilityID"]);
+                                _objItinerary.Location = Convert.ToString(nresult.ds.Tables[0].Rows[i]["Location"]);
+                                _objItinerary.Title = Convert.ToString(nresult.ds.Tables[0].Rows[i]["Title"]);
+                                _objItinerary.CityID = Convert.ToString(nresult.ds.Tables[0].Rows[i]["CityID"]);
+                                _objItinerary.Day = Convert.ToString(nresult.ds.Tables[0].Rows[i]["Day"]);
+                                _objItinerary.Description = Convert.ToString(nresult.ds.Tables[0].Rows[i]["Description"]);
+                                _objItinerary.HotelID = Convert.ToString(nresult.ds.Tables[0].Rows[i]["HotelID"]);
+                                result.data.Add(_objItinerary);
                             }
                             }
                             else

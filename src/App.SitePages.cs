@@ -22,7 +22,7 @@ namespace CyroVik
         public ViewcountrywisepackagesContract Viewcountrywisepackages(ViewcountrywisepackagesRequest request)
         {
             ViewcountrywisepackagesContract obj = new ViewcountrywisepackagesContract();
-            System.WebControls.NResult result = new System.WebControls.NResult();
+            NResult result = new NResult();
 
             #region Status Verification
             // Only an empty string is rejected here. A null UserID passes this check and goes on
@@ -71,22 +71,21 @@ namespace CyroVik
                 {
                     obj.BannerImage = "";
                 }
-                // Convert.ToBoolean on a row count is true for any non-zero count. Either the
-                // month set or the package set having rows is enough to go on.
-                if (Convert.ToBoolean(result.ds.Tables[0].Rows.Count) || Convert.ToBoolean(result.ds.Tables[1].Rows.Count))
+                // Either the month set or the package set having rows is enough to go on.
+                if (result.ds.Tables[0].Rows.Count > 0 || result.ds.Tables[1].Rows.Count > 0)
                 {
 
                     // The status row is always taken from the first row of result set 0, and
                     // compared case-insensitively with "success".
                     if (result.ds.Tables[0].Rows[0]["Result"].ToString().ToLower() == "success")
                     {
-                        obj.status = (int)Enum.HttpStatusCode.OK;
+                        obj.status = (int)HttpStatusCode.OK;
                         obj.message = Convert.ToString(result.ds.Tables[0].Rows[0]["Message"]);
                         // One output country is built per row of result set 4, in that set's
                         // order.
                         for (int i = 0; i < result.ds.Tables[4].Rows.Count; i++)
                         {
-                            FromDatepackagesCountry fromdate = new FromDatepackagesCountry();
+                            FromDatepackagesCountry country = new FromDatepackagesCountry();
 
                             var CountryId = Convert.ToString(result.ds.Tables[4].Rows[i]["items"]);
                             string contryfilter = "ID ='" + CountryId + "'";
@@ -94,8 +93,8 @@ namespace CyroVik
                             // the country ID. Set 5 must have a match for every country in set 4.
                             var contryrows = result.ds.Tables[5].Select(contryfilter);
 
-                            fromdate.CounrtyName = Convert.ToString(contryrows[0]["CountryName"]);
-                            fromdate.CountryID = Convert.ToString(result.ds.Tables[4].Rows[i]["items"]);
+                            country.CounrtyName = Convert.ToString(contryrows[0]["CountryName"]);
+                            country.CountryID = Convert.ToString(result.ds.Tables[4].Rows[i]["items"]);
 
                            
                             // Each row of sets 0 and 1 carries one country ID, matched exactly: a
@@ -107,18 +106,18 @@ namespace CyroVik
                             var lowrrows = result.ds.Tables[0].Select(lowrfilter);
                             for (int n = 0; n < lowrrows.Count(); n++)
                             {
-                                FromDatepackages fromdate1 = new FromDatepackages();
-                                fromdate1.Date = Convert.ToString(lowrrows[n]["YearMonth"]);
-                                string Date1;
-                                string Country;
+                                FromDatepackages month = new FromDatepackages();
+                                month.Date = Convert.ToString(lowrrows[n]["YearMonth"]);
+                                string fromDate;
+                                string packageFilter;
 
                                 // FromDate is the key that joins a month to its packages and rate
                                 // types. YearMonth is only the label that is shown.
-                                Date1 = Convert.ToString(lowrrows[n]["FromDate"]);
+                                fromDate = Convert.ToString(lowrrows[n]["FromDate"]);
                                 // A package must match both the month's FromDate and the country.
                                 // A package with several departures appears once under each month.
-                                Country = "FromDate ='" + Date1 + "' and CountryID ='" + CountryId + "'";
-                                var packrows = result.ds.Tables[1].Select(Country);
+                                packageFilter = "FromDate ='" + fromDate + "' and CountryID ='" + CountryId + "'";
+                                var packrows = result.ds.Tables[1].Select(packageFilter);
 
                                 for (int j = 0; j < packrows.Count(); j++)
                                 {
@@ -157,11 +156,11 @@ namespace CyroVik
 
                                     viewPackage.CurrencyImage = Convert.ToString(packrows[j]["CurrencyImage"]);
 
-                                    var PackageRateTypeId = Convert.ToString(packrows[j]["ID"]);
+                                    var PackageId = Convert.ToString(packrows[j]["ID"]);
                                     // Rate types are matched on this month's FromDate and on the
                                     // package row's ID. This ID is the same value copied into
                                     // viewPackage.ID.
-                                    var desirow = "FromDate ='" + Date1 + "' and ID ='" + PackageRateTypeId + "'";
+                                    var desirow = "FromDate ='" + fromDate + "' and ID ='" + PackageId + "'";
                                     var desiresultrows = result.ds.Tables[6].Select(desirow);
                                     
                                     // A package with no matching rate rows is still added, with an
@@ -204,14 +203,14 @@ namespace CyroVik
                                         viewPackage.PackageRateType.Add(viewPackageRate);
                                     }
 
-                                    fromdate1.PackageDetails.Add(viewPackage);
+                                    month.PackageDetails.Add(viewPackage);
                                 }
-                                fromdate.MonthYear.Add(fromdate1);
+                                country.MonthYear.Add(month);
                             }
 
                             // A country is added even when no month rows matched it, so the client
                             // can receive countries with an empty MonthYear list.
-                            obj.data.Add(fromdate);
+                            obj.data.Add(country);
                         }
 
                         // Meta rows in set 3 do not depend on country. They are added only on the
@@ -237,7 +236,7 @@ namespace CyroVik
                     {
                         // A non-success result row is reported as Created, with the procedure's
                         // own message, and no data is attached.
-                        obj.status = (int)Enum.HttpStatusCode.Created;
+                        obj.status = (int)HttpStatusCode.Created;
                         obj.message = Convert.ToString(result.ds.Tables[0].Rows[0]["Message"]);
                     }
 
@@ -246,7 +245,7 @@ namespace CyroVik
                 {
                     // Reached only when sets 0 and 1 are both empty, and the banner read above has
                     // already succeeded.
-                    obj.status = Convert.ToInt32(Enum.HttpStatusCode.NotFound);
+                    obj.status = (int)HttpStatusCode.NotFound;
                     obj.message = "No data found";
                 }
 
@@ -257,13 +256,13 @@ namespace CyroVik
             {
                 // The client sees a status code with the error text as the message.
                 result.ErrorMessage = ex.Message;
-                obj.status = (int)Enum.HttpStatusCode.Created;
+                obj.status = (int)HttpStatusCode.Created;
                 obj.message = ex.Message;
             }
             catch (Exception ex)
             {
                 result.ErrorMessage = ex.Message;
-                obj.status = (int)Enum.HttpStatusCode.Created;
+                obj.status = (int)HttpStatusCode.Created;
                 obj.message = ex.Message;
             }
             return obj;
@@ -279,7 +278,7 @@ namespace CyroVik
         public ContactUsContract ContactUs(ContactUsRequest input)
         {
             ContactUsContract obj = new ContactUsContract();
-            System.WebControls.NResult result = new System.WebControls.NResult();
+            NResult result = new NResult();
 
             #region Status Verification
             // Only an empty PageName is rejected. Null is passed on to the procedure.
@@ -307,7 +306,7 @@ namespace CyroVik
 
                 // The wrapper is built and added whenever either branch set has rows. An empty
                 // list is still returned when neither set reports success.
-                if (Convert.ToBoolean(result.ds.Tables[0].Rows.Count) || Convert.ToBoolean(result.ds.Tables[1].Rows.Count))
+                if (result.ds.Tables[0].Rows.Count > 0 || result.ds.Tables[1].Rows.Count > 0)
                 {
                     ContactUSList data = new ContactUSList();
                     #region BannerImage
@@ -330,12 +329,12 @@ namespace CyroVik
                     #endregion
                     // Sets 0 and 1 are checked on their own. Either may be empty without affecting
                     // the other.
-                    if (Convert.ToBoolean(result.ds.Tables[0].Rows.Count))
+                    if (result.ds.Tables[0].Rows.Count > 0)
                     {
 
                         if (result.ds.Tables[0].Rows[0]["Result"].ToString().ToLower() == "success")
                         {
-                            obj.status = (int)Enum.HttpStatusCode.OK;
+                            obj.status = (int)HttpStatusCode.OK;
                             obj.message = Convert.ToString(result.ds.Tables[0].Rows[0]["Message"]);
                             for (int i = 0; i < result.ds.Tables[0].Rows.Count; i++)
                             {
@@ -371,20 +370,20 @@ namespace CyroVik
                         }
                         else
                         {
-                            obj.status = (int)Enum.HttpStatusCode.Created;
+                            obj.status = (int)HttpStatusCode.Created;
                             obj.message = Convert.ToString(result.ds.Tables[0].Rows[0]["Message"]);
                         }
                     }
                     // This block runs after the Local block and overwrites status and message. If
                     // set 1 succeeds, the reply is OK even when set 0 reported a non-success.
-                    if (Convert.ToBoolean(result.ds.Tables[1].Rows.Count))
+                    if (result.ds.Tables[1].Rows.Count > 0)
                     {
 
                         // A non-success row in set 1 has no else branch. In that case status and
                         // message keep whatever the Local block set.
                         if (result.ds.Tables[1].Rows[0]["Result"].ToString().ToLower() == "success")
                         {
-                            obj.status = (int)Enum.HttpStatusCode.OK;
+                            obj.status = (int)HttpStatusCode.OK;
                             obj.message = Convert.ToString(result.ds.Tables[1].Rows[0]["Message"]);
                             for (int i = 0; i < result.ds.Tables[1].Rows.Count; i++)
                             {
@@ -421,7 +420,7 @@ namespace CyroVik
                 }
                 else
                 {
-                    obj.status = Convert.ToInt32(Enum.HttpStatusCode.NotFound);
+                    obj.status = (int)HttpStatusCode.NotFound;
                     obj.message = "No data found";
                 }
             }
@@ -429,13 +428,13 @@ namespace CyroVik
             {
                 // Both catch branches give Created here, with the error text as the message.
                 result.ErrorMessage = ex.Message;
-                obj.status = (int)Enum.HttpStatusCode.Created;
+                obj.status = (int)HttpStatusCode.Created;
                 obj.message = ex.Message;
             }
             catch (Exception ex)
             {
                 result.ErrorMessage = ex.Message;
-                obj.status = (int)Enum.HttpStatusCode.Created;
+                obj.status = (int)HttpStatusCode.Created;
                 obj.message = ex.Message;
             }
             return obj;
@@ -450,7 +449,7 @@ namespace CyroVik
         public FranchiseContract Franchise(ContactUsRequest input)
         {
             FranchiseContract obj = new FranchiseContract();
-            System.WebControls.NResult result = new System.WebControls.NResult();
+            NResult result = new NResult();
 
             #region Status Verification
             if (input.PageName == "")
@@ -476,12 +475,12 @@ namespace CyroVik
 
 
                 // If set 0 is empty the reply is NotFound, even when set 1 has rows.
-                if (Convert.ToBoolean(result.ds.Tables[0].Rows.Count))
+                if (result.ds.Tables[0].Rows.Count > 0)
                 {
 
                     if (result.ds.Tables[0].Rows[0]["Result"].ToString().ToLower() == "success")
                     {
-                        obj.status = (int)Enum.HttpStatusCode.OK;
+                        obj.status = (int)HttpStatusCode.OK;
                         obj.message = Convert.ToString(result.ds.Tables[0].Rows[0]["Message"]);
                         // The ContactUSList created here is never filled or returned. The items
                         // are added directly to obj.data.
@@ -518,14 +517,14 @@ namespace CyroVik
                     }
                     else
                     {
-                        obj.status = (int)Enum.HttpStatusCode.Created;
+                        obj.status = (int)HttpStatusCode.Created;
                         obj.message = Convert.ToString(result.ds.Tables[0].Rows[0]["Message"]);
                     }
 
                 }
                 else
                 {
-                    obj.status = Convert.ToInt32(Enum.HttpStatusCode.NotFound);
+                    obj.status = (int)HttpStatusCode.NotFound;
                     obj.message = "No data found";
                 }
 
@@ -533,13 +532,13 @@ namespace CyroVik
             catch (SqlException ex)
             {
                 result.ErrorMessage = ex.Message;
-                obj.status = (int)Enum.HttpStatusCode.Created;
+                obj.status = (int)HttpStatusCode.Created;
                 obj.message = ex.Message;
             }
             catch (Exception ex)
             {
                 result.ErrorMessage = ex.Message;
-                obj.status = (int)Enum.HttpStatusCode.Created;
+                obj.status = (int)HttpStatusCode.Created;
                 obj.message = ex.Message;
             }
             return obj;
@@ -554,7 +553,7 @@ namespace CyroVik
         public CMSPageContract CMSPage(CMSPageRequest input)
         {
             CMSPageContract obj = new CMSPageContract();
-            System.WebControls.NResult result = new System.WebControls.NResult();
+            NResult result = new NResult();
 
             #region Status Verification
             // Only an empty PageName is rejected. Null goes on to the procedure.
@@ -582,12 +581,12 @@ namespace CyroVik
                 #endregion
 
 
-                if (Convert.ToBoolean(result.ds.Tables[0].Rows.Count))
+                if (result.ds.Tables[0].Rows.Count > 0)
                 {
 
                     if (result.ds.Tables[0].Rows[0]["Result"].ToString().ToLower() == "success")
                     {
-                        obj.status = (int)Enum.HttpStatusCode.OK;
+                        obj.status = (int)HttpStatusCode.OK;
                         obj.message = Convert.ToString(result.ds.Tables[0].Rows[0]["Message"]);
                         #region BannerImage
                         // Guarded like ContactUs. With no set 1, or an empty one, BannerImage
@@ -639,14 +638,14 @@ namespace CyroVik
                     {
                         // With a non-success result, neither the banner nor any page rows are
                         // returned.
-                        obj.status = (int)Enum.HttpStatusCode.Created;
+                        obj.status = (int)HttpStatusCode.Created;
                         obj.message = Convert.ToString(result.ds.Tables[0].Rows[0]["Message"]);
                     }
 
                 }
                 else
                 {
-                    obj.status = Convert.ToInt32(Enum.HttpStatusCode.NotFound);
+                    obj.status = (int)HttpStatusCode.NotFound;
                     obj.message = "No data found";
                 }
 
@@ -655,13 +654,13 @@ namespace CyroVik
             {
                 // Both catch branches give Created, with the exception text as the message.
                 result.ErrorMessage = ex.Message;
-                obj.status = (int)Enum.HttpStatusCode.Created;
+                obj.status = (int)HttpStatusCode.Created;
                 obj.message = ex.Message;
             }
             catch (Exception ex)
             {
                 result.ErrorMessage = ex.Message;
-                obj.status = (int)Enum.HttpStatusCode.Created;
+                obj.status = (int)HttpStatusCode.Created;
                 obj.message = ex.Message;
             }
             return obj;

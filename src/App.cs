@@ -380,7 +380,7 @@ namespace CyroVik
                 string ProfileImagePath = ConfigurationManager.AppSettings["ProfileImageURL"].ToString();
                 string TempUploadmageURL = ConfigurationManager.AppSettings["TempUploadmageURL"].ToString();                
                 string FileName = System.DateTime.Now.Ticks.ToString() + ".jpg";
-                System.Drawing.Image image = SaveFile(parser.Filename, parser.ContentType, parser.FileContents);
+                System.Drawing.Image image = LoadImage(parser.Filename, parser.ContentType, parser.FileContents);
                 string path = System.Web.HttpContext.Current.Server.MapPath("");
                 image.Save(path + "/Uploads/ProfileImage/" + FileName, System.Drawing.Imaging.ImageFormat.Jpeg);
                 image.Dispose();
@@ -453,7 +453,7 @@ namespace CyroVik
                 string InboxImagePath = ConfigurationManager.AppSettings["InboxImageURL"].ToString();
                 string ProjectName = ConfigurationManager.AppSettings["ProjectName"].ToString();
                 string FileName = System.DateTime.Now.Ticks.ToString() + ".jpg";
-                System.Drawing.Image image = SaveFile(parser.Filename, parser.ContentType, parser.FileContents);
+                System.Drawing.Image image = LoadImage(parser.Filename, parser.ContentType, parser.FileContents);
                 string path = System.Web.HttpContext.Current.Server.MapPath("");
                 image.Save(path + "/Uploads/Inbox/" + FileName, System.Drawing.Imaging.ImageFormat.Jpeg);
                 image.Dispose();
@@ -528,7 +528,7 @@ namespace CyroVik
                 string DocumentUploadURL = ConfigurationManager.AppSettings["DocumentUploadmageURL"].ToString();
                 string ProjectName = ConfigurationManager.AppSettings["ProjectName"].ToString();                
                 string FileName = System.DateTime.Now.Ticks.ToString() + ".jpg";
-                System.Drawing.Image image = SaveFile(parser.Filename, parser.ContentType, parser.FileContents);
+                System.Drawing.Image image = LoadImage(parser.Filename, parser.ContentType, parser.FileContents);
                 string path = System.Web.HttpContext.Current.Server.MapPath("");
                 image.Save(path + "/Uploads/DocumentUpload/" + FileName, System.Drawing.Imaging.ImageFormat.Jpeg);
                 image.Dispose();

@@ -35,7 +35,7 @@ namespace CyroVik
                     SqlParameter[] param = new SqlParameter[1];
                     param[0] = new SqlParameter("@DestinationID", System.Data.SqlDbType.VarChar, 100); param[0].Value = request.DestinationID;
                     r.ds = SqlHelper.SqlHelper.ExecuteDataset(Connection.ConnectionString, System.Data.CommandType.StoredProcedure, "sp_App_GetReview", param);
-                    if (Convert.ToBoolean(r.ds.Tables[0].Rows.Count))
+                    if (r.ds.Tables[0].Rows.Count > 0)
                     {
                         if (r.ds.Tables[0].Rows[0]["Result"].ToString().ToLower() == "success")
                         {
@@ -103,7 +103,7 @@ namespace CyroVik
                     param[0] = new SqlParameter("@Opretion", System.Data.SqlDbType.VarChar, 100); param[0].Value = "GetPackageHotelList";
                     param[1] = new SqlParameter("@PackageID", System.Data.SqlDbType.VarChar, 100); param[1].Value = request.PackageID;
                     r.ds = SqlHelper.SqlHelper.ExecuteDataset(Connection.ConnectionString, System.Data.CommandType.StoredProcedure, "sp_App_GetHotel", param);
-                    if (Convert.ToBoolean(r.ds.Tables[0].Rows.Count))
+                    if (r.ds.Tables[0].Rows.Count > 0)
                     {
                         if (r.ds.Tables[0].Rows[0]["Result"].ToString().ToLower() == "success")
                         {
@@ -168,7 +168,7 @@ namespace CyroVik
                     SqlParameter[] param = new SqlParameter[1];
                     param[0] = new SqlParameter("@PackageID", System.Data.SqlDbType.VarChar, 100); param[0].Value = request.PackageID;
                     r.ds = SqlHelper.SqlHelper.ExecuteDataset(Connection.ConnectionString, System.Data.CommandType.StoredProcedure, "sp_App_GetItinerary", param);
-                    if (Convert.ToBoolean(r.ds.Tables[0].Rows.Count))
+                    if (r.ds.Tables[0].Rows.Count > 0)
                     {
                         if (r.ds.Tables[0].Rows[0]["iticount"].ToString().ToLower() != "0")
                         {
@@ -184,7 +184,7 @@ namespace CyroVik
                                     param1[1] = new SqlParameter("@PackageID", System.Data.SqlDbType.VarChar, 100); param1[1].Value = request.PackageID;
                                     r1.ds = SqlHelper.SqlHelper.ExecuteDataset(Connection.ConnectionString, System.Data.CommandType.StoredProcedure, "sp_App_GetItinerary", param1);
 
-                                    if (Convert.ToBoolean(r1.ds.Tables[1].Rows.Count))
+                                    if (r1.ds.Tables[1].Rows.Count > 0)
                                     {
                                         res.status = 200;
                                         res.message = Convert.ToString(r1.ds.Tables[0].Rows[0]["Reason"]);
@@ -287,7 +287,7 @@ namespace CyroVik
                     param[0] = new SqlParameter("@Opretion", System.Data.SqlDbType.VarChar, 100); param[0].Value = "GetFAQData";
                     param[1] = new SqlParameter("@PackageID", System.Data.SqlDbType.VarChar, 100); param[1].Value = request.PackageID;
                     r.ds = SqlHelper.SqlHelper.ExecuteDataset(Connection.ConnectionString, System.Data.CommandType.StoredProcedure, "sp_App_GetFAQ", param);
-                    if (Convert.ToBoolean(r.ds.Tables[0].Rows.Count))
+                    if (r.ds.Tables[0].Rows.Count > 0)
                     {
                         if (r.ds.Tables[0].Rows[0]["Result"].ToString().ToLower() == "success")
                         {
@@ -333,7 +333,7 @@ namespace CyroVik
                 SqlParameter[] param = new SqlParameter[1];
                 param[0] = new SqlParameter("@Opretion", System.Data.SqlDbType.VarChar, 100); param[0].Value = "FAQDataList";
                 r.ds = SqlHelper.SqlHelper.ExecuteDataset(Connection.ConnectionString, System.Data.CommandType.StoredProcedure, "sp_App_GetFAQ", param);
-                if (Convert.ToBoolean(r.ds.Tables[0].Rows.Count))
+                if (r.ds.Tables[0].Rows.Count > 0)
                 {
                     if (r.ds.Tables[0].Rows[0]["Result"].ToString().ToLower() == "success")
                     {
@@ -400,7 +400,7 @@ namespace CyroVik
                 SqlParameter[] param = new SqlParameter[1];
                 param[0] = new SqlParameter("@Opretion", System.Data.SqlDbType.VarChar, 100); param[0].Value = "CancellationChange";
                 r.ds = SqlHelper.SqlHelper.ExecuteDataset(Connection.ConnectionString, System.Data.CommandType.StoredProcedure, "sp_App_GetFAQ", param);
-                if (Convert.ToBoolean(r.ds.Tables[0].Rows.Count))
+                if (r.ds.Tables[0].Rows.Count > 0)
                 {
                     if (r.ds.Tables[0].Rows[0]["Result"].ToString().ToLower() == "success")
                     {
@@ -460,7 +460,7 @@ namespace CyroVik
                     param[1] = new SqlParameter("@UserID", System.Data.SqlDbType.VarChar, 100); param[1].Value = request.UserID;
                     param[2] = new SqlParameter("@PackageID", System.Data.SqlDbType.VarChar, 100); param[2].Value = request.PackageID;
                     r.ds = SqlHelper.SqlHelper.ExecuteDataset(Connection.ConnectionString, System.Data.CommandType.StoredProcedure, "sp_App_Package", param);
-                    if (Convert.ToBoolean(r.ds.Tables[0].Rows.Count))
+                    if (r.ds.Tables[0].Rows.Count > 0)
                     {
                         if (r.ds.Tables[0].Rows[0]["Result"].ToString().ToLower() == "success")
                         {
@@ -522,7 +522,7 @@ namespace CyroVik
                     SqlParameter[] param = new SqlParameter[1];
                     param[0] = new SqlParameter("@PackageID", System.Data.SqlDbType.VarChar, 100); param[0].Value = request.PackageID;
                     r.ds = SqlHelper.SqlHelper.ExecuteDataset(Connection.ConnectionString, System.Data.CommandType.StoredProcedure, "sp_App_GetSupport", param);
-                    if (Convert.ToBoolean(r.ds.Tables[0].Rows.Count))
+                    if (r.ds.Tables[0].Rows.Count > 0)
                     {
                         if (r.ds.Tables[0].Rows[0]["Result"].ToString().ToLower() == "success")
                         {

@@ -8,35 +8,35 @@ namespace CyroVik
     /// </summary>
     public class DestinationPhotos
     {
-        private string diff;
-        private string id;
+        private string image;
+        private string imageID;
         public string ImageID
         {
-            get { return id; }
-            set { id = value; }
+            get { return imageID; }
+            set { imageID = value; }
         }
 
-        private string Uid;
+        private string destinationID;
         public string DestinationID
         {
-            get { return Uid; }
-            set { Uid = value; }
+            get { return destinationID; }
+            set { destinationID = value; }
         }
         /// <summary>
-        /// Backed by diff, which is declared at the top rather than beside this property.
+        /// Backed by image, which is declared at the top rather than beside this property.
         /// </summary>
-        public string Image { get { return diff; } set { diff = value; } }
+        public string Image { get { return image; } set { image = value; } }
 
-        private string myProperty;
+        private string title;
         public string Title
         {
-            get { return myProperty; }
-            set { myProperty = value; }
+            get { return title; }
+            set { title = value; }
         }
 
-        private string istheme;
+        private string isMain;
 
-        public string IsMain { get { return istheme; } set { istheme = value; } }
+        public string IsMain { get { return isMain; } set { isMain = value; } }
 
 
 

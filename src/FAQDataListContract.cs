@@ -5,7 +5,7 @@ using System.Web;
 namespace CyroVik
 {
     /// <summary>
-    /// No DataMember on the class means only the marked members serialize under WCF.
+    /// With [DataContract] on the class, only the members marked [DataMember] serialize under WCF.
     /// </summary>
     [DataContract]
     public class FAQDataListContract
