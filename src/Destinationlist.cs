@@ -17,11 +17,6 @@ using System.Security.Cryptography;
 
 using System.Web;
 
-
-using System.Runtime.Serialization.Json;
-
-using System.Web;
-
 namespace CyroVik
 {
     #region destinationlist

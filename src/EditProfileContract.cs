@@ -3,9 +3,6 @@ using System.Web;
 
 namespace CyroVik
 {
-    /// <summary>
-    /// Class name differs from its file name; serialized contract name follows the class.
-    /// </summary>
     [DataContract()]
     public class EditProfileContract
     {

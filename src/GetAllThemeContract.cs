@@ -143,31 +143,27 @@ namespace CyroVik
 
         }
 
-        /// <summary>
-        /// Childrate backs Childrate_bed while childrate backs ChildRate, and the two fields differ
-        /// only by case.
-        /// </summary>
-        private string Childrate;
+        private string myChildrate_bed;
 
         public string Childrate_bed
 
         {
 
-            get { return Childrate; }
+            get { return myChildrate_bed; }
 
-            set { Childrate = value; }
+            set { myChildrate_bed = value; }
 
         }
 
-        private string childrate;
+        private string myChildRate;
 
         public string ChildRate
 
         {
 
-            get { return childrate; }
+            get { return myChildRate; }
 
-            set { childrate = value; }
+            set { myChildRate = value; }
 
         }
 

@@ -22,8 +22,7 @@ namespace CyroVik
         /// </summary>
         string CheckinDate_;
         /// <summary>
-        /// The casing differs from CheckinDate; the property name follows this field, so renaming
-        /// it changes the public member name.
+        /// The casing differs from CheckinDate; the public name Checkintime is the one clients read.
         /// </summary>
         string Checkintime_;
         string Image_;

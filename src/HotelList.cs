@@ -9,13 +9,13 @@ namespace CyroVik
     {
         /// <summary>
         /// Backing field for DestinationID. Only the property name appears in serialized output,
-        /// not Uid.
+        /// not myDestinationID.
         /// </summary>
-        private string Uid;
+        private string myDestinationID;
         public string DestinationID
         {
-            get { return Uid; }
-            set { Uid = value; }
+            get { return myDestinationID; }
+            set { myDestinationID = value; }
         }
 
         private string myID;

@@ -8,8 +8,6 @@ using System.Web.UI.WebControls.WebParts;
 using System.ServiceModel;
 using System.ServiceModel.Web;
 using System.Web.UI.HtmlControls;
-using System.Web.UI.WebControls;
-using System.Web;
 using System.Web.Script.Serialization;
 using System.Drawing.Imaging;
 using System.Security.Cryptography;

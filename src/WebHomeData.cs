@@ -9,13 +9,10 @@ using System.Net.Mail;
 using System.ServiceModel;
 using System.ServiceModel.Web;
 using System.Collections.Generic;
-using System.Data.SqlClient;
-using System.Runtime.Serialization;
 using System.Web;
 using System.Web.Script.Serialization;
 using System.Web.UI;
 using System.Security.Cryptography;
-using System.Web;
 
 
 namespace CyroVik
