@@ -19,7 +19,7 @@ namespace CyroVik
     public class AdminEmployeeSalaryGenerateRequest
     {
         /// <summary>
-        /// The spelling "Oprationtype" is part of the wire name produced from the property.
+        /// The spelling "OprationType" is part of the wire name produced from the property.
         /// Renaming OprationType without setting DataMember(Name = ...) changes the member name
         /// that existing clients send and expect.
         /// </summary>
